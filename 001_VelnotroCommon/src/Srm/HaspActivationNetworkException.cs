@@ -1,0 +1,9 @@
+using System;
+
+namespace Velnotro.Common.Srm
+{
+    public class HaspActivationNetworkException : Exception
+    {
+        public HaspActivationNetworkException() { }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+internal sealed class CoverageExcludeAttribute : Attribute
+{
+	public CoverageExcludeAttribute()
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Velnotro.Integration.Common.Planning.Commands
+{
+	public interface IPlannedProjectCommand
+	{
+		void Execute(PlannedProject project);
+	}
+}

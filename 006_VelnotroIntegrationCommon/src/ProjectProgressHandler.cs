@@ -1,0 +1,5 @@
+namespace Velnotro.Integration.Common
+{
+	public delegate void ProjectProgressHandler(object sender,
+		ProjectProgressEventArgs e);
+}

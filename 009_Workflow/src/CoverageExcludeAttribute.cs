@@ -1,0 +1,6 @@
+internal sealed class CoverageExcludeAttribute : System.Attribute
+{
+    public CoverageExcludeAttribute()
+    {
+    }
+}

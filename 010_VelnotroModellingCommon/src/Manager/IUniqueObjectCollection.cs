@@ -1,0 +1,18 @@
+/*
+ * Defines a read-only, enumerable collection whose items can be fetched by Guid or by position,
+ * counted, tested and copied to an array.
+ */
+using System;
+using System.Collections.Generic;
+
+namespace Velnotro.Modelling.Common.Manager
+{
+    public interface IUniqueObjectCollection<T> : IEnumerable<T>
+    {
+        T this[Guid id] { get; }
+        T this[int index] { get; }
+        int Count { get; }
+        bool Contains(Guid id);
+        T[] ToArray();
+    }
+}

@@ -1,0 +1,18 @@
+/*
+ * Holds information flows reachable by position or by id. Contains accepts either the object or
+ * its id, and IndexOf returns an item's position.
+ */
+using System.Collections;
+
+namespace Velnotro.Modelling.Common.Relationships
+{
+	public interface IInformationFlows : IEnumerable
+	{
+		int IndexOf(IInformationFlow information);
+		IInformationFlow this[int index] { get; }
+		IInformationFlow this[string id] { get; }
+		int Count { get; }
+		bool Contains(IInformationFlow information);
+		bool Contains(string id);
+	}
+}

@@ -1,0 +1,61 @@
+using System.Text;
+using System.Xml;
+using Velnotro.Modelling.Common.Models;
+
+namespace Velnotro.Modelling.Common.Relationships
+{
+    public class RemoveExternalInputFromModelCommand : Command
+    {
+        private readonly InformationFlow information;
+        private readonly Model model;
+
+        public RemoveExternalInputFromModelCommand(IModel model, IInformationFlow information)
+        {
+            this.model = (Model)model;
+            this.information = (InformationFlow)information;
+            xml = BuildXml();
+        }
+
+        private string BuildXml()
+        {
+            StringBuilder builder = new StringBuilder();
+            using (XmlWriter writer = CreateWriter(builder))
+            {
+                writer.WriteStartElement(GetType().Name);
+                writer.WriteAttributeString("informationId", information.Id);
+                writer.WriteEndElement();
+            }
+            return builder.ToString();
+        }
+
+        public IModel Model
+        {
+            get { return model; }
+        }
+
+        public IInformationFlow Information
+        {
+            get { return information; }
+        }
+
+        public override string ToString()
+        {
+            return string.Format("Remove External Input '{0}'", information);
+        }
+
+        public override void Execute()
+        {
+            model.ExternalInputs.Remove(information);
+        }
+
+        public override void Undo()
+        {
+            model.ExternalInputs.Add(information);
+        }
+
+        public override void Redo()
+        {
+            model.ExternalInputs.Remove(information);
+        }
+    }
+}

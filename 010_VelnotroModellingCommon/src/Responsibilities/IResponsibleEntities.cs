@@ -1,0 +1,21 @@
+/*
+ * Holds responsible entities by id, and finds one by display name or by its discipline, company
+ * and person. ReIdentify moves an entity from oldId to newId.
+ */
+using System.Collections;
+
+using Velnotro.Modelling.Common.Manager;
+
+namespace Velnotro.Modelling.Common.Responsibilities
+{
+	public interface IResponsibleEntities : IEnumerable
+	{
+		IResponsibleEntity this[string id] { get; }
+		int Count { get; }
+		bool Contains(string id);
+		IResponsibleEntity[] ToArray();
+        IResponsibleEntity GetEntity(string displayName);
+		IResponsibleEntity Find(NamedType discipline, NamedType company, NamedType person);
+		void ReIdentify(string oldId, string newId);
+	}
+}

@@ -1,0 +1,10 @@
+namespace Velnotro.Modelling.Common.Responsibilities
+{
+    public class Person : NamedType, IPerson
+    {
+        public Person(string name)
+            : base(name)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velnotro.Modelling.Common.Wizards
+{
+    public interface IRuleCommand
+    {
+        Rule Rule { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Velnotro.Modelling.Common.Wizards
+{
+    public interface IWizardCommand
+    {
+        Wizard Wizard { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Velnotro.Modelling.Math
+{
+    public enum ActivityReportType
+    {
+        ActivitiesCompletedToDate,
+        OutputsProducedToDate,
+        DocumentsProducedToDate,
+        CostIncurredToDate
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Velnotro.Modelling.Math
+{
+    public enum ConstraintReportType
+    {
+        ConstraintsByCategoryInCurrentPeriod,
+        AllConstraintsByPeriod,
+        ConstraintsByCategoryAndPeriod,
+    }
+}

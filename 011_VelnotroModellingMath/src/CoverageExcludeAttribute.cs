@@ -1,0 +1,3 @@
+using System;
+
+internal sealed class CoverageExcludeAttribute : Attribute { }

@@ -1,0 +1,9 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum DocumentListViewMode
+	{
+		Unbound,
+		BoundToInformation,
+		BoundToModel,
+	}
+}

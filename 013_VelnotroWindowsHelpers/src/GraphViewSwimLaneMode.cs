@@ -1,0 +1,10 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum GraphViewSwimLaneMode
+	{
+		None,
+		ResponsibleEntitySwimLanes,
+		CompanySwimLanes,
+		DisciplineSwimLanes,
+	}
+}

@@ -1,0 +1,8 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum InformationListViewMode
+	{
+		Unbound,
+		BoundToProducer, EditOnly
+	}
+}

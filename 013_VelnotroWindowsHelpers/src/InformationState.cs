@@ -1,0 +1,13 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum InformationState
+	{
+		Connected,
+		ExternalOutput,
+		ExternalInput,
+		External,
+		DisconnectedOutput,
+		DisconnectedInput,
+		Disconnected,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum ReportGroup
+	{
+		WorkplanTasksProgressReport,
+		ProgressAgainstBaselineReport,
+		ConstraintsAnalysis,
+		AnalysisOfReasonsForFailure
+	}
+}

@@ -1,0 +1,9 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum TaskDateSelectionType
+	{
+		BeforeTheEndOfThisWorkplanPeriod,
+		BeforeTheEndOfThisFocusPeriod,
+		WithinThePeriodSpecified,
+	}
+}

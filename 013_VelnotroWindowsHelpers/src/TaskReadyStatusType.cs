@@ -1,0 +1,8 @@
+namespace Velnotro.Windows.Helpers
+{
+	public enum TaskReadyStatusType
+	{
+		MadeReady,
+		HasConstraints,
+	}
+}

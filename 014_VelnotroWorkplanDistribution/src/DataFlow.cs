@@ -1,0 +1,9 @@
+namespace Velnotro.Workplan.Distribution
+{
+    public enum DataFlow
+    {
+        OnlyWriteOut,
+        OnlyReadIn,
+        WriteOutAndReadIn
+    }
+}

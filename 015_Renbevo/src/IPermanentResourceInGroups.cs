@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Collections;
+using System.Reflection;
+
+namespace Renbevo
+{
+  [TypeLibType(4160)]
+  [DefaultMember("Item")]
+  [Guid("A57A0000-0200-2074-B2C5-00C0DF438041")]
+  [ComImport]
+  public interface IPermanentResourceInGroups : IDODLDispatch, IEnumerable
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+    [DispId(0)]
+    [return: MarshalAs(UnmanagedType.Interface)]
+    PermanentResourceInGroup Item([In] int index);
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [DispId(1)]
+    [return: MarshalAs(UnmanagedType.Struct)]
+    object All();
+
+    [MethodImpl(MethodImplOptions.InternalCall)]
+    [DispId(-4)]
+    [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+    new IEnumerator GetEnumerator();
+  }
+}

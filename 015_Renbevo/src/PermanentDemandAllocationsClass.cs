@@ -1,0 +1,22 @@
+namespace Renbevo
+{
+	using System;
+	using System.Collections;
+	using System.Reflection;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	[ComImport, Guid("A57A0000-0200-5066-B2C5-00C0DF438041"), DefaultMember("Item"), ClassInterface(ClassInterfaceType.None)]
+	public class PermanentDemandAllocationsClass : IPermanentDemandAllocations, PermanentDemandAllocations, IEnumerable
+	{
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern PermanentDemandAllocation Item([In] int index);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		public virtual extern object All();
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(-4)]
+		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+		public virtual extern IEnumerator GetEnumerator();
+	}
+}

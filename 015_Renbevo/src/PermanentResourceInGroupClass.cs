@@ -1,0 +1,34 @@
+namespace Renbevo
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	[ComImport, Guid("A57A0000-0200-4074-B2C5-00C0DF438041"), ClassInterface(ClassInterfaceType.None)]
+	public class PermanentResourceInGroupClass : IPermanentResourceInGroup, PermanentResourceInGroup
+	{
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(268442063)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		public virtual extern PermResourceSkill get_Skill();
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(268442063)]
+		public virtual extern void set_Skill([In, MarshalAs(UnmanagedType.IDispatch)] object pSkill);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(500)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		public virtual extern object GetUDF([MarshalAs(UnmanagedType.BStr), In] string UDFName);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(501)]
+		public virtual extern void SetUDF([MarshalAs(UnmanagedType.BStr), In] string UDFName, [MarshalAs(UnmanagedType.Struct), In] object Value);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(507)]
+		public virtual extern bool EditLock();
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(508)]
+		public virtual extern bool UserLock();
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(509)]
+		public virtual extern bool Unlock();
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(805506369)]
+		[return: MarshalAs(UnmanagedType.Struct)]
+		public virtual extern object GetAttribute([In, MarshalAs(UnmanagedType.BStr)] string field_name);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(268443759)]
+		public virtual extern void TagForBookout([In] int tag_status);
+		[MethodImpl(MethodImplOptions.InternalCall), DispId(268645459)]
+		public virtual extern void SetOwnedByTimesheet([In] bool owned_by_timesheet);
+	}
+}

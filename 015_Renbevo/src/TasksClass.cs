@@ -1,0 +1,22 @@
+namespace Renbevo
+{
+    using System;
+    using System.Collections;
+    using System.Reflection;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+
+    [ComImport, DefaultMember("Item"), ClassInterface(ClassInterfaceType.None), Guid("A57A0000-0200-5021-B2C5-00C0DF438041")]
+    public class TasksClass : ITasks, Tasks, IEnumerable
+    {
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        public virtual extern Task Item([In] int index);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
+        [return: MarshalAs(UnmanagedType.Struct)]
+        public virtual extern object All();
+        [DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        public virtual extern IEnumerator GetEnumerator();
+    }
+}
