@@ -7,7 +7,6 @@ using Velnotro.Modelling.Common.Calendars;
 using Velnotro.Modelling.Common.Manager;
 using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Modelling.Common.Rendering;
 using Velnotro.Modelling.Common.Resourcing;
 using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Common.Sequencing;
@@ -1416,8 +1415,8 @@ namespace Velnotro.Modelling.Common
 					property = "Type";
 					var isMilestone = bool.Parse(value);
 					typedValue = isMilestone
-		                 		? ActivityType.Milestone
-		                 		: ActivityType.Normal;
+		                 		? ActivityType.FinishMilestone
+		                 		: ActivityType.Activity;
 					break;
 				case "Type":
 					typedValue = Enum.Parse(typeof (ActivityType), value);

@@ -116,14 +116,14 @@ namespace Velnotro.Modelling.Common
             get { return false; }
         }
 
-        IEnumerator<T> IEnumerable<T>.GetEnumerator()
+        public IEnumerator<T> GetEnumerator()
         {
             return nameToItemMap.Values.GetEnumerator();
         }
 
-        public IEnumerator GetEnumerator()
+        IEnumerator IEnumerable.GetEnumerator()
         {
-            return ((IEnumerable<T>) this).GetEnumerator();
+            return GetEnumerator();
         }
 
         #endregion

@@ -7,7 +7,7 @@ namespace Velnotro.Modelling.Common
     {
         public NoCommand()
         {
-            _string = "<NoCommand />";
+            xml = "<NoCommand />";
         }
 
         public override void Execute() {}

@@ -34,13 +34,6 @@ namespace Velnotro.Modelling.Common
         }
     }
 
-    public enum ActionType
-    {
-        Always = 0x000,
-        Never  = 0x001,
-        Ask    = 0x002
-    }
-
 	public enum ActivityCategory
 	{
 		Design,

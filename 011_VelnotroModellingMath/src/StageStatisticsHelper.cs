@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Manager;

@@ -338,7 +338,7 @@ namespace Velnotro.Modelling.Math
 			{
 				return activity.BaselineDuration;
 			}
-			int daysCompleted = calendar.BusinessDaysBetweenDates(activity.BaselineStart, asOf) + (activity.Type == ActivityType.Milestone ? 1 : 0);
+			int daysCompleted = calendar.BusinessDaysBetweenDates(activity.BaselineStart, asOf) + (activity.Type == ActivityType.FinishMilestone ? 1 : 0);
 			return daysCompleted;
 		}
 

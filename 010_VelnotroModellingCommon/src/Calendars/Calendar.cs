@@ -210,7 +210,7 @@ namespace Velnotro.Modelling.Common.Calendars
 
         public DateTime ImpliedStart(IActivity activity, DateTime report)
         {
-            if (activity.Type == ActivityType.Normal)
+            if (activity.Type == ActivityType.Activity)
             {
                 int daysComplete = (int)Math.Floor(activity.PercentComplete * activity.Duration);
                 return AddBusinessDays(report, 1 - daysComplete);                
@@ -221,7 +221,7 @@ namespace Velnotro.Modelling.Common.Calendars
 
         public int GetExpectedDuration(DateTime start, DateTime finish, ActivityType type)
         {
-            if (type == ActivityType.Normal)
+            if (type == ActivityType.Activity)
             {
                 return BusinessDaysBetweenDates(start, finish) + 1;
             }

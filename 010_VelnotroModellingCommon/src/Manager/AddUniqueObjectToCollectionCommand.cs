@@ -43,7 +43,7 @@ namespace Velnotro.Modelling.Common.Manager
             this.id = id;
             this.parentId = parentId;
 
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Velnotro.Modelling.Common.Manager
             this.collection = collection;
             this.id = id;
 
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace Velnotro.Modelling.Common.Manager
             // Generate a clonedId
             cloneId = Guid.NewGuid();
 
-            _xml = BuildXml();
+            xml = BuildXml();
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace Velnotro.Modelling.Common.Manager
         T this[int index] { get; }
         int Count { get; }
         bool Contains(Guid id);
+        void Add(T item);
         T[] ToArray();
     }
 }

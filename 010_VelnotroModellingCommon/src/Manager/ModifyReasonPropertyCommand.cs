@@ -33,7 +33,7 @@ namespace Velnotro.Modelling.Common.Manager
                 writer.WriteEndElement();
 
             }
-            this._xml = sw.ToString();
+            this.xml = sw.ToString();
         }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace Velnotro.Modelling.Common.Manager
                 writer.WriteAttributeString("value", value.ToString());
                 writer.WriteEndElement();
             }
-            this._xml = sw.ToString();
+            this.xml = sw.ToString();
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace Velnotro.Modelling.Common.Manager
             this.id = id;
             this.parentId = parentId;
 
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace Velnotro.Modelling.Common.Manager
             this.collection = collection;
             this.id = id;
 
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace Velnotro.Modelling.Common.Manager
             this.task = task;
             this.workPlan = workPlan;
 
-            _xml = BuildXml();
+            xml = BuildXml();
         }
 
         /// <summary>

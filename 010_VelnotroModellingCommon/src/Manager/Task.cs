@@ -978,7 +978,7 @@ namespace Velnotro.Modelling.Common.Manager
             // The +1 counts the start day itself unless the activity type is Finish. Example: if
             // the calendar counts 2 business days from the baseline start to the focus finish, the
             // target is 3, or 2 for a Finish type.
-            return calendar.BusinessDaysBetweenDates(this.activity.BaselineStart, focusFinish) + (this.activity.Type == BusinessDayType.Finish ? 0 : 1);
+            return calendar.BusinessDaysBetweenDates(this.activity.BaselineStart, focusFinish) + (this.activity.Type == ActivityType.FinishMilestone ? 0 : 1);
         }
 
         /// <summary>
@@ -1234,7 +1234,7 @@ namespace Velnotro.Modelling.Common.Manager
             // The reported window is copied into a new object, so later changes to the activity's
             // window object do not alter the task. If the activity has no window, reported stays
             // as it was.
-            this.percentComplete = this.activity.PercentComplete;
+            this.percentComplete = (double)this.activity.PercentComplete;
             this.freeFloat = this.activity.FreeFloat;
             this.totalFloat = this.activity.TotalFloat;
             this.uniqueCode = this.activity.ExternalId;
@@ -1268,7 +1268,7 @@ namespace Velnotro.Modelling.Common.Manager
             }
 
             // Percent complete is overwritten directly on every update, without a command.
-            this.percentComplete = this.activity.PercentComplete;
+            this.percentComplete = (double)this.activity.PercentComplete;
 
             // The window is replaced only when the activity has one and the task has none, or when
             // the start or finish differs by calendar day. A time-of-day change alone keeps the

@@ -56,6 +56,11 @@ namespace Velnotro.Modelling.Common.Manager
             return false;
         }
 
+        void IUniqueObjectCollection<ITask>.Add(ITask task)
+        {
+            Add(task);
+        }
+
         public bool Remove(Task task)
         {
             if (idToTaskMap.ContainsKey(task.Id))

@@ -13,7 +13,7 @@ namespace Velnotro.Modelling.Common.Models
                 var calendar = (ICalendar) value;
                 value = calendar.Id;
             }
-            Xml = BuildXml();
+            xml = BuildXml();
         }
 
         private string BuildXml()

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Velnotro.Common.Xml;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Relationships;
@@ -734,7 +733,7 @@ namespace Velnotro.Modelling.Common.Projects
                 editor.Execute(new ModifyActivityPropertyCommand(oldActivity, "Type", newActivity.Type));
             }
 
-            if (oldActivity.Type == ActivityType.Independent)
+            if (oldActivity.Type == ActivityType.Activity)
             {
                 if (oldActivity.Duration != newActivity.Duration)
                 {

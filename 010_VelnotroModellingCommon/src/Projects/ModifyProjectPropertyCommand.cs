@@ -19,7 +19,7 @@ namespace Velnotro.Modelling.Common.Projects
         public ModifyProjectPropertyCommand(IProject project, string property, object value) 
             : base(project, property, value) 
         {
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
         /// <summary>

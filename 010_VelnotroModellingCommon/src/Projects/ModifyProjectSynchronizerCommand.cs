@@ -37,7 +37,7 @@ namespace Velnotro.Modelling.Common.Projects
                 synchronizer = new ProjectSynchronizer(provider, connectionSettings);
             }
 
-            this._xml = BuildXml();
+            this.xml = BuildXml();
         }
 
 		/// <summary>

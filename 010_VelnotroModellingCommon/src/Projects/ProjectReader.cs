@@ -914,7 +914,7 @@ namespace Velnotro.Modelling.Common.Projects
 
             if (string.IsNullOrEmpty(type))
             {
-                activity.Type = isMilestone ? ActivityType.Milestone : ActivityType.Task;
+                activity.Type = isMilestone ? ActivityType.FinishMilestone : ActivityType.Activity;
             }
             else
             {
@@ -1124,7 +1124,7 @@ namespace Velnotro.Modelling.Common.Projects
 
                 if (string.IsNullOrEmpty(workPlanStageName))
                 {
-                    modelManager.WorkplanStage = modelManager.ActiveWorkPlan == null ? WorkplanStage.None : WorkplanStage.Active;
+                    modelManager.WorkplanStage = modelManager.ActiveWorkPlan == null ? WorkplanStage.Delete : WorkplanStage.Create;
                 }
                 else
                 {

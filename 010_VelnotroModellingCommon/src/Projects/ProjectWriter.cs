@@ -872,7 +872,7 @@ namespace Velnotro.Modelling.Common.Projects
             ClassificationType classificationType = task.Activity.Dependencies.Contains(requirement.Information.Id)
                                                     ? task.Activity.Dependencies[requirement.Information.Id].
                                                           Classification
-                                                    : ClassificationType.None;
+                                                    : ClassificationType.Unclassified;
             return FormatCamelCasedString(classificationType);
             
         }

@@ -70,9 +70,14 @@ namespace Velnotro.Modelling.Common.Relationships
             return string.Format("Count = {0}", dependencies.Count);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<IDependency> GetEnumerator()
         {
             return dependencies.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         #region IDependencies Members

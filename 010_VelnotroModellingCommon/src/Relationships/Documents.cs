@@ -88,9 +88,14 @@ namespace Velnotro.Modelling.Common.Relationships
             return string.Format("Count = {0}", documents.Count);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<IDocument> GetEnumerator()
         {
             return documents.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         #region IDocuments Members

@@ -3,10 +3,11 @@
  * flow's id.
  */
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Velnotro.Modelling.Common.Relationships
 {
-	public interface IDependencies : IEnumerable
+	public interface IDependencies : IEnumerable<IDependency>
 	{
 		IDependency this[int index] { get; }
 		IDependency this[IInformationFlow information] { get; }

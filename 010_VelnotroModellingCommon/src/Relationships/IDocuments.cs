@@ -3,10 +3,11 @@
  * returns an array.
  */
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Velnotro.Modelling.Common.Relationships
 {
-	public interface IDocuments : IEnumerable
+	public interface IDocuments : IEnumerable<IDocument>
 	{
 		int IndexOf(IDocument document);
 		IDocument this[int index] { get; }

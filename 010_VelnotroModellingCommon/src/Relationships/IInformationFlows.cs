@@ -3,10 +3,11 @@
  * its id, and IndexOf returns an item's position.
  */
 using System.Collections;
+using System.Collections.Generic;
 
 namespace Velnotro.Modelling.Common.Relationships
 {
-	public interface IInformationFlows : IEnumerable
+	public interface IInformationFlows : IEnumerable<IInformationFlow>
 	{
 		int IndexOf(IInformationFlow information);
 		IInformationFlow this[int index] { get; }

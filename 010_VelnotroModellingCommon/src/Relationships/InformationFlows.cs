@@ -60,9 +60,14 @@ namespace Velnotro.Modelling.Common.Relationships
             return string.Format("Count = {0}", informationFlows.Count);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<IInformationFlow> GetEnumerator()
         {
             return informationFlows.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         #region IInformationFlows Members

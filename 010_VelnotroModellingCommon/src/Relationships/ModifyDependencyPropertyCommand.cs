@@ -24,7 +24,7 @@ namespace Velnotro.Modelling.Common.Relationships
 
         public IDependency Dependency
         {
-            get { return (IDependency)reflectedObject; }
+            get { return (IDependency)obj; }
         }
     }
 }

@@ -3,12 +3,13 @@
  * entity and a copy as an array.
  */
 using System.Collections;
+using System.Collections.Generic;
 
 using Velnotro.Modelling.Common.Responsibilities;
 
 namespace Velnotro.Modelling.Common.Resourcing
 {
-	public interface IResourceAllocations : IEnumerable
+	public interface IResourceAllocations : IEnumerable<IResourceAllocation>
 	{
 		IResourceAllocation this[IResponsibleEntity responsibleEntity] { get; }
 		int Count { get; }

@@ -119,9 +119,14 @@ namespace Velnotro.Modelling.Common.Resourcing
 		/// <summary>
 		/// Gets the enumerator.
 		/// </summary>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<IResourceAllocation> GetEnumerator()
         {
             return responsibleEntityToResourceAllocationMap.Values.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
         #endregion
 

@@ -13,6 +13,7 @@ namespace Velnotro.Modelling.Common.Responsibilities
 		IResponsibleEntity this[string id] { get; }
 		int Count { get; }
 		bool Contains(string id);
+		void Remove(IResponsibleEntity responsibleEntity);
 		IResponsibleEntity[] ToArray();
         IResponsibleEntity GetEntity(string displayName);
 		IResponsibleEntity Find(NamedType discipline, NamedType company, NamedType person);

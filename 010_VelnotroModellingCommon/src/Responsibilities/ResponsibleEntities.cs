@@ -45,7 +45,7 @@ namespace Velnotro.Modelling.Common.Responsibilities
             idToResponsibleEntityMap.Add(responsibleEntity.Id, responsibleEntity);
         }
 
-        public void Remove(ResponsibleEntity responsibleEntity)
+        public void Remove(IResponsibleEntity responsibleEntity)
         {
             idToResponsibleEntityMap.Remove(responsibleEntity.Id);
             nameToResponsibleEntityMap.Remove(responsibleEntity.ToString());

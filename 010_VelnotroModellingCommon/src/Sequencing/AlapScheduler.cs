@@ -469,7 +469,7 @@ namespace Velnotro.Modelling.Common.Sequencing
 
       private bool IsNotImpliedTear( IActivity activity, IActivity predecessor, ClassificationType classificationType )
       {
-         return ( ( predecessor != null ) && ( Position( predecessor ) < Position( activity ) && classificationType < ClassificationType.Bad ) );
+         return ( ( predecessor != null ) && ( Position( predecessor ) < Position( activity ) && classificationType < ClassificationType.NiceToHave ) );
       }
 
       private int Position( IActivity activity )

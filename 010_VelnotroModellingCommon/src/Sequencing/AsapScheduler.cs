@@ -145,7 +145,7 @@ namespace Velnotro.Modelling.Common.Sequencing
 
         private bool IsNotImpliedTear(IActivity activity, IActivity predecessor, ClassificationType classificationType)
         {
-            return (predecessor != null) && (Position(predecessor) < Position(activity)) && (classificationType < ClassificationType.Implied);
+            return (predecessor != null) && (Position(predecessor) < Position(activity)) && (classificationType < ClassificationType.NiceToHave);
         }
 
         private int Position(IActivity activity)
@@ -280,7 +280,7 @@ namespace Velnotro.Modelling.Common.Sequencing
             var type = activity.TimeConstraint.Type;
             switch (type)
             {
-                case TimeConstraintType.None:
+                case TimeConstraintType.AsSoonAsPossible:
                     {
                         return unconstrainedStart;
                     }

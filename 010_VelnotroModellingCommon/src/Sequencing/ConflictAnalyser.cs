@@ -74,7 +74,7 @@ namespace Velnotro.Modelling.Common.Sequencing
 
             foreach (IDependency dependency in activity.Dependencies)
             {
-                if (dependency.Classification < ClassificationType.Definite)
+                if (dependency.Classification < ClassificationType.NiceToHave)
                 {
                     IActivity producer = dependency.Information.Producer;
                     if (producer != null)
@@ -110,7 +110,7 @@ namespace Velnotro.Modelling.Common.Sequencing
                 {
                     foreach (IDependency dependency in consumer.Dependencies)
                     {
-                        if (dependency.Information == informationFlow && dependency.Classification < ClassificationType.Definite)
+                        if (dependency.Information == informationFlow && dependency.Classification < ClassificationType.NiceToHave)
                         {
                             int offset = modelSequence.IndexOf(consumer) - activityPosition;
                             if (offset < 0)

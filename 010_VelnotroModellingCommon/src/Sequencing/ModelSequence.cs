@@ -167,7 +167,7 @@ namespace Velnotro.Modelling.Common.Sequencing
 
             foreach (IDependency dependency in activity.Dependencies)
             {
-                if(dependency.Classification >= ClassificationType.ImportantForAssemblyJoinOnly)
+                if(dependency.Classification >= ClassificationType.NiceToHave)
                 {
                     continue;
                 }

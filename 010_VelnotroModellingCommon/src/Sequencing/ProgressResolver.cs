@@ -78,7 +78,7 @@ namespace Velnotro.Modelling.Common.Sequencing
       {
          foreach( var dependency in successor.Dependencies )
          {
-            if( dependency.Information.Producer == incompletePredecessor && dependency.Classification < ClassificationType.Bad )
+            if( dependency.Information.Producer == incompletePredecessor && dependency.Classification < ClassificationType.NiceToHave )
             {
                TearDependency( dependency );
             }

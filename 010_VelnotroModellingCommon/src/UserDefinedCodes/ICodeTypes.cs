@@ -1,11 +1,11 @@
 /*
  * Holds user code types, looked up and tested by name.
  */
-using System.Collections;
+using System.Collections.Generic;
 
 namespace Velnotro.Modelling.Common.UserDefinedCodes
 {
-	public interface ICodeTypes : IEnumerable
+	public interface ICodeTypes : IEnumerable<ICodeType>
 	{
 		ICodeType this[string name] { get; }
 		bool Contains(string name);

@@ -38,7 +38,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			this.duration = duration;
 			this.id = id;
 
-			xmlText = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml()

@@ -15,7 +15,7 @@ namespace Velnotro.Modelling.Common.Wbs
             this.parent = (WbsNode) parent;
             this.headingName = headingName;
             children = (WbsNodes) parent.Children;
-            Xml = BuildXml();
+            xml = BuildXml();
         }
 
         private string BuildXml()

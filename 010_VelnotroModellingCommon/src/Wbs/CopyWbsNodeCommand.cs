@@ -20,7 +20,7 @@ namespace Velnotro.Modelling.Common.Wbs
             wbsNodeCopierSettings.ActivityIdCache.AddRange(activityIdCache);
             wbsNodeCopierSettings.InformationIdCache.AddRange(informationIdCache);
             wbsNodeCopier = new WbsNodeCopier(wbsNodeCopierSettings);
-            Xml = BuildXml(activityIdCache, informationIdCache);
+            xml = BuildXml(activityIdCache, informationIdCache);
         }
 
         private string BuildXml(IEnumerable<string> activityIdCache, IEnumerable<string> informationIdCache)

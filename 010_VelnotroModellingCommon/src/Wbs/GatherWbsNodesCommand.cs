@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using System.Globalization;
 
 namespace Velnotro.Modelling.Common.Wbs

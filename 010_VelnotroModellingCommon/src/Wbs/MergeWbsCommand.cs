@@ -16,7 +16,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			this.wbsNode = (WbsNode) wbsNode;
 			merger = new WbsNodeMerger(project, wbsNode);
 
-			xmlText = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml()

@@ -3,7 +3,7 @@ using System.Xml;
 
 namespace Velnotro.Modelling.Common.Wbs
 {
-    public class ModifyHeadingPropertyCommand : Velnotro.Modelling.Common.Wbs.ModifyPropertyCommand
+    public class ModifyHeadingPropertyCommand : Velnotro.Modelling.Common.ModifyPropertyCommand
     {
         public ModifyHeadingPropertyCommand(Heading heading, string property, object value): base(heading, property, value)
         {
@@ -24,7 +24,7 @@ namespace Velnotro.Modelling.Common.Wbs
         {
             get
             {
-                return (Heading)wbsNode;
+                return (Heading)obj;
             }
         }
 

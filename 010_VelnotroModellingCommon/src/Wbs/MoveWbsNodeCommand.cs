@@ -24,7 +24,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			this.position = position;
 			this.relabelledNodes = new List<IWbsNode>();
 
-			xmlText = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml()

@@ -29,7 +29,7 @@ namespace Velnotro.Modelling.Common.Wbs
                 wbsNodeCopiers.Add(new WbsNodeCopier(wbsNodeCopierSettings));
             }
             duplicateWbsNodes = new List<IWbsNode>();
-            Xml = BuildXml();
+            xml = BuildXml();
         }
 
         private string BuildXml()

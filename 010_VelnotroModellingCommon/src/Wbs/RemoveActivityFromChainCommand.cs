@@ -9,7 +9,7 @@ namespace Velnotro.Modelling.Common.Wbs
         public RemoveActivityFromChainCommand(IActivity activity)
         {
             this.activity = activity;
-            Xml = string.Empty;
+            xml = string.Empty;
         }
 
         public override void Execute()

@@ -17,7 +17,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			this.parent = this.wbsNode.Parent;
 			wbsNodeRemover = new WbsNodeRemover((Project) project, parent, this.wbsNode);
 
-			xmlText = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml()

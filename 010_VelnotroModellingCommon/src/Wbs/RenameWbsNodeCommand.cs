@@ -20,7 +20,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			this.name = name;
 			this.previousName = wbsNode.Value.Name;
 
-			xmlText = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml()

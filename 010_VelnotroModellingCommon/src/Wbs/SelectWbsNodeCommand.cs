@@ -12,7 +12,7 @@ namespace Velnotro.Modelling.Common.Wbs
         {
             this.sender = sender;
             this.wbsNode = (WbsNode) wbsNode;
-            Xml = BuildXml();
+            xml = BuildXml();
         }
 
         private string BuildXml()

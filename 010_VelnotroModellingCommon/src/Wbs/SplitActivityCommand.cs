@@ -25,7 +25,7 @@ namespace Velnotro.Modelling.Common.Wbs
             activity = (Activity) activityNode.Value;
             parentNode = this.activityNode.Parent;
             position = parentNode.Children.IndexOf(this.activityNode);
-            Xml = BuildXml();
+            xml = BuildXml();
         }
 
         private string BuildXml()

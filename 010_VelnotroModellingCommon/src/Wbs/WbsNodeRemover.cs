@@ -101,7 +101,7 @@ namespace Velnotro.Modelling.Common.Wbs
 		private void RemoveDependenciesFromActivity(Activity activity)
 		{
 			var dependenciesCopy = new List<Dependency>();
-			foreach (var dependency in activity.Dependencies)
+			foreach (Dependency dependency in activity.Dependencies)
 			{
 				removedDependencies.Add(dependency);
 				dependenciesCopy.Add(dependency);
@@ -115,7 +115,7 @@ namespace Velnotro.Modelling.Common.Wbs
 		private void RemoveOutputsFromActivity(Activity activity)
 		{
 			var outputsCopy = new List<InformationFlow>();
-			foreach (var output in activity.Outputs)
+			foreach (InformationFlow output in activity.Outputs)
 			{
 				removedOutputToActivityMap.Add(output, activity);
 				outputsCopy.Add(output);
@@ -270,7 +270,7 @@ namespace Velnotro.Modelling.Common.Wbs
 				Activity activity = (Activity)keyValuePair.Value;
 				activity.RemoveOutput(output);
 			}
-			foreach (var information in removedInformation)
+			foreach (InformationFlow information in removedInformation)
 			{
 				project.Model.Information.Remove(information);
 			}

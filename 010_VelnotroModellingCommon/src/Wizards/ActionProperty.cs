@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Velnotro.Common.Services.Nano.Generation;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Velnotro.Modelling.Common.Wizards

@@ -8,7 +8,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 			Wizard = wizard;
 			Question = question;
 			Rule = rule;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		public Question Question { get; private set; }

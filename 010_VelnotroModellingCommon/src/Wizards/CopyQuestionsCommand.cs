@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 using System.Globalization;
 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 using System.Globalization;
 

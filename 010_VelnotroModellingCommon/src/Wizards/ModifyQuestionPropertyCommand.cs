@@ -1,14 +1,12 @@
 using System;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 
 namespace Velnotro.Modelling.Common.Wizards
 {
-    public class ModifyQuestionPropertyCommand : Velnotro.Modelling.Common.Wbs.ModifyPropertyCommand, IQuestionCommand, IWizardCommand
+    public class ModifyQuestionPropertyCommand : Velnotro.Modelling.Common.ModifyPropertyCommand, IQuestionCommand, IWizardCommand
     {
         public ModifyQuestionPropertyCommand(Wizard wizard, Question question, string property, object value): base(question, property, value)
         {
@@ -38,7 +36,7 @@ namespace Velnotro.Modelling.Common.Wizards
         {
             get
             {
-                return (Question)wbsNode;
+                return (Question)obj;
             }
         }
 

@@ -1,14 +1,12 @@
 using System;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 
 namespace Velnotro.Modelling.Common.Wizards
 {
-    public class ModifyResponsePropertyCommand : Velnotro.Modelling.Common.Wbs.ModifyPropertyCommand, IWizardCommand, IQuestionCommand, IResponseCommand
+    public class ModifyResponsePropertyCommand : Velnotro.Modelling.Common.ModifyPropertyCommand, IWizardCommand, IQuestionCommand, IResponseCommand
     {
         public ModifyResponsePropertyCommand(Wizard wizard, Question question, Response response, string property, object value): base(response, property, value)
         {

@@ -1,13 +1,11 @@
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 
 namespace Velnotro.Modelling.Common.Wizards
 {
-    public class ModifyRulePropertyCommand : Velnotro.Modelling.Common.Wbs.ModifyPropertyCommand, IWizardCommand, IQuestionCommand, IRuleCommand
+    public class ModifyRulePropertyCommand : Velnotro.Modelling.Common.ModifyPropertyCommand, IWizardCommand, IQuestionCommand, IRuleCommand
     {
         public ModifyRulePropertyCommand(Wizard wizard, Question question, Rule rule, string property, object value)
             : base(rule, property, value)
@@ -31,7 +29,7 @@ namespace Velnotro.Modelling.Common.Wizards
         {
             get
             {
-                return (Rule)wbsNode;
+                return (Rule)obj;
             }
         }
 

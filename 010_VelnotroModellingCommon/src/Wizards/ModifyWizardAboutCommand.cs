@@ -1,9 +1,7 @@
 using System;
 using System.Text;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.Services;
 using System.Xml;
-using Velnotro.Common.Internationalization;
 using Velnotro.Modelling.Common.Wbs;
 
 namespace Velnotro.Modelling.Common.Wizards

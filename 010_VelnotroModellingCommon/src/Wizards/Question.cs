@@ -167,4 +167,18 @@ namespace Velnotro.Modelling.Common.Wizards {
 		}
 
 	}
+
+	public enum QuestionType
+	{
+		Choice,
+		Quantity,
+		Text
+	}
+
+	public enum QuantityAnswerType
+	{
+		None,
+		One,
+		Many
+	}
 }

@@ -10,7 +10,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 			Question = question;
 			Response = response;
 			ActionIndex = actionIndex;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		public Question Question { get; private set; }

@@ -11,7 +11,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 		public RemoveQuestionFromWizardCommand(Wizard wizard, Question question) {
 			Wizard = wizard;
 			Question = question;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		public Question Question { get; private set; }

@@ -10,7 +10,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 			Wizard = wizard;
 			Question = question;
 			Response = response;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		public Question Question { get; private set; }

@@ -15,7 +15,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 			Question = question;
 			this.id = id;
 			previousId = question.Id;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		public Question Question { get; private set; }

@@ -9,7 +9,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 		public SelectQuestionCommand(object sender, Question question) {
 			this.sender = sender;
 			this.question = question;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml() {

@@ -9,7 +9,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 		public SelectWizardHeadingCommand(object sender, string heading) {
 			this.sender = sender;
 			this.heading = heading;
-			j = BuildXml();
+			xml = BuildXml();
 		}
 
 		private string BuildXml() {

@@ -196,7 +196,7 @@ namespace Velnotro.Managing.Workflow
             {
                 editor.Execute(new ModifyActivityPropertyCommand(oldActivity, "Type", newActivity.Type));
             }
-            if (oldActivity.Type == ActivityType.Periodic && oldActivity.Duration != newActivity.Duration)
+            if (oldActivity.Type == ActivityType.Activity && oldActivity.Duration != newActivity.Duration)
             {
                 editor.Execute(new ModifyActivityPropertyCommand(oldActivity, "Duration", newActivity.Duration));
             }
