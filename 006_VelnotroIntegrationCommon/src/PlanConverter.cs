@@ -233,7 +233,7 @@ namespace Velnotro.Integration.Common
             }
             if (blockActivities2.Count > 1)
             {
-                var block = new Block(id, ClassificationType.Generated, blockActivities2);
+                var block = new Block(id, ClassificationType.Important, blockActivities2);
                 block.Name = name;
                 block.Duration = duration;
                 project.ModelSequence.Blocks.Add(block);
@@ -244,7 +244,7 @@ namespace Velnotro.Integration.Common
         {
             unknownDocument = new Document();
             unknownDocument.Name = DifferenceEngine.UnknownText;
-            unknownDocument.Type = DocumentType.Unknown;
+            unknownDocument.Type = DocumentType.Unspecified;
             project.Model.Documents.Add(unknownDocument);
         }
 
@@ -338,14 +338,14 @@ namespace Velnotro.Integration.Common
         {
             var consumer = (Activity)convertableActivityToActivityMap[plannedConsumer];
             var existingDependency = consumer.Predecessors.Contains(input.Producer);
-            var dependency = (Dependency)consumer.AddDependency(input, ClassificationType.Unknown, type);
+            var dependency = (Dependency)consumer.AddDependency(input, ClassificationType.Unclassified, type);
             dependency.Lag = existingDependency ? DifferenceEngine.UnknownInteger : lag;
         }
 
         private void AddDisconnectedInput(PlannedActivity plannedConsumer, IInformationFlow input)
         {
             var consumer = (Activity) convertableActivityToActivityMap[plannedConsumer];
-            var dependency = (Dependency)consumer.AddDependency(input, ClassificationType.Unknown, DependencyType.Unknown);
+            var dependency = (Dependency)consumer.AddDependency(input, ClassificationType.Unclassified, DependencyType.Unknown);
             dependency.Lag = DifferenceEngine.UnknownInteger;
         }
 

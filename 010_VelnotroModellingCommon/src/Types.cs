@@ -39,7 +39,8 @@ namespace Velnotro.Modelling.Common
 		Design,
 		Procurement,
 		Construction,
-		Acceptance
+		Acceptance,
+		Unknown
 	}
 
 	public enum ActivityType
@@ -76,7 +77,8 @@ namespace Velnotro.Modelling.Common
 		FinishToStart,
 		StartToStart,
 		FinishToFinish,
-		StartToFinish
+		StartToFinish,
+		Unknown
 	}
 
 	public enum DocumentType

@@ -7,7 +7,7 @@ namespace Velnotro.Integration.Common.Planning
 	/// <summary>
 	/// A collection of <see cref="PlannedActivityCodeType"/> components owned by a <see cref="PlannedProject"/>
 	/// </summary>
-	public class PlannedActivityCodeTypes : IEnumerable
+	public class PlannedActivityCodeTypes : IEnumerable<PlannedActivityCodeType>
 	{
 		private readonly Dictionary<string, PlannedActivityCodeType> idToActivityCodeTypeMap;
 		private readonly Dictionary<string, PlannedActivityCodeType> nameToActivityCodeTypeMap;
@@ -83,9 +83,14 @@ namespace Velnotro.Integration.Common.Planning
 		/// </summary>
 		/// <returns>An object that implements the <seealso cref="IEnumerator"/> interface and can be used to iterate through the
 		/// collection.</returns>
-		public IEnumerator GetEnumerator()
+		public IEnumerator<PlannedActivityCodeType> GetEnumerator()
 		{
 			return idToActivityCodeTypeMap.Values.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 
 		/// <summary>

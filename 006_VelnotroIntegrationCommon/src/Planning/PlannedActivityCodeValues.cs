@@ -7,7 +7,7 @@ namespace Velnotro.Integration.Common.Planning
 	/// <summary>
 	/// A collection of <see cref="PlannedActivityCodeValue"/> components.
 	/// </summary>
-	public class PlannedActivityCodeValues : IEnumerable
+	public class PlannedActivityCodeValues : IEnumerable<PlannedActivityCodeValue>
 	{
 		private readonly Dictionary<string, PlannedActivityCodeValue> idToActivityCodeValueMap;
 		private readonly Dictionary<string, PlannedActivityCodeValue> descriptionToActivityCodeValueMap;
@@ -96,9 +96,14 @@ namespace Velnotro.Integration.Common.Planning
 		/// <summary>
 		/// Returns an enumerator that can be used to iterate through the <see cref="PlannedActivityCodeValue"/> components collection.
 		/// </summary>
-		public IEnumerator GetEnumerator()
+		public IEnumerator<PlannedActivityCodeValue> GetEnumerator()
 		{
 			return idToActivityCodeValueMap.Values.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 
 		/// <summary>

@@ -487,7 +487,7 @@ namespace Velnotro.Integration.Common.Planning
             this.nameToCalendarMap.Add(calendar.Name, calendar);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<PlannedCalendar> GetEnumerator()
         {
             return this.idToCalendarMap.Values.GetEnumerator();
         }
@@ -571,7 +571,7 @@ namespace Velnotro.Integration.Common.Planning
             this.idToResourceMap.Remove(resource.Id);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<PlannedResource> GetEnumerator()
         {
             return this.idToResourceMap.Values.GetEnumerator();
         }

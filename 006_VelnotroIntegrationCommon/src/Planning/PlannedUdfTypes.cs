@@ -33,7 +33,7 @@ namespace Velnotro.Integration.Common.Planning
 			this.nameToUdfTypeMap.Add(UdfType.Name, UdfType);
 		}
 
-		public IEnumerator GetEnumerator()
+		public IEnumerator<PlannedUdfType> GetEnumerator()
 		{
 			return this.nameToUdfTypeMap.Values.GetEnumerator();
 		}

@@ -71,9 +71,14 @@ namespace Velnotro.Modelling.Common.Calendars
         /// <returns>
         /// A <see cref="T:System.Collections.IEnumerator"/> that can be used to iterate through the collection.
         /// </returns>
-        public IEnumerator GetEnumerator()
+        public IEnumerator<ICalendar> GetEnumerator()
         {
             return idToCalendarMap.Values.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         int ICalendars.Count

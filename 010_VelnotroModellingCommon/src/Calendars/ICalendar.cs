@@ -37,7 +37,7 @@ namespace Velnotro.Modelling.Common.Calendars
 		int GetExpectedDuration(DateTime start, DateTime finish, ActivityType type);
 	}
 
-	public interface ICalendars : System.Collections.IEnumerable
+	public interface ICalendars : System.Collections.Generic.IEnumerable<ICalendar>
 	{
 		ICalendar this[string id] { get; }
 		int Count { get; }

@@ -39,6 +39,16 @@ namespace Velnotro.Modelling.Common.UserDefinedCodes
             get { return codeType; }
         }
 
+        public string Name
+        {
+            get { return name; }
+        }
+
+        public string Rename
+        {
+            get { return rename; }
+        }
+
         public override string ToString()
         {
             return string.Format("Rename code type '{0}' to '{1}'", name, rename);
