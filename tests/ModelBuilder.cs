@@ -14,9 +14,14 @@ namespace Velnotro.Tests
     {
         public readonly ProjectEditor Editor;
 
-        public ModelBuilder()
+        public ModelBuilder() : this(new ProjectEditor())
         {
-            Editor = new ProjectEditor { ThrowErrors = true };
+        }
+
+        public ModelBuilder(ProjectEditor editor)
+        {
+            Editor = editor;
+            Editor.ThrowErrors = true;
             Editor.Project.Start = new DateTime(2026, 1, 5);
             Editor.Project.Report = new DateTime(2026, 1, 5);
         }

@@ -59,7 +59,8 @@ namespace Velnotro.Modelling.Common
 		Critical = 0x01,
 		Important = 0x02,
 		NiceToHave = 0x03,
-		Unclassified = 999
+		Unclassified = 999,
+		Synchronizing
 	}
 
 	public delegate void CommandHandler(ICommand command);

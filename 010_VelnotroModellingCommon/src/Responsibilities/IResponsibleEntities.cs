@@ -3,12 +3,13 @@
  * and person. ReIdentify moves an entity from oldId to newId.
  */
 using System.Collections;
+using System.Collections.Generic;
 
 using Velnotro.Modelling.Common.Manager;
 
 namespace Velnotro.Modelling.Common.Responsibilities
 {
-	public interface IResponsibleEntities : IEnumerable
+	public interface IResponsibleEntities : IEnumerable<IResponsibleEntity>
 	{
 		IResponsibleEntity this[string id] { get; }
 		int Count { get; }

@@ -112,9 +112,14 @@ namespace Velnotro.Modelling.Common.Responsibilities
             return string.Format("Count = {0}", Count);
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<IResponsibleEntity> GetEnumerator()
         {
             return idToResponsibleEntityMap.Values.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         int IResponsibleEntities.Count

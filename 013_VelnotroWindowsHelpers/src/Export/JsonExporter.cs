@@ -8,17 +8,13 @@ using System.Xml.Xsl;
 using Velnotro.Common.Logging;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
-using Velnotro.Modelling.Common.Blueprints;
 using Velnotro.Modelling.Common.Manager;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Modelling.Common.References;
 using Velnotro.Modelling.Common.Relationships;
 using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Common.Sequencing;
 using Velnotro.Modelling.Common.Wbs;
-using Velnotro.Modelling.Common.Schedule;
 using Velnotro.Integration.Common.Planning;
-using Velnotro.Integration.Common.Estimation;
 using System.Text.RegularExpressions;
 using Velnotro.Modelling.Common.Calendars;
 using Velnotro.Modelling.Common.Resourcing;
@@ -100,7 +96,7 @@ namespace Velnotro.Windows.Helpers.Export
                     var producer = dependency.Information.Producer;
                     if (producer != null)
                     {
-                        if (producersClassificationTypes.ContainsKey(producer) && producersClassificationTypes[producer] == ClassificationType.Weak)
+                        if (producersClassificationTypes.ContainsKey(producer) && producersClassificationTypes[producer] == ClassificationType.NiceToHave)
                         {
                             dependencies.Remove(producersDependency[producer]);
                         }
@@ -114,7 +110,7 @@ namespace Velnotro.Windows.Helpers.Export
                 }
                 foreach (var dependency in dependencies)
                 {
-                    var important = dependency.Classification != ClassificationType.Weak;
+                    var important = dependency.Classification != ClassificationType.NiceToHave;
                     var linkJson = new StringBuilder();
                     linkJson.AppendFormat("{{ \"predecessor_id\": \"{0}\", \"successor_id\": \"{1}\", \"type\": \"{2}\", \"important\": {3}, \"assumed\": {4}, \"lag\": {5}, \"justification\": \"{6}\" }}", dependency.Information.Producer.Id, dependency.Activity.Id, dependency.Type, important.ToString().ToLower(), false.ToString().ToLower(), dependency.Lag, string.Empty);
                     links.Add(linkJson.ToString());
@@ -129,12 +125,12 @@ namespace Velnotro.Windows.Helpers.Export
                 }
 
                 var constraintJson = new StringBuilder();
-                if (activity.TimeConstraint.Type != TimeConstraintType.NotDefined)
+                if (activity.TimeConstraint.Type != TimeConstraintType.AsSoonAsPossible)
                 {
                     constraintJson.AppendFormat("{{ \"type\": \"{0}\", \"date\": \"{1:yyyy-MM-dd}\" }}", activity.TimeConstraint.Type, activity.TimeConstraint.Date);
                 }
-                var constraintType = activity.TimeConstraint.Type == TimeConstraintType.NotDefined ? "" : PascalToSnake(activity.TimeConstraint.Type.ToString());
-                var constraintDate = activity.TimeConstraint.Type == TimeConstraintType.NotDefined ? DateTime.MinValue : activity.TimeConstraint.Date;
+                var constraintType = activity.TimeConstraint.Type == TimeConstraintType.AsSoonAsPossible ? "" : PascalToSnake(activity.TimeConstraint.Type.ToString());
+                var constraintDate = activity.TimeConstraint.Type == TimeConstraintType.AsSoonAsPossible ? DateTime.MinValue : activity.TimeConstraint.Date;
                 var position = activity.WbsNode.Parent.Children.IndexOf(activity.WbsNode);
                 var taskJson = new StringBuilder();
 

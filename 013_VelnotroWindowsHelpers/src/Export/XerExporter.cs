@@ -9,8 +9,6 @@ using Velnotro.Windows.Helpers.Import;
 using Velnotro.Integration.Common;
 using Velnotro.Integration.Common.Planning;
 using Velnotro.Modelling.Common;
-using Velnotro.Modelling.Common.Design;
-using Velnotro.Modelling.Common.Notes;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Wbs;
 using PlannedActivityCodeValues = Velnotro.Integration.Common.Planning.PlannedActivityCodeValues;
@@ -373,7 +371,7 @@ namespace Velnotro.Windows.Helpers.Export
                 string timeConstraintCodeText = string.Empty;
                 string activityStatusTypeText = Convert(plannedActivity.PercentComplete);
 
-                if (plannedActivity.TimeConstraint.Type != TimeConstraintType.None)
+                if (plannedActivity.TimeConstraint.Type != TimeConstraintType.AsSoonAsPossible)
                 {
                     timeConstraintDateText = Convert(plannedActivity.TimeConstraint.Date);
                     timeConstraintCodeText = Convert(plannedActivity.TimeConstraint.Type);
@@ -398,7 +396,7 @@ namespace Velnotro.Windows.Helpers.Export
                 string activityTypeAsType;
                 switch (plannedActivity.Type)
                 {
-                    case ActivityType.Task:
+                    case ActivityType.Activity:
                         activityTypeAsType = "TT_Task";
                         break;
                     case ActivityType.StartMilestone:
@@ -413,8 +411,8 @@ namespace Velnotro.Windows.Helpers.Export
                 txt = txt.Replace("{activityType}", activityTypeAsType);
                 
                 // replace tokens
-                txt = txt.Replace("{durationType}", plannedActivity.Type == ActivityType.Task ? "DT_FixedDUR2" : "DT_FixedDrtn");
-                txt = txt.Replace("{estimatedWt}", plannedActivity.Type == ActivityType.Task ? "8" : "0");
+                txt = txt.Replace("{durationType}", plannedActivity.Type == ActivityType.Activity ? "DT_FixedDUR2" : "DT_FixedDrtn");
+                txt = txt.Replace("{estimatedWt}", plannedActivity.Type == ActivityType.Activity ? "8" : "0");
                 txt = txt.Replace("{statusType}", activityStatusTypeText);
                 txt = txt.Replace("{activityCode}", GenerateId("A", plannedActivity.Id));
                 txt = txt.Replace("{activityName}", plannedActivity.Name);
@@ -441,17 +439,17 @@ namespace Velnotro.Windows.Helpers.Export
         {
             switch (type)
             {
-                case TimeConstraintType.Start_NO:
+                case TimeConstraintType.StartOnOrBefore:
                     return "CS_MSOB";
-                case TimeConstraintType.Start_MS:
+                case TimeConstraintType.StartOn:
                     return "CS_MSO";
-                case TimeConstraintType.Start_NE:
+                case TimeConstraintType.StartOnOrAfter:
                     return "CS_MSOA";
-                case TimeConstraintType.Finish_NO:
+                case TimeConstraintType.FinishOnOrBefore:
                     return "CS_MEOB";
-                case TimeConstraintType.Finish_MS:
+                case TimeConstraintType.FinishOn:
                     return "CS_MEO";
-                case TimeConstraintType.Finish_NE:
+                case TimeConstraintType.FinishOnOrAfter:
                     return "CS_MEOA";
                 case TimeConstraintType.AsLateAsPossible:
                     return "CS_ALAP";
@@ -847,13 +845,13 @@ namespace Velnotro.Windows.Helpers.Export
         {
             switch (type)
             {
-                case DependencyType.FinishStart:
+                case DependencyType.FinishToStart:
                     return "PR_FS";
-                case DependencyType.FinishFinish:
+                case DependencyType.FinishToFinish:
                     return "PR_FF";
-                case DependencyType.StartStart:
+                case DependencyType.StartToStart:
                     return "PR_SS";
-                case DependencyType.StartFinish:
+                case DependencyType.StartToFinish:
                     return "PR_SF";
                 default:
                     return "PR_FS";

@@ -37,6 +37,31 @@ namespace Velnotro.Windows.Helpers.Import
 
 
         //==================================================================
+        // Public methods
+
+        public void Import()
+        {
+            var application = new Excel.ApplicationClass();
+            try
+            {
+                Excel.Workbook workbook = application.Workbooks.Open(fileName, Missing.Value, Missing.Value, Missing.Value,
+                    Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value,
+                    Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+                usedRange = ((Excel.Worksheet) workbook.Worksheets[1]).UsedRange;
+
+                IList<WbsRecord> wbsRecords = ConvertFileToRecords();
+                WbsRecordConverter converter = new WbsRecordConverter(editor);
+                converter.Convert(wbsRecords);
+            }
+            finally
+            {
+                application.Quit();
+            }
+        }
+
+
+
+        //==================================================================
         // Private methods
 
         private IList<WbsRecord> ConvertFileToRecords()

@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 
 using Velnotro.Common.Logging;
-using Velnotro.Common.Windows.WinForms;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Projects;
@@ -62,6 +61,8 @@ namespace Velnotro.Windows.Helpers.Import
                 string[] cols = line.Split('\t');
                 for (int i = 0; i < cols.Length; i++)
                     cols[i] = cols[i].Trim('\"');
+                // a row may stop at its last value (a heading has two): the rest of the 14 columns are empty
+                Array.Resize(ref cols, Math.Max(cols.Length, 14));
 
                 if (!firstRow)
                     firstRow = true;

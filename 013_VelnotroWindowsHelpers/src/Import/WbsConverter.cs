@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using Velnotro.Common.Logging;
-using Velnotro.Common.Windows.WinForms;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Projects;

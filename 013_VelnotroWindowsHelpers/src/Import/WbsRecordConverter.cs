@@ -7,7 +7,6 @@ using Velnotro.Common;
 using Velnotro.Common.Logging;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
-using Velnotro.Modelling.Common.Libraries;
 using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Relationships;
@@ -89,7 +88,7 @@ namespace Velnotro.Windows.Helpers.Import
         private WbsNode ConvertRecordToActivity(WbsRecord wbsRecord)
         {
             var activityCategory = string.IsNullOrEmpty(wbsRecord.Category)
-                ? ActivityCategory.NullActivity
+                ? ActivityCategory.Unknown
                 : (ActivityCategory) Enum.Parse(typeof (ActivityCategory), wbsRecord.Category);
 
             if (!model.Stages.Contains(wbsRecord.Stage))

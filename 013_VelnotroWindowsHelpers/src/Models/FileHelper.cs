@@ -399,7 +399,7 @@ namespace Velnotro.Windows.Helpers.Models
                 var decompressedLength = GetDecompressedLength(fileStream);
                 var deflateStream = new DeflateStream(fileStream, CompressionMode.Decompress);
                 var content = new byte[decompressedLength];
-                deflateStream.Read(content, 0, decompressedLength);
+                ReadAllBytesFromStream(deflateStream, content);
                 deflateStream.Close();
 
                 return XmlEncoding.Encoding.GetString(content);

@@ -73,11 +73,11 @@ namespace Velnotro.Windows.Helpers.Wizards
         {
             switch (question.Type)
                 {
-                    case QuestionType.Condition:
+                    case QuestionType.Choice:
                         return "Question";
-                    case QuestionType.Loop:
+                    case QuestionType.Quantity:
                         return "Question";
-                    case QuestionType.PreDefined:
+                    case QuestionType.Text:
                         return "Question";
                     default:
                         return "";
