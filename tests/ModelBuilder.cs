@@ -21,6 +21,14 @@ namespace Velnotro.Tests
             Editor.Project.Report = new DateTime(2026, 1, 5);
         }
 
+        /// <summary>
+        /// Edits a project read from elsewhere, such as a plan provider's.
+        /// </summary>
+        public ModelBuilder(IProject project)
+        {
+            Editor = new ProjectEditor(project) { ThrowErrors = true };
+        }
+
         public Project Project
         {
             get { return Editor.Project; }

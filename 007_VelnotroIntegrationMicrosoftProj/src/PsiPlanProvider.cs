@@ -27,13 +27,14 @@ using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Wbs;
 using Velnotro.Modelling.Common.Projects;
-using MS = Microsoft.Office.Interop.MSProject;
 using System.Diagnostics;
 using Velnotro.Common;
 
 
 namespace Velnotro.Integration.Microsoft.Project.Psi
 {
+    using MS = global::Microsoft.Office.Interop.MSProject;
+
     public class PsiPlanProvider : PlanProvider
     {
         private static readonly ILogger log = Logger.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);

@@ -110,7 +110,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             this.plannedProject.Author = this.cache.Project.Author == null ? string.Empty : this.cache.Project.Author.ToString();
         }
 
-        private Project FindProject(string projectName)
+        private MSProject.Project FindProject(string projectName)
         {
             log.Debug("{0} projects are open. Looking for project '{1}'", this.cache.Application.Projects.Count, projectName);
             for (int i = 1; i <= this.cache.Application.Projects.Count; i++)
@@ -261,7 +261,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             string id = task.UniqueID.ToString();
             string name = task.Name;
             bool isMilestone = (bool)task.Milestone;
-            ActivityType type = isMilestone ? ActivityType.Milestone : ActivityType.DurationCost;
+            ActivityType type = isMilestone ? ActivityType.FinishMilestone : ActivityType.Activity;
 
             double hoursPerDay = defaultHoursInDay;
 
@@ -349,17 +349,17 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             switch (value)
             {
                 case PjConstraint.pjSNET:
-                    return TimeConstraintType.StartNoEarlierThan;
+                    return TimeConstraintType.StartOnOrAfter;
                 case PjConstraint.pjFNLT:
-                    return TimeConstraintType.FinishNoLaterThan;
+                    return TimeConstraintType.FinishOnOrBefore;
                 case PjConstraint.pjFNET:
-                    return TimeConstraintType.FinishNoEarlierThan;
+                    return TimeConstraintType.FinishOnOrAfter;
                 case PjConstraint.pjMFO:
-                    return TimeConstraintType.MustFinishOn;
+                    return TimeConstraintType.FinishOn;
                 case PjConstraint.pjSNLT:
-                    return TimeConstraintType.StartNoLaterThan;
+                    return TimeConstraintType.StartOnOrBefore;
                 case PjConstraint.pjMSO:
-                    return TimeConstraintType.MustStartOn;
+                    return TimeConstraintType.StartOn;
 
                 default:
                     throw new ArgumentException(string.Format("Unexpected value for PjConstraint: '{0}'", value), "value");

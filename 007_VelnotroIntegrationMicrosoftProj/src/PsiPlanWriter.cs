@@ -240,12 +240,19 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
         {
             Task task = cache.GetTask(guid);
 
-            task.Milestone = (value == ActivityType.Task ? false : true);
+            task.Milestone = (value == ActivityType.Activity ? false : true);
         }
 
         public void SetActivityCode(Guid guid, string name, string value)
         {
             Task task = cache.GetTask(guid);
+            // No value removes the code from the task, where the plan has that code at all.
+            if (value == null)
+            {
+                if (cache.HasOutlineCode(name)) SetTaskCustomField(task, cache.GetField(name), string.Empty);
+                return;
+            }
+
             cache.GetCodeValue(name, value);
             PjCustomField field = cache.GetField(name);
 
@@ -356,7 +363,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
         {
             Task task = cache.GetTask(guid);
 
-            if (value.Type == TimeConstraintType.Unapplied)
+            if (value.Type == TimeConstraintType.AsSoonAsPossible)
             {
                 task.ConstraintType = PjConstraint.pjASAP;
                 task.ConstraintDate = string.Empty;
@@ -373,22 +380,22 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
         {
             switch (value)
             {
-                case TimeConstraintType.FinishNoEarlierThan:
+                case TimeConstraintType.FinishOnOrAfter:
                     return PjConstraint.pjFNET;
 
-                case TimeConstraintType.FinishNoLaterThan:
+                case TimeConstraintType.FinishOnOrBefore:
                     return PjConstraint.pjFNLT;
 
-                case TimeConstraintType.MustFinishOn:
+                case TimeConstraintType.FinishOn:
                     return PjConstraint.pjMFO;
 
-                case TimeConstraintType.MustStartOn:
+                case TimeConstraintType.StartOn:
                     return PjConstraint.pjMSO;
 
-                case TimeConstraintType.StartNoEarlierThan:
+                case TimeConstraintType.StartOnOrAfter:
                     return PjConstraint.pjSNET;
 
-                case TimeConstraintType.StartNoLaterThan:
+                case TimeConstraintType.StartOnOrBefore:
                     return PjConstraint.pjSNLT;
 
             }
@@ -543,13 +550,13 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
 
         private static PjTaskLinkType ConvertLinkType(DependencyType type)
         {
-            if (type == DependencyType.Start)
+            if (type == DependencyType.StartToStart)
                 return PjTaskLinkType.pjStartToStart;
-            if (type == DependencyType.Finish)
+            if (type == DependencyType.FinishToFinish)
                 return PjTaskLinkType.pjFinishToFinish;
-            if (type == DependencyType.StartFinish)
+            if (type == DependencyType.StartToFinish)
                 return PjTaskLinkType.pjStartToFinish;
-            if (type == DependencyType.FinishStart)
+            if (type == DependencyType.FinishToStart)
                 return PjTaskLinkType.pjFinishToStart;
             throw new ArgumentException(
                 string.Format("Unexpected value for DependencyType: '{0}'", type),
