@@ -801,7 +801,7 @@ namespace Renbevo
         {
             // Runs the class's Finalize method directly, so its work happens at the moment Dispose
             // is called.
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             // Tells the garbage collector not to run this object's finalizer later, so that work
             // is not repeated from the finalizer queue.
             System.GC.SuppressFinalize(this);

@@ -13,59 +13,59 @@ namespace Renbevo
   public interface IMilestone : IDODLDispatch
   {
     [DispId(268437162)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    TimeUnit get_DurationTimeUnit();
-    
-    [DispId(268437162)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_DurationTimeUnit([MarshalAs(UnmanagedType.IDispatch), In()] object pDurationTimeUnit);
-    
-    [DispId(268437368)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    Calendar get_Calendar();
+    TimeUnit DurationTimeUnit
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(268437368)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_Calendar([MarshalAs(UnmanagedType.IDispatch), In()] object pCalendar);
+    Calendar Calendar
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(268437383)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    TimeUnit get_EffortTimeUnit();
-    
-    [DispId(268437383)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_EffortTimeUnit([MarshalAs(UnmanagedType.IDispatch), In()] object pEffortTimeUnit);
-    
-    [DispId(268437385)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    WorkUnit get_WorkUnit();
+    TimeUnit EffortTimeUnit
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(268437385)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_WorkUnit([MarshalAs(UnmanagedType.IDispatch), In()] object pWorkUnit);
+    WorkUnit WorkUnit
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(268437562)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    ProgressPeriod get_ProgressPeriod();
-    
-    [DispId(268437562)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_ProgressPeriod([MarshalAs(UnmanagedType.IDispatch), In()] object pProgressPeriod);
+    ProgressPeriod ProgressPeriod
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(500)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -558,15 +558,15 @@ namespace Renbevo
     void SetOwnedByTimesheet([In()] bool owned_by_timesheet);
     
     [DispId(268635856)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    WbsEntry get_Wbs();
-    
-    [DispId(268635856)]
-    [SpecialName()]
-    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-    void set_Wbs([MarshalAs(UnmanagedType.IDispatch), In()] object pWbs);
+    WbsEntry Wbs
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: MarshalAs(UnmanagedType.IDispatch), In]
+        set;
+    }
     
     [DispId(268635865)]
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

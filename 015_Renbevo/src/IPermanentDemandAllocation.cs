@@ -27,50 +27,90 @@ namespace Renbevo
         /// name rather than through property syntax. Each pair keeps one DispId because COM
         /// dispatches a property's get and put under the same identifier.
         /// </summary>
-        [DispId(0x100006aa), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        TimeUnit get_DurationTimeUnit();
+        [DispId(0x100006aa)]
+        TimeUnit DurationTimeUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
         /// <summary>
         /// The setter takes object rather than TimeUnit, so the compiler does not check what is
         /// passed; the COM object receives whatever dispatch pointer the argument marshals to.
         /// </summary>
-        [DispId(0x100006aa), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_DurationTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pDurationTimeUnit);
-        [DispId(0x1000277e), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        AllocationGroup get_AllocationGroup();
-        [DispId(0x1000277e), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_AllocationGroup([In, MarshalAs(UnmanagedType.IDispatch)] object pAllocationGroup);
-        [DispId(0x100014b6), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        TimeUnit get_DelayTimeUnit();
-        [DispId(0x100014b6), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_DelayTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pDelayTimeUnit);
-        [DispId(0x1000157d), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        PermResourceSkill get_AllocationOf();
-        [DispId(0x1000157d), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_AllocationOf([In, MarshalAs(UnmanagedType.IDispatch)] object pAllocationOf);
-        [DispId(0x10001583), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        WorkUnit get_WorkUnit();
-        [DispId(0x10001583), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_WorkUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pWorkUnit);
-        [DispId(0x10001589), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        TimeUnit get_WorkRateTimeUnit();
-        [DispId(0x10001589), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_WorkRateTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pWorkRateTimeUnit);
-        [DispId(0x1000158c), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        TimeUnit get_EffortTimeUnit();
-        [DispId(0x1000158c), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_EffortTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pEffortTimeUnit);
-        [DispId(0x10001597), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        TimeUnit get_MinLevellingSplitTimeUnit();
-        [DispId(0x10001597), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        void set_MinLevellingSplitTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pMinLevellingSplitTimeUnit);
+        [DispId(0x1000277e)]
+        AllocationGroup AllocationGroup
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x100014b6)]
+        TimeUnit DelayTimeUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x1000157d)]
+        PermResourceSkill AllocationOf
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x10001583)]
+        WorkUnit WorkUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x10001589)]
+        TimeUnit WorkRateTimeUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x1000158c)]
+        TimeUnit EffortTimeUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
+        [DispId(0x10001597)]
+        TimeUnit MinLevellingSplitTimeUnit
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
         [DispId(0x1f4), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object GetUDF([In, MarshalAs(UnmanagedType.BStr)] string UDFName);

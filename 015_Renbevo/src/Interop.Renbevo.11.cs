@@ -13,76 +13,90 @@ namespace Renbevo {
     public interface IConsumableDemandAllocation : IDODLDispatch {
         
         [DispId(268437162)]
-        [MethodImpl(MethodImplOptions.InternalCall)]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        [SpecialName()]
-        TimeUnit get_DurationTimeUnit();
+        TimeUnit DurationTimeUnit
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [DispId(268437162)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [SpecialName()]
         void set_DurationTimeUnit([In()] [MarshalAs(UnmanagedType.IDispatch)] object pDurationTimeUnit);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268445566)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        AllocationGroup get_AllocationGroup();
+        AllocationGroup AllocationGroup
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268445566)]
         [SpecialName()]
         void set_AllocationGroup([In()] [MarshalAs(UnmanagedType.IDispatch)] object pAllocationGroup);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440758)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        TimeUnit get_DelayTimeUnit();
+        TimeUnit DelayTimeUnit
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440758)]
         [SpecialName()]
         void set_DelayTimeUnit([In()] [MarshalAs(UnmanagedType.IDispatch)] object pDelayTimeUnit);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440857)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        ConsumableResource get_AllocationOf();
+        ConsumableResource AllocationOf
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440857)]
         [SpecialName()]
         void set_AllocationOf([In()] [MarshalAs(UnmanagedType.IDispatch)] object pAllocationOf);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440866)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        TimeUnit get_ConsumptionRateTimeUnit();
+        TimeUnit ConsumptionRateTimeUnit
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440866)]
         [SpecialName()]
         void set_ConsumptionRateTimeUnit([In()] [MarshalAs(UnmanagedType.IDispatch)] object pConsumptionRateTimeUnit);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440775)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        CostCentre get_ExpenditureCostCentre();
+        CostCentre ExpenditureCostCentre
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440775)]
         [SpecialName()]
         void set_ExpenditureCostCentre([In()] [MarshalAs(UnmanagedType.IDispatch)] object pExpenditureCostCentre);
         
-        [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440776)]
-        [SpecialName()]
-        [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
-        CostCentre get_IncomeCostCentre();
+        CostCentre IncomeCostCentre
+        {
+            [return: MarshalAsAttribute(UnmanagedType.Interface, SafeArraySubType=VarEnum.VT_DISPATCH)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(268440776)]

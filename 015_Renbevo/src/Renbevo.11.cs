@@ -28,19 +28,27 @@ namespace Renbevo
     [ComImport]
     public class PictureAnnotationClass : IPictureAnnotation, PictureAnnotation
     {
-        [DispId(0x10001e1d), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern Filter get_Filter();
+        [DispId(0x10001e1d)]
+        public virtual extern Filter Filter
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
 
-        [DispId(0x10001e1d), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_Filter([In, MarshalAs(UnmanagedType.IDispatch)] object pFilter);
-
-        [DispId(0x10001e20), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern AnnotationCategory get_category();
-
-        [DispId(0x10001e20), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_category([In, MarshalAs(UnmanagedType.IDispatch)] object pCategory);
+        [DispId(0x10001e20)]
+        public virtual extern AnnotationCategory category
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(500)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -74,12 +82,16 @@ namespace Renbevo
     [ComImport]
     public class PrintProfileClass : IPrintProfile, PrintProfile
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000271f), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern User get_User();
-
-        [DispId(0x1000271f), MethodImpl(MethodImplOptions.InternalCall), SpecialName]
-        public virtual extern void set_User([In, MarshalAs(UnmanagedType.IDispatch)] object pUser);
+        [DispId(0x1000271f)]
+        public virtual extern User User
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
 
         [MethodImpl(MethodImplOptions.InternalCall), DispId(500)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -114,12 +126,16 @@ namespace Renbevo
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1000274f)]
         public virtual extern void AdjustPrinterSetup();
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10015954), SpecialName]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern EmbeddedBorder get_EmbeddedBorder();
-
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10015954), SpecialName]
-        public virtual extern void set_EmbeddedBorder([In, MarshalAs(UnmanagedType.IDispatch)] object pEmbeddedBorder);
+        [DispId(0x10015954)]
+        public virtual extern EmbeddedBorder EmbeddedBorder
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
 
         [DispId(0x10033453), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void SetOwnedByTimesheet([In] bool owned_by_timesheet);

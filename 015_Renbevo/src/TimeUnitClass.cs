@@ -8,9 +8,16 @@ namespace Renbevo
     [ClassInterface(ClassInterfaceType.None), DefaultMember("Name"), Guid("A57A0000-0200-4027-B2C5-00C0DF438041"), ComImport]
     public class TimeUnitClass : ITimeUnit, TimeUnit
     {
-        [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x10000a31)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        public virtual extern TimeUnit get_LinkedTimeUnit();
+        [DispId(0x10000a31)]
+        public virtual extern TimeUnit LinkedTimeUnit
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
         [DispId(500), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetUDF([In, MarshalAs(UnmanagedType.BStr)] string UDFName);

@@ -17,90 +17,48 @@ namespace Renbevo {
 
 	public interface ICostAndIncomeRate : IDODLDispatch {
 
-		#region Method get_Exception
+		#region Property Exception
 
-		
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(268455457)]
-		[SpecialName]
-
-		Exception get_Exception();
-
-		#endregion
-
-		#region Method set_Exception
-
-		
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[DispId(268455457)]
-		[SpecialName]
-
-		void set_Exception(
-
-			[In]
-			[MarshalAs(UnmanagedType.IDispatch)]
-			
-			object pException
-		);
+		Exception Exception
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In, MarshalAs(UnmanagedType.IDispatch)]
+			set;
+		}
 
 		#endregion
 
-		#region Method get_TimeUnit
+		#region Property TimeUnit
 
-		
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(268455459)]
-		[SpecialName]
-
-		TimeUnit get_TimeUnit();
-
-		#endregion
-
-		#region Method set_TimeUnit
-
-		
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[DispId(268455459)]
-		[SpecialName]
-
-		void set_TimeUnit(
-
-			[In]
-			[MarshalAs(UnmanagedType.IDispatch)]
-			
-			object pTimeUnit
-		);
+		TimeUnit TimeUnit
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In, MarshalAs(UnmanagedType.IDispatch)]
+			set;
+		}
 
 		#endregion
 
-		#region Method get_CostCentre
+		#region Property CostCentre
 
-		
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(268455463)]
-		[SpecialName]
-
-		CostCentre get_CostCentre();
-
-		#endregion
-
-		#region Method set_CostCentre
-
-		
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[DispId(268455463)]
-		[SpecialName]
-
-		void set_CostCentre(
-
-			[In]
-			[MarshalAs(UnmanagedType.IDispatch)]
-			
-			object pCostCentre
-		);
+		CostCentre CostCentre
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In, MarshalAs(UnmanagedType.IDispatch)]
+			set;
+		}
 
 		#endregion
 
@@ -612,32 +570,18 @@ namespace Renbevo {
 
 	public interface ICostInGroup : IDODLDispatch {
 
-		#region Method get_CostCentre
+		#region Property CostCentre
 
-		
-		[return: MarshalAs(UnmanagedType.Interface)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(268442160)]
-		[SpecialName]
-
-		CostCentre get_CostCentre();
-
-		#endregion
-
-		#region Method set_CostCentre
-
-		
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[DispId(268442160)]
-		[SpecialName]
-
-		void set_CostCentre(
-
-			[In]
-			[MarshalAs(UnmanagedType.IDispatch)]
-			
-			object pCostCentre
-		);
+		CostCentre CostCentre
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: In, MarshalAs(UnmanagedType.IDispatch)]
+			set;
+		}
 
 		#endregion
 
