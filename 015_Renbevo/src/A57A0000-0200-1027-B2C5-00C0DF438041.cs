@@ -14,7 +14,7 @@ namespace Renbevo
 	[DefaultMember("Name")]
 	[Guid("A57A0000-0200-1027-B2C5-00C0DF438041")]
 	[TypeLibType(((short)(4160)))]
-	public interface ITimeUnit : IDODLDispatch
+	public partial interface ITimeUnit : IDODLDispatch
 	{
 		#region Properties
 		
@@ -82,7 +82,7 @@ namespace Renbevo
 	[Guid("A57A0000-0200-2027-B2C5-00C0DF438041")]
 	[TypeLibType(((short)(4160)))]
 	[DefaultMember("Item")]
-	public interface ITimeUnits : IDODLDispatch, System.Collections.IEnumerable
+	public partial interface ITimeUnits : IDODLDispatch, System.Collections.IEnumerable
 	{
 		#region Properties
 		#endregion

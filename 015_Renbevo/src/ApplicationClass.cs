@@ -11,7 +11,7 @@ namespace Renbevo
     [ComSourceInterfaces("Renbevo.EApplication\0\0")]
     [Guid("A57A0000-0200-0000-B2C5-00C0DF438041")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ApplicationClass : IApplication, Application, EApplication_Event
+    public partial class ApplicationClass : IApplication, Application, EApplication_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1073741832)]

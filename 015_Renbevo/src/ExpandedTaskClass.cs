@@ -9,7 +9,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-4023-B2C5-00C0DF438041")]
     [DefaultMember("Name")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ExpandedTaskClass : IExpandedTask, ExpandedTask
+    public partial class ExpandedTaskClass : IExpandedTask, ExpandedTask
     {
         [DispId(268437162)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

@@ -8,7 +8,7 @@ namespace Renbevo {
     [GuidAttribute("A57A0000-0200-1154-B2C5-00C0DF438041")]
     [ComImportAttribute()]
     [TypeLibTypeAttribute(((short)(4160)))]
-    public interface ICostOrResAllocation {
+    public partial interface ICostOrResAllocation {
         
         [DispIdAttribute(268437162)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]

@@ -11,7 +11,7 @@ namespace Renbevo {
     [GuidAttribute("A57A0000-0200-2154-B2C5-00C0DF438041")]
     [TypeLibTypeAttribute(((short)(4160)))]
     [DefaultMemberAttribute("Item")]
-    public interface ICostOrResAllocations : Renbevo.IDODLDispatch, System.Collections.IEnumerable {
+    public partial interface ICostOrResAllocations : Renbevo.IDODLDispatch, System.Collections.IEnumerable {
         
         [DispIdAttribute(0)]
         [return: MarshalAsAttribute(UnmanagedType.Interface)]

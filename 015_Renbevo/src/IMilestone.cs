@@ -10,7 +10,7 @@ namespace Renbevo
   [TypeLibType(((short)(4160)))]
   [Guid("A57A0000-0200-1022-B2C5-00C0DF438041")]
   [DefaultMember("Name")]
-  public interface IMilestone : IDODLDispatch
+  public partial interface IMilestone : IDODLDispatch
   {
     [DispId(268437162)]
     TimeUnit DurationTimeUnit

@@ -9,19 +9,18 @@ namespace Renbevo
   [TypeLibType(4160)]
   [DefaultMember("Name")]
   [ComImport]
-  public interface IPermanentResource : IDODLDispatch
+  public partial interface IPermanentResource : IDODLDispatch
   {
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [return: MarshalAs(UnmanagedType.Interface)]
     [DispId(268440362)]
-    Calendar get_Calendar();
-
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [SpecialName]
-    [DispId(268440362)]
-    void set_Calendar(
-      [In, MarshalAs(UnmanagedType.IDispatch)] object pCalendar);
+    Calendar Calendar
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In, MarshalAs(UnmanagedType.IDispatch)]
+        set;
+    }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [SpecialName]

@@ -10,7 +10,7 @@ namespace Renbevo
   [TypeLibType(4160)]
   [DefaultMember("Item")]
   [ComImport]
-  public interface IPermanentResources : IDODLDispatch, IEnumerable
+  public partial interface IPermanentResources : IDODLDispatch, IEnumerable
   {
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(0)]

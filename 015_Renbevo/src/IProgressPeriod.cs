@@ -7,7 +7,7 @@ namespace Renbevo
     using System.Runtime.InteropServices.ComTypes;
 
     [ComImport, TypeLibType((short) 0x1040), Guid("A57A0000-0200-1037-B2C5-00C0DF438041"), DefaultMember("Name")]
-    public interface IProgressPeriod : IDODLDispatch
+    public partial interface IProgressPeriod : IDODLDispatch
     {
         [DispId(500)]
         [return: MarshalAs(UnmanagedType.Struct)]

@@ -6,7 +6,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [Guid("A57A0000-0201-0003-B2C5-00C0DF438041"), DefaultMember("Name"), TypeLibType(0x1040), ComImport]
-    public interface IProject
+    public partial interface IProject
     {
         [return: MarshalAs(UnmanagedType.IDispatch)]
         [DispId(0x4000000b)]

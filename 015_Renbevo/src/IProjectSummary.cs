@@ -8,7 +8,7 @@ namespace Renbevo {
     [GuidAttribute("A57A0000-0200-1002-B2C5-00C0DF438041")]
     [TypeLibType(((short)(4160)))]
     [DefaultMember("LongName")]
-    public interface IProjectSummary : IDODLDispatch {
+    public partial interface IProjectSummary : IDODLDispatch {
         
         [DispId(268435486)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -8,7 +8,7 @@ namespace Renbevo {
     [GuidAttribute("A57A0000-0201-0002-B2C5-00C0DF438041")]
     [TypeLibType(((short)(4160)))]
     [DefaultMember("Item")]
-    public interface IProjects : System.Collections.IEnumerable {
+    public partial interface IProjects : System.Collections.IEnumerable {
         
         [DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]

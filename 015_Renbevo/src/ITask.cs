@@ -6,16 +6,22 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("A57A0000-0200-1021-B2C5-00C0DF438041"), TypeLibType(0x1040), DefaultMember("Name")]
-    public interface ITask : IDODLDispatch
+    public partial interface ITask : IDODLDispatch
     {
         [DispId(0x100006aa), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName] [return: MarshalAs(UnmanagedType.Interface)]
         TimeUnit get_DurationTimeUnit();
         [DispId(0x100006aa), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
         void set_DurationTimeUnit([In, MarshalAs(UnmanagedType.IDispatch)] object pDurationTimeUnit);
-        [DispId(0x10000778), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName] [return: MarshalAs(UnmanagedType.Interface)]
-        Calendar get_Calendar();
-        [DispId(0x10000778), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]
-        void set_Calendar([In, MarshalAs(UnmanagedType.IDispatch)] object pCalendar);
+        [DispId(0x10000778)]
+        Calendar Calendar
+        {
+            [return: MarshalAs(UnmanagedType.Interface)]
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+            [param: In, MarshalAs(UnmanagedType.IDispatch)]
+            set;
+        }
         [DispId(0x10000787), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Interface)] [SpecialName]
         TimeUnit get_EffortTimeUnit();
         [DispId(0x10000787), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), SpecialName]

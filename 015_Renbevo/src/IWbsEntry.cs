@@ -6,7 +6,7 @@ namespace Renbevo
 
     [ComImport]
     [Guid("A57A0000-0200-1190-B2C5-00C0DF438041"), DefaultMember("WbsCode"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IWbsEntry : IDODLDispatch
+    public partial interface IWbsEntry : IDODLDispatch
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]

@@ -8,7 +8,7 @@ namespace Renbevo
 
     [ComImport]
     [Guid("A57A0000-0200-2190-B2C5-00C0DF438041"), DefaultMember("Item"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
-    public interface IWbsEntrys : IDODLDispatch, IEnumerable
+    public partial interface IWbsEntrys : IDODLDispatch, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]

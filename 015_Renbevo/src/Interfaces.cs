@@ -58,6 +58,19 @@ namespace Renbevo
     {
     }
 
+    public enum ppTaskBaseConstraint
+    {
+        ppTaskBaseConstraintNone,
+        ppTaskBaseConstraintSNET,
+        ppTaskBaseConstraintSNLT,
+        ppTaskBaseConstraintMSO,
+        ppTaskBaseConstraintFNET,
+        ppTaskBaseConstraintFNLT,
+        ppTaskBaseConstraintMNL,
+        ppTaskBaseConstraintSS,
+        ppTaskBaseConstraintIdenticalDates
+    }
+
     public enum ppTqlQueryOption
     {
     }
@@ -98,6 +111,7 @@ namespace Renbevo
     [ComImport, Guid("A57A0000-0200-1020-B2C5-00C0DF438041"), TypeLibType((short)4160)]
     public interface IAmountAndCurrency : IDODLDispatch
     {
+        double Amount { get; set; }
     }
 
     [ComImport, Guid("A57A0000-0200-1106-B2C5-00C0DF438041"), TypeLibType((short)4160)]
@@ -113,6 +127,9 @@ namespace Renbevo
     [ComImport, Guid("E0524C3F-5C03-47A2-9A54-C3B19A17AEA0"), TypeLibType((short)4160)]
     public interface IApplication : IDODLDispatch
     {
+        Projects Projects { get; }
+        string Version { get; }
+        void Quit([In] [Optional] [MarshalAs(UnmanagedType.Struct)] object saveChanges);
     }
 
     [ComImport, Guid("A57A0000-0200-1185-B2C5-00C0DF438041"), TypeLibType((short)4160)]
@@ -128,6 +145,8 @@ namespace Renbevo
     [ComImport, Guid("A57A0000-0200-1007-B2C5-00C0DF438041"), TypeLibType((short)4160)]
     public interface IBar : IDODLDispatch
     {
+        string Name { get; set; }
+        TaskBases Tasks { get; }
     }
 
     [ComImport, Guid("A57A0000-0200-1024-B2C5-00C0DF438041"), TypeLibType((short)4160)]

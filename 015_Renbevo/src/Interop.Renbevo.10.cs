@@ -272,7 +272,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-2007-B2C5-00C0DF438041")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [DefaultMember("Item")]
-    public interface IBars : IDODLDispatch, IEnumerable
+    public partial interface IBars : IDODLDispatch, IEnumerable
     {
         [DispId(0)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

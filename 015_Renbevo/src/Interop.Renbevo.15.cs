@@ -5,7 +5,7 @@ namespace Renbevo {
     [System.Runtime.InteropServices.Guid("A57A0000-0200-1023-B2C5-00C0DF438041")]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160)))]
     [System.Reflection.DefaultMemberAttribute("Name")]
-    public interface IExpandedTask : IDODLDispatch {
+    public partial interface IExpandedTask : IDODLDispatch {
         
         [System.Runtime.InteropServices.DispIdAttribute(268437162)]
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]

@@ -66,7 +66,7 @@ namespace Renbevo {
     [Guid("A57A0000-0200-1063-B2C5-00C0DF438041")]
     [TypeLibType(4160)]
     [ComImport()]
-    public interface IPermResourceSkill : IDODLDispatch {
+    public partial interface IPermResourceSkill : IDODLDispatch {
         
         [DispId(268440663)]
         [MethodImpl(MethodImplOptions.InternalCall)]

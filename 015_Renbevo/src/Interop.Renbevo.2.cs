@@ -7,7 +7,7 @@ namespace Renbevo
     using System.Reflection;
 
     [Guid("A57A0000-0200-4007-B2C5-00C0DF438041"), DefaultMember("Name"), ClassInterface((short) 0), ComImport]
-    public class BarClass : IBar, Bar
+    public partial class BarClass : IBar, Bar
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(500)]
         [return: MarshalAs(UnmanagedType.Struct)]
@@ -128,7 +128,7 @@ namespace Renbevo
     }
 
     [DefaultMember("Item"), Guid("A57A0000-0200-5007-B2C5-00C0DF438041"), ClassInterface((short) 0), ComImport]
-    public class BarsClass : IBars, Bars, IEnumerable
+    public partial class BarsClass : IBars, Bars, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -2,7 +2,7 @@ namespace Renbevo
 {
     [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(4160))), System.Reflection.DefaultMemberAttribute("Name"), System.Runtime.InteropServices.GuidAttribute("A57A0000-0200-1149-B2C5-00C0DF438041")]
     [System.Runtime.InteropServices.ComImport()]
-    public interface ITaskBase
+    public partial interface ITaskBase
     {
         [System.Runtime.InteropServices.DispIdAttribute(((int)(268437162)))]
         Renbevo.TimeUnit DurationTimeUnit

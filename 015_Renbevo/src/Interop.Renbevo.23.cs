@@ -9,7 +9,7 @@ namespace Renbevo {
   [Guid("A57A0000-0200-2149-B2C5-00C0DF438041")]
   [TypeLibType(4160)]
   [DefaultMember("Item")]
-  public interface ITaskBases : IDODLDispatch, IEnumerable {
+  public partial interface ITaskBases : IDODLDispatch, IEnumerable {
     [DispId(0)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]
@@ -50,7 +50,7 @@ namespace Renbevo {
   [ComImport]
   [Guid("A57A0000-0200-1018-B2C5-00C0DF438041")]
   [TypeLibType(4160)]
-  public interface ITaskCompletedSection : IDODLDispatch {
+  public partial interface ITaskCompletedSection : IDODLDispatch {
     [DispId(268437162)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [SpecialName]
@@ -205,7 +205,7 @@ namespace Renbevo {
   [Guid("A57A0000-0200-2018-B2C5-00C0DF438041")]
   [TypeLibType(4160)]
   [DefaultMember("Item")]
-  public interface ITaskCompletedSections : IDODLDispatch, IEnumerable {
+  public partial interface ITaskCompletedSections : IDODLDispatch, IEnumerable {
     [DispId(0)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Interface)]

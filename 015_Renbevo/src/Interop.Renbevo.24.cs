@@ -8,7 +8,7 @@ using System.Security;
 namespace Renbevo
 {
     [ComImport, DefaultMember("Item"), Guid("A57A0000-0200-5025-B2C5-00C0DF438041"), ClassInterface((short) 0)]
-    public class LinksClass : ILinks, Links, IEnumerable
+    public partial class LinksClass : ILinks, Links, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -43,7 +43,7 @@ namespace Renbevo
     }
 
     [Guid("A57A0000-0200-4025-B2C5-00C0DF438041"), ComImport, ClassInterface((short) 0)]
-    public class LinkClass : ILink, Link
+    public partial class LinkClass : ILink, Link
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x100009c6), SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -8,7 +8,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-4022-B2C5-00C0DF438041")]
     [ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Name")]
-    public class MilestoneClass : IMilestone, Milestone
+    public partial class MilestoneClass : IMilestone, Milestone
     {
         
         [DispId(268437162)]

@@ -7,7 +7,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("A57A0000-0200-5149-B2C5-00C0DF438041"), ClassInterface(ClassInterfaceType.None), DefaultMember("Item")]
-    public class TaskBasesClass : ITaskBases, TaskBases, IEnumerable
+    public partial class TaskBasesClass : ITaskBases, TaskBases, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]

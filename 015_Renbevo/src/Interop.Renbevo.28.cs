@@ -8,7 +8,7 @@ namespace Renbevo
     using System.Runtime.InteropServices.CustomMarshalers;
 
     [ComImport, ClassInterface(ClassInterfaceType.None), DefaultMember("WbsCode"), Guid("A57A0000-0200-4190-B2C5-00C0DF438041")]
-    public class WbsEntryClass : IWbsEntry, WbsEntry
+    public partial class WbsEntryClass : IWbsEntry, WbsEntry
     {
         [DispId(500), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object GetUDF([MarshalAs(UnmanagedType.BStr), In] string UDFName);
@@ -33,7 +33,7 @@ namespace Renbevo
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), Guid("A57A0000-0200-5190-B2C5-00C0DF438041"), DefaultMember("Item")]
-    public class WbsEntrysClass : IWbsEntrys, WbsEntrys, IEnumerable
+    public partial class WbsEntrysClass : IWbsEntrys, WbsEntrys, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0)] [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern WbsEntry Item([In] int index);

@@ -13,7 +13,7 @@ namespace Renbevo
     [DefaultMember("Name")]
     [Guid("A57A0000-0200-1006-B2C5-00C0DF438041")]
     [TypeLibType(4160)]
-    public interface ICodeLibraryEntry : IDODLDispatch
+    public partial interface ICodeLibraryEntry : IDODLDispatch
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(500)]
@@ -67,7 +67,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-2006-B2C5-00C0DF438041")]
     [TypeLibType(4160)]
     [DefaultMember("Item")]
-    public interface ICodeLibraryEntrys : IDODLDispatch, IEnumerable
+    public partial interface ICodeLibraryEntrys : IDODLDispatch, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0)]
@@ -98,7 +98,7 @@ namespace Renbevo
     [TypeLibType(4160)]
     [Guid("A57A0000-0200-2008-B2C5-00C0DF438041")]
     [DefaultMember("Item")]
-    public interface ICodeLibrarys : IDODLDispatch, IEnumerable
+    public partial interface ICodeLibrarys : IDODLDispatch, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0)]

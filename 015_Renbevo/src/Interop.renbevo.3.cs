@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 namespace Renbevo {
 
   [System.Runtime.InteropServices.ComImport, System.Reflection.DefaultMember("Name"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("A57A0000-0200-4006-B2C5-00C0DF438041")]
-  public class CodeLibraryEntryClass : Renbevo.ICodeLibraryEntry, Renbevo.CodeLibraryEntry {
+  public partial class CodeLibraryEntryClass : Renbevo.ICodeLibraryEntry, Renbevo.CodeLibraryEntry {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(500)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
@@ -43,7 +43,7 @@ namespace Renbevo {
   }
 
   [System.Runtime.InteropServices.ComImport, System.Reflection.DefaultMember("Item"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("A57A0000-0200-5006-B2C5-00C0DF438041")]
-  public class CodeLibraryEntrysClass : Renbevo.ICodeLibraryEntrys, Renbevo.CodeLibraryEntrys, System.Collections.IEnumerable {
+  public partial class CodeLibraryEntrysClass : Renbevo.ICodeLibraryEntrys, Renbevo.CodeLibraryEntrys, System.Collections.IEnumerable {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(0)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -66,7 +66,7 @@ namespace Renbevo {
   }
 
   [System.Runtime.InteropServices.ComImport, System.Reflection.DefaultMember("Item"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.Guid("A57A0000-0200-5008-B2C5-00C0DF438041")]
-  public class CodeLibrarysClass : Renbevo.ICodeLibrarys, Renbevo.CodeLibrarys, System.Collections.IEnumerable {
+  public partial class CodeLibrarysClass : Renbevo.ICodeLibrarys, Renbevo.CodeLibrarys, System.Collections.IEnumerable {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     [System.Runtime.InteropServices.DispId(0)]
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)]

@@ -98,14 +98,18 @@ namespace Renbevo
 
   #region Calendar
   [ComImport, ClassInterface(ClassInterfaceType.None), Guid("A57A0000-0200-4011-B2C5-00C0DF438041"), DefaultMember("Name")]
-  public class CalendarClass : ICalendar, Calendar
+  public partial class CalendarClass : ICalendar, Calendar
   {
     [DispId(0x10000392)]
-    [MethodImpl(MethodImplOptions.InternalCall)]
-    [return: MarshalAs(UnmanagedType.Interface)]
-    public virtual extern WorkPattern get_DominantWorkPattern();
-    [MethodImpl(MethodImplOptions.InternalCall), DispId(0x10000392)]
-    public virtual extern void set_DominantWorkPattern([In, MarshalAs(UnmanagedType.IDispatch)] object pDominantWorkPattern);
+    public virtual extern WorkPattern DominantWorkPattern
+    {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In, MarshalAs(UnmanagedType.IDispatch)]
+        set;
+    }
     [DispId(500)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Struct)]
@@ -187,7 +191,7 @@ namespace Renbevo
  
  
   [ComImport, Guid("A57A0000-0200-5011-B2C5-00C0DF438041"), DefaultMember("Item"), ClassInterface(ClassInterfaceType.None)]
-  public class CalendarsClass : ICalendars, Calendars, IEnumerable
+  public partial class CalendarsClass : ICalendars, Calendars, IEnumerable
   {
     [DispId(0)]
     [MethodImpl(MethodImplOptions.InternalCall)]
@@ -228,7 +232,7 @@ namespace Renbevo
 
   #region CodeLibrary
   [ComImport, DefaultMember("Name"), ClassInterface(ClassInterfaceType.None), Guid("A57A0000-0200-4008-B2C5-00C0DF438041")]
-  public class CodeLibraryClass : ICodeLibrary, CodeLibrary
+  public partial class CodeLibraryClass : ICodeLibrary, CodeLibrary
   {
     [DispId(500), MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.Struct)]

@@ -6,13 +6,18 @@ namespace Renbevo
 	using System.Runtime.InteropServices;
 
 	[ComImport, Guid("A57A0000-0200-4062-B2C5-00C0DF438041"), DefaultMember("Name"), ClassInterface(ClassInterfaceType.None)]
-	public class PermanentResourceClass : IPermanentResource, PermanentResource
+	public partial class PermanentResourceClass : IPermanentResource, PermanentResource
 	{
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(268440362)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		public virtual extern Calendar get_Calendar();
-		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(268440362)]
-		public virtual extern void set_Calendar([MarshalAs(UnmanagedType.IDispatch), In] object pCalendar);
+		[DispId(268440362)]
+		public virtual extern Calendar Calendar
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.IDispatch), In]
+			set;
+		}
 		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(268440568)]
 		[return: MarshalAs(UnmanagedType.Interface)]
 		public virtual extern TimeUnit get_EffortTimeUnit();

@@ -7,7 +7,7 @@ namespace Renbevo
 	using System.Runtime.InteropServices;
 
 	[ComImport, ClassInterface(ClassInterfaceType.None), DefaultMember("Item"), Guid("A57A0000-0200-5062-B2C5-00C0DF438041")]
-	public class PermanentResourcesClass : IPermanentResources, PermanentResources, IEnumerable
+	public partial class PermanentResourcesClass : IPermanentResources, PermanentResources, IEnumerable
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
 		[return: MarshalAs(UnmanagedType.Interface)]

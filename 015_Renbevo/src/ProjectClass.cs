@@ -10,7 +10,7 @@ namespace Renbevo
     [ComImport]
     [ComSourceInterfaces("Renbevo.EProject\0\0")]
     [ClassInterface(ClassInterfaceType.None)]
-    public class ProjectClass : IProject, Project, EProject_Event
+    public partial class ProjectClass : IProject, Project, EProject_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.IDispatch)]

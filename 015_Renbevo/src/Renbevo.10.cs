@@ -95,7 +95,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-4063-B2C5-00C0DF438041")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComImport]
-    public class PermResourceSkillClass : IPermResourceSkill, PermResourceSkill
+    public partial class PermResourceSkillClass : IPermResourceSkill, PermResourceSkill
     {
         [SpecialName]
         [DispId(268440663)]

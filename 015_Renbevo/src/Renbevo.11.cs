@@ -166,7 +166,7 @@ namespace Renbevo
     [Guid("A57A0000-0200-4037-B2C5-00C0DF438041"), ClassInterface(ClassInterfaceType.None)]
     [DefaultMember("Name")]
     [ComImport]
-    public class ProgressPeriodClass : IProgressPeriod, ProgressPeriod
+    public partial class ProgressPeriodClass : IProgressPeriod, ProgressPeriod
     {
         [DispId(500), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Struct)]

@@ -7,7 +7,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ComImport, ClassInterface(ClassInterfaceType.None), DefaultMember("LongName"), Guid("A57A0000-0200-4002-B2C5-00C0DF438041")]
-    public class ProjectSummaryClass : IProjectSummary, ProjectSummary
+    public partial class ProjectSummaryClass : IProjectSummary, ProjectSummary
     {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x1000001e)]
         [return: MarshalAs(UnmanagedType.Interface)]
@@ -76,7 +76,7 @@ namespace Renbevo
     }
 
     [ComImport, DefaultMember("Application"), ComSourceInterfaces("Renbevo.EApplication\0\0"), Guid("A57A0000-0200-0000-B2C5-00C0DF438042"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
-    public class ReadOnlyApplicationClass : IApplication, ReadOnlyApplication, EApplication_Event
+    public partial class ReadOnlyApplicationClass : IApplication, ReadOnlyApplication, EApplication_Event
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40000008)]
         public virtual extern int NumPrinters();
@@ -108,7 +108,7 @@ namespace Renbevo
     }
 
     [ComImport, ClassInterface(ClassInterfaceType.None), DefaultMember("Item"), Guid("A57A0000-0200-0002-B2C5-00C0DF438041")]
-    public class ProjectsClass : IProjects, Projects, IEnumerable
+    public partial class ProjectsClass : IProjects, Projects, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -6,7 +6,7 @@ using System.Reflection;
 namespace Renbevo
 {
 	[ComImport, Guid("A57A0000-0200-1025-B2C5-00C0DF438041"), TypeLibType(4160)]
-	public interface ILink : IDODLDispatch
+	public partial interface ILink : IDODLDispatch
 	{
 		[DispId(268437958)][return: MarshalAs(UnmanagedType.Interface)]
 		LinkCategory get_LinkCategory();
@@ -88,7 +88,7 @@ namespace Renbevo
 	}
 
 	[ComImport, Guid("A57A0000-0200-2025-B2C5-00C0DF438041"), DefaultMember("Item"), TypeLibType(4160)]
-	public interface ILinks : IDODLDispatch, IEnumerable
+	public partial interface ILinks : IDODLDispatch, IEnumerable
 	{
 		[DispId(0)][return: MarshalAs(UnmanagedType.Interface)]
 		Link Item([In] int index);

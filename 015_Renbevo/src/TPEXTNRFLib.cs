@@ -2,7 +2,7 @@ namespace Renbevo {
     [global::System.Runtime.InteropServices.ComImport()]
     [global::System.Runtime.InteropServices.Guid("A57A0000-0200-4154-B2C5-00C0DF438041")]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class CostOrResAllocationClass : global::Renbevo.ICostOrResAllocation, CostOrResAllocation {
+    public partial class CostOrResAllocationClass : global::Renbevo.ICostOrResAllocation, CostOrResAllocation {
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]
@@ -273,7 +273,7 @@ namespace Renbevo {
     [global::System.Runtime.InteropServices.Guid("A57A0000-0200-5154-B2C5-00C0DF438041")]
     [global::System.Reflection.DefaultMember("Item")]
     [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
-    public class CostOrResAllocationsClass : global::Renbevo.ICostOrResAllocations, CostOrResAllocations, global::System.Collections.IEnumerable {
+    public partial class CostOrResAllocationsClass : global::Renbevo.ICostOrResAllocations, CostOrResAllocations, global::System.Collections.IEnumerable {
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Interface)]

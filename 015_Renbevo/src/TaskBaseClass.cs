@@ -24,7 +24,7 @@ namespace Renbevo
 	[DefaultMember("Name")]
 	[ClassInterface(ClassInterfaceType.None)]
 	[Guid("A57A0000-0200-4149-B2C5-00C0DF438041")]
-	public class TaskBaseClass : ITaskBase, TaskBase
+	public partial class TaskBaseClass : ITaskBase, TaskBase
 	{
 		/// <summary>
 		/// The getter and setter share one DispId, so IDispatch callers see a single read-write

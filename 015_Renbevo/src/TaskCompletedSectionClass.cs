@@ -5,7 +5,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ClassInterface(ClassInterfaceType.None), Guid("A57A0000-0200-4018-B2C5-00C0DF438041"), ComImport]
-    public class TaskCompletedSectionClass : ITaskCompletedSection, TaskCompletedSection
+    public partial class TaskCompletedSectionClass : ITaskCompletedSection, TaskCompletedSection
     {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(0x100006aa)]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -7,7 +7,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ClassInterface(ClassInterfaceType.None), ComImport, DefaultMember("Item"), Guid("A57A0000-0200-5018-B2C5-00C0DF438041")]
-    public class TaskCompletedSectionsClass : ITaskCompletedSections, TaskCompletedSections, IEnumerable
+    public partial class TaskCompletedSectionsClass : ITaskCompletedSections, TaskCompletedSections, IEnumerable
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(0)]

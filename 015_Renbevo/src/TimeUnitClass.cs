@@ -6,7 +6,7 @@ namespace Renbevo
     using System.Runtime.InteropServices;
 
     [ClassInterface(ClassInterfaceType.None), DefaultMember("Name"), Guid("A57A0000-0200-4027-B2C5-00C0DF438041"), ComImport]
-    public class TimeUnitClass : ITimeUnit, TimeUnit
+    public partial class TimeUnitClass : ITimeUnit, TimeUnit
     {
         [DispId(0x10000a31)]
         public virtual extern TimeUnit LinkedTimeUnit

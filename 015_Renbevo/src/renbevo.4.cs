@@ -110,15 +110,18 @@ namespace Renbevo
 	[TypeLibType((short) 4160)]
 	[DefaultMember("Name")]
 	[Guid("A57A0000-0200-1011-B2C5-00C0DF438041")]
-	public interface ICalendar : IDODLDispatch
+	public partial interface ICalendar : IDODLDispatch
 	{
 		[DispId(268436370)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		[return: MarshalAs(UnmanagedType.Interface)]
-		WorkPattern get_DominantWorkPattern();
-		[DispId(268436370)]
-		[MethodImpl(MethodImplOptions.InternalCall)]
-		void set_DominantWorkPattern([MarshalAs(UnmanagedType.IDispatch)] [In] object pDominantWorkPattern);
+		WorkPattern DominantWorkPattern
+		{
+			[return: MarshalAs(UnmanagedType.Interface)]
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[param: MarshalAs(UnmanagedType.IDispatch), In]
+			set;
+		}
 		[DispId(500)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
@@ -233,7 +236,7 @@ namespace Renbevo
 	[TypeLibType((short) 4160)]
 	[DefaultMember("Item")]
 	[Guid("A57A0000-0200-2011-B2C5-00C0DF438041")]
-	public interface ICalendars : IDODLDispatch, System.Collections.IEnumerable
+	public partial interface ICalendars : IDODLDispatch, System.Collections.IEnumerable
 	{
 		[DispId(0)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
@@ -260,7 +263,7 @@ namespace Renbevo
 	[TypeLibType((short) 4160)]
 	[DefaultMember("Name")]
 	[Guid("A57A0000-0200-1008-B2C5-00C0DF438041")]
-	public interface ICodeLibrary : IDODLDispatch
+	public partial interface ICodeLibrary : IDODLDispatch
 	{
 		[DispId(500)]
 		[MethodImpl(MethodImplOptions.InternalCall)]

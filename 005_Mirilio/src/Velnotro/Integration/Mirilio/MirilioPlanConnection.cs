@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Velnotro.Common.Serialization;
 using Velnotro.Integration.Common;
 
 namespace Velnotro.Integration.Mirilio

@@ -30,6 +30,9 @@ using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Wbs;
 using Renbevo;
+using IProject = Velnotro.Modelling.Common.Projects.IProject;
+using Project = Renbevo.Project;
+using Exception = System.Exception;
 
 namespace Velnotro.Integration.Mirilio
 {
@@ -203,7 +206,7 @@ namespace Velnotro.Integration.Mirilio
 		{
 			foreach (Renbevo.ITaskBase task in bar.Tasks)
 			{
-				if (task.ObjectType == Renbevo.ppObjectType.ppObjectTypeActivity || task.ObjectType == Renbevo.ppObjectType.ppObjectTypeMilestone)
+				if (task.ObjectType == Renbevo.ppObjectType.ppTask || task.ObjectType == Renbevo.ppObjectType.ppMilestone)
 				{
 					Guid id;
 					try
@@ -279,7 +282,7 @@ namespace Velnotro.Integration.Mirilio
 					guidToTaskNameMap.Add(id, task.Name);
 				}
 
-				else if (task.ObjectType == Renbevo.ppObjectType.ppObjectTypeExpandedTask || (int)task.ObjectType == 15000)
+				else if (task.ObjectType == Renbevo.ppObjectType.ppExpandedTask || (int)task.ObjectType == 15000)
 				{
 					// Recursing with the same lists means duplicates are found across nested bars
 					// as well as within one bar.
@@ -398,7 +401,7 @@ namespace Velnotro.Integration.Mirilio
 			cache.Writer = new MirilioPlanWriter(cache, progressStatus);
 			cache.Writer.SetProjectStart(DateTime.Parse(plannedStartDate));
 
-			if (connection.WbsSource == WbsSource.ActivityCodes)
+			if (connection.WbsSource == WbsSourceType.ActivityCode)
 			{
 				// Force the coding to be created
 				cache.GetCodeValue("VelnoTro: WBS Coding", "Root");
@@ -407,19 +410,19 @@ namespace Velnotro.Integration.Mirilio
 			// UDFs are added between Dismount and Mount. Length 36 fits a Guid in its usual
 			// hyphenated form (32 hex digits plus 4 hyphens); 3700 is for free text.
 			cache.Project.Dismount();
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeProject, "VelnoTro: Id", 36);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: Id", 36);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: Id", 36);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: RelatedId", 36);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: RelatedId", 36);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: Inputs", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: Inputs", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: Outputs", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: Outputs", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: Description", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: Description", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeActivity, "VelnoTro: WBS Label", 3700);
-			cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, "VelnoTro: WBS Label", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppProjectSummary, "VelnoTro: Id", 36);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: Id", 36);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: Id", 36);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: RelatedId", 36);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: RelatedId", 36);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: Inputs", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: Inputs", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: Outputs", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: Outputs", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: Description", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: Description", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppTask, "VelnoTro: WBS Label", 3700);
+			cache.Project.AddStringUDF(ppObjectType.ppMilestone, "VelnoTro: WBS Label", 3700);
 			cache.Project.Mount();
 			cache.Project.Save();
 		}

@@ -19,6 +19,8 @@ using ResourceDayRate = System.Decimal;
 using ResourceId = System.String;
 using ResourceName = System.String;
 using Task = Renbevo.Task;
+using IProject = Renbevo.IProject;
+using Exception = System.Exception;
 
 namespace Velnotro.Integration.Mirilio
 {
@@ -249,7 +251,7 @@ namespace Velnotro.Integration.Mirilio
         {
             foreach (ITaskBase taskBase in bar.Tasks)
             {
-                if (taskBase.ObjectType == ppObjectType.ppObjectTypeTask || taskBase.ObjectType == ppObjectType.ppObjectTypeMilestone)
+                if (taskBase.ObjectType == ppObjectType.ppTask || taskBase.ObjectType == ppObjectType.ppMilestone)
                 {
                     Guid guid = GetGuidFromTask(taskBase);
                     if (plannedProject.Activities.Contains(guid))
@@ -258,7 +260,7 @@ namespace Velnotro.Integration.Mirilio
                     }
                     ReadActivity(guid, taskBase, parentExpandedTask);
                 }
-                else if (taskBase.ObjectType == ppObjectType.ppObjectTypeExpandedTask || (int)taskBase.ObjectType == 15000)
+                else if (taskBase.ObjectType == ppObjectType.ppExpandedTask || (int)taskBase.ObjectType == 15000)
                 {
                     var expandedTask = (ExpandedTask)taskBase;
                     foreach (IBar childBar in expandedTask.ChildBars)
@@ -302,22 +304,22 @@ namespace Velnotro.Integration.Mirilio
             }
 
             ActivityType type;
-            bool isMilestone = (task.ObjectType == ppObjectType.ppObjectTypeMilestone);
+            bool isMilestone = (task.ObjectType == ppObjectType.ppMilestone);
             if (isMilestone)
             {
                 var milestone = (IMilestone)task;
-                if (milestone.MilestoneType == ppMilestoneMilestoneUse.ppMilestoneStart)
+                if (milestone.MilestoneType == ppMilestoneMilestoneUse.ppStartMilestone)
                 {
-                    type = ActivityType.MilestoneStart;
+                    type = ActivityType.StartMilestone;
                 }
                 else
                 {
-                    type = ActivityType.MilestoneFinish;
+                    type = ActivityType.FinishMilestone;
                 }
             }
             else
             {
-                type = ActivityType.Normal;
+                type = ActivityType.Activity;
             }
 
             int duration = ReadDuration(task as ITask);
@@ -374,7 +376,7 @@ namespace Velnotro.Integration.Mirilio
                     task.Name, task.GivenDuration.Hours, task.Duration.Hours);
             }
 
-            double hoursPerDay = cache.ReadHoursPerDay(task);
+            double hoursPerDay = cache.ReadHoursPerDay((ITaskBase)task);
             return (int) Math.Ceiling(hours / hoursPerDay);
         }
 
@@ -480,11 +482,11 @@ namespace Velnotro.Integration.Mirilio
             switch (value)
             {
                 case ppTaskBaseConstraint.ppTaskBaseConstraintNone:
-                    return TimeConstraintType.ASAP;
+                    return TimeConstraintType.AsSoonAsPossible;
                 case ppTaskBaseConstraint.ppTaskBaseConstraintFNLT:
-                    return TimeConstraintType.LatestFinish;
+                    return TimeConstraintType.FinishOnOrBefore;
                 case ppTaskBaseConstraint.ppTaskBaseConstraintSNET:
-                    return TimeConstraintType.EarliestStart;
+                    return TimeConstraintType.StartOnOrAfter;
                 case ppTaskBaseConstraint.ppTaskBaseConstraintMSO:
                     return TimeConstraintType.StartOn;
                 case ppTaskBaseConstraint.ppTaskBaseConstraintMNL:
@@ -492,9 +494,9 @@ namespace Velnotro.Integration.Mirilio
                 case ppTaskBaseConstraint.ppTaskBaseConstraintFNET:
                 case ppTaskBaseConstraint.ppTaskBaseConstraintSNLT:
                 case ppTaskBaseConstraint.ppTaskBaseConstraintIdenticalDates:
-                    return TimeConstraintType.ReflectLogic;
+                    return TimeConstraintType.AsSoonAsPossible;
                 case ppTaskBaseConstraint.ppTaskBaseConstraintSS:
-                    return TimeConstraintType.AsSoonAsToStartAndFinish;
+                    return TimeConstraintType.AsSoonAsPossible;
                 default:
                     throw new ArgumentException($"Unexpected value for ppTaskBaseConstraint: '{value}'", nameof(value));
             }
@@ -522,7 +524,7 @@ namespace Velnotro.Integration.Mirilio
             for (int i = 1; i <= task.Allocations.Count; i++)
             { 
                 var resource = task.Allocations.Item(i);
-                if (resource.ObjectType == ppObjectType.ppObjectTypeResSkillAllocation)
+                if (resource.ObjectType == ppObjectType.ppPermanentDemandAllocation)
                 {
                     var constituent = (IPermResourceSkill)resource.AllocatedObject;
                     var player = constituent.Player;
@@ -557,7 +559,7 @@ namespace Velnotro.Integration.Mirilio
             {
                 links.Add(link);
             }
-            if (predecessor.DurationPercentComplete == 100 && predecessor.ObjectType != ppObjectType.ppObjectTypeMilestone)
+            if (predecessor.DurationPercentComplete == 100 && predecessor.ObjectType != ppObjectType.ppMilestone)
             {
                 var task = (Task) predecessor;
                 foreach (ILink link in task.CompletedSections.Item(1).LinksOut)
@@ -626,21 +628,21 @@ namespace Velnotro.Integration.Mirilio
 
         private static DependencyType ReadRelationshipType(ppLinkKind linkKind)
         {
-            if (linkKind == ppLinkKind.ppLinkFF)
+            if (linkKind == ppLinkKind.ppFf)
             {
-                return DependencyType.Finish;
+                return DependencyType.FinishToFinish;
             }
-            if (linkKind == ppLinkKind.ppLinkSF)
+            if (linkKind == ppLinkKind.ppSf)
             {
-                return DependencyType.Start;
+                return DependencyType.StartToFinish;
             }
-            if (linkKind == ppLinkKind.ppLinkFS)
+            if (linkKind == ppLinkKind.ppFs)
             {
-                return DependencyType.End;
+                return DependencyType.FinishToStart;
             }
-            if (linkKind == ppLinkKind.ppLinkSS)
+            if (linkKind == ppLinkKind.ppSs)
             {
-                return DependencyType.Begin;
+                return DependencyType.StartToStart;
             }
             throw new ArgumentException($"Unexpected value for RelationshipType: '{linkKind}'", nameof(linkKind));
         }
@@ -731,13 +733,13 @@ namespace Velnotro.Integration.Mirilio
         private void ReadUdfTypes()
         {
             progressStatus.StageStarted("Reading Activity User Defined Fields", 1);
-            string types = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppObjectTypeTask);
+            string types = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppTask);
             string[] typesArray = types.Split(',');
             foreach (string type in typesArray)
             {
                 ReadUdfType(type);
             }
-            types = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppObjectTypeMilestone);
+            types = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppMilestone);
             typesArray = types.Split(',');
             foreach (string type in typesArray)
             {
@@ -770,7 +772,7 @@ namespace Velnotro.Integration.Mirilio
         private void ReadResourceUdfTypes()
         {
             progressStatus.StageStarted("Reading Resource User Defined Fields", 1);
-            string resourceTypes = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppObjectTypeResIndividual);
+            string resourceTypes = cache.Project.ListOfUDFsAsCommaSeparatedString(ppObjectType.ppPermanentResource);
             string[] typesArray = resourceTypes.Split(',');
             foreach (string type in typesArray)
             {

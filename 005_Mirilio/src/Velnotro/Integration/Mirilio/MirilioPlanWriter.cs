@@ -4,6 +4,7 @@ using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Wbs;
 using Renbevo;
+using Exception = System.Exception;
 
 namespace Velnotro.Integration.Mirilio
 {
@@ -98,7 +99,7 @@ namespace Velnotro.Integration.Mirilio
 
         public void CreateCodeType(string name)
         {
-            ICodeLibrary codeLibrary = cache.Project.CodeLibrarys.Add();
+            ICodeLibrary codeLibrary = (ICodeLibrary)cache.Project.CodeLibrarys.Add();
             codeLibrary.Name = name;
             cache.AddCodeLibrary(codeLibrary);
         }
@@ -194,11 +195,11 @@ namespace Velnotro.Integration.Mirilio
             ICodeLibraryEntry activityCode;
             if (parent == null)
             {
-                activityCode = codeLibrary.Entries.Add();
+                activityCode = (ICodeLibraryEntry)codeLibrary.Entries.Add();
             }
             else
             {
-                activityCode = parent.SubEntries.Add();
+                activityCode = (ICodeLibraryEntry)parent.SubEntries.Add();
             }
             activityCode.Name = value;
             activityCode.ShortName = String.Format("C{0}", value.GetHashCode() / 100000);
@@ -209,8 +210,8 @@ namespace Velnotro.Integration.Mirilio
         {
             cache.Project.Dismount();
             int length = GetLength(name);
-            cache.Project.AddStringUDF(ppObjectType.ppObjectTypeTask, name, length);
-            cache.Project.AddStringUDF(ppObjectType.ppObjectTypeMilestone, name, length);
+            cache.Project.AddStringUDF(ppObjectType.ppTask, name, length);
+            cache.Project.AddStringUDF(ppObjectType.ppMilestone, name, length);
             cache.Project.Mount();
         }
 
@@ -218,7 +219,7 @@ namespace Velnotro.Integration.Mirilio
         {
             cache.Project.Dismount();
             int length = GetLength(name);
-            cache.Project.AddStringUDF(ppObjectType.ppObjectTypePermanentResource, name, length);
+            cache.Project.AddStringUDF(ppObjectType.ppPermanentResource, name, length);
             cache.Project.Mount();
         }
 
@@ -235,26 +236,26 @@ namespace Velnotro.Integration.Mirilio
             IBar bar = (IBar)cache.Project.Bars.Add();
             bar.Name = name;
             ITaskBase task;
-            if (duration == Activity.MilestoneDuration || type != ActivityType.Standard)
+            if (duration == Activity.MilestoneDuration || type != ActivityType.Activity)
             {
-                task = bar.Tasks.AddMilestone(cache.Connection.StartDate);
+                task = (ITaskBase)bar.Tasks.AddMilestone(cache.Connection.StartDate);
                 IMilestone milestone = (IMilestone)task;
-                if (type == ActivityType.Start)
+                if (type == ActivityType.StartMilestone)
                 {
-                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppMilestoneUseStartMilestone;
+                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppStartMilestone;
                 }
-                else if (type == ActivityType.Finish)
+                else if (type == ActivityType.FinishMilestone)
                 {
-                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppMilestoneUseEndMilestone;
+                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppEndMilestone;
                 }
                 else
                 {
-                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppMilestoneUseEndMilestone;
+                    milestone.MilestoneType = ppMilestoneMilestoneUse.ppEndMilestone;
                 }
             }
             else
             {
-                task = bar.Tasks.AddTask(cache.Connection.StartDate, String.Format("{0}d", duration));
+                task = (ITaskBase)bar.Tasks.AddTask(cache.Connection.StartDate, String.Format("{0}d", duration));
             }
             task.Name = name;
             task.UniqueTaskId = guid.ToString();
@@ -337,25 +338,25 @@ namespace Velnotro.Integration.Mirilio
         public void SetActivityType(Guid guid, ActivityType value)
         {
             ITaskBase task = cache.GetTask(guid);
-            bool isMilestone = task.ObjectType == ppObjectType.ppObjectTypeMilestone;
-            if (!isMilestone && value == ActivityType.Standard)
+            bool isMilestone = task.ObjectType == ppObjectType.ppMilestone;
+            if (!isMilestone && value == ActivityType.Activity)
                 return;
-            if (isMilestone && value == ActivityType.Standard)
+            if (isMilestone && value == ActivityType.Activity)
             {
                 var milestone = (IMilestone)task;
-                task = milestone.ConvertToTask();
+                task = (ITaskBase)milestone.ConvertToTask();
                 cache.ReplaceTask(guid, task);
                 return;
             }
             if (!isMilestone)
             {
                 var taskDetails = (ITask)task;
-                task = taskDetails.ConvertToMilestone();
+                task = (ITaskBase)taskDetails.ConvertToMilestone();
                 cache.ReplaceTask(guid, task);
             }
             IMilestone details = (IMilestone)task;
-            details.MilestoneType = (value == ActivityType.Start) ? ppMilestoneMilestoneUse.ppMilestoneUseStartMilestone
-                : ppMilestoneMilestoneUse.ppMilestoneUseEndMilestone;
+            details.MilestoneType = (value == ActivityType.StartMilestone) ? ppMilestoneMilestoneUse.ppStartMilestone
+                : ppMilestoneMilestoneUse.ppEndMilestone;
         }
 
         public void SetActivityCode(Guid guid, string name, string value)
@@ -366,7 +367,7 @@ namespace Velnotro.Integration.Mirilio
                 int index = FindCodeIndex(name, task.Codes);
                 ICodeLibraryEntry codeValue = task.Codes.Item(index);
                 task.RemoveCode(codeValue);
-                if (task.ObjectType != ppObjectType.ppObjectTypeMilestone)
+                if (task.ObjectType != ppObjectType.ppMilestone)
                 {
                     Task taask = (Task)task;
                     for (int i = 1; i <= taask.CompletedSections.Count; ++i)
@@ -380,7 +381,7 @@ namespace Velnotro.Integration.Mirilio
             {
                 ICodeLibraryEntry code = cache.GetCodeValue(name, value);
                 task.AssignCode(code, false);
-                if (task.ObjectType != ppObjectType.ppObjectTypeMilestone)
+                if (task.ObjectType != ppObjectType.ppMilestone)
                 {
                     Task taask = (Task)task;
                     for (int i = 1; i <= taask.CompletedSections.Count; ++i)
@@ -406,19 +407,19 @@ namespace Velnotro.Integration.Mirilio
                 int itemId = ((IPermResourceSkill)task.Allocations.Item(i).AllocatedObject).ID;
                 IPermanentResource thing = this.cache.GetResource(value);
 
-                IPermResourceSkill permResourceSkill = ((IPermResourceSkills)thing.ParentResources).Item((object)1);
+                IPermResourceSkill permResourceSkill = ((IPermResourceSkills)thing.ParentResources).Item(1);
 
                 int resourceId = permResourceSkill.ID;
                 if (itemId == resourceId)
                     return;
-                if (task.Allocations.Item(i).ObjectType == ppObjectType.ppObjectTypeAllocation)
+                if (task.Allocations.Item(i).ObjectType == ppObjectType.ppPermanentDemandAllocation)
                     task.Allocations.Remove(i);
             }
             // assign
             if (value != Guid.Empty)
             {
                 IPermanentResource resource = cache.GetResource(value);
-                var permResourceSkill = ((IPermResourceSkills)resource.ParentResources).Item((object)1);
+                var permResourceSkill = ((IPermResourceSkills)resource.ParentResources).Item(1);
                 task.AssignPermanentResource(permResourceSkill, false, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
             }
         }
@@ -436,7 +437,7 @@ namespace Velnotro.Integration.Mirilio
         public void SetActivityTimeConstraint(Guid guid, TimeConstraint value)
         {
             ITaskBase task = cache.GetTask(guid);
-            if (value.Type == TimeConstraintType.None)
+            if (value.Type == TimeConstraintType.AsSoonAsPossible)
             {
                 task.RemoveConstraint();
                 return;
@@ -503,16 +504,20 @@ namespace Velnotro.Integration.Mirilio
         {
         }
 
+        public void SetActivityPercentComplete(Guid guid, decimal value)
+        {
+        }
+
         private static ppTaskBaseConstraint Convert(TimeConstraintType constraint)
         {
             switch (constraint)
             {
-                case TimeConstraintType.StartNoEarlierThan: return ppTaskBaseConstraint.ppTaskBaseConstraintStartNoEarlier; // >=
-                case TimeConstraintType.StartNoLaterThan: return ppTaskBaseConstraint.ppTaskBaseConstraintStartNoLater;    // <=
-                case TimeConstraintType.MandatoryStart: return ppTaskBaseConstraint.ppTaskBaseConstraintMustStartOn;        // =
-                case TimeConstraintType.MandatoryFinish: return ppTaskBaseConstraint.ppTaskBaseConstraintMustFinishOn;      // =
-                case TimeConstraintType.FinishNoEarlierThan: return ppTaskBaseConstraint.ppTaskBaseConstraintFinishNoEarlier;// >=
-                case TimeConstraintType.FinishNoLaterThan: return ppTaskBaseConstraint.ppTaskBaseConstraintFinishNoLater; // <=
+                case TimeConstraintType.StartOnOrAfter: return ppTaskBaseConstraint.ppTaskBaseConstraintSNET; // >=
+                case TimeConstraintType.StartOnOrBefore: return ppTaskBaseConstraint.ppTaskBaseConstraintSNLT;    // <=
+                case TimeConstraintType.StartOn: return ppTaskBaseConstraint.ppTaskBaseConstraintMSO;        // =
+                case TimeConstraintType.FinishOn: return ppTaskBaseConstraint.ppTaskBaseConstraintMNL;      // =
+                case TimeConstraintType.FinishOnOrAfter: return ppTaskBaseConstraint.ppTaskBaseConstraintFNET;// >=
+                case TimeConstraintType.FinishOnOrBefore: return ppTaskBaseConstraint.ppTaskBaseConstraintFNLT; // <=
             }
             return ppTaskBaseConstraint.ppTaskBaseConstraintNone;
         }
@@ -545,7 +550,7 @@ namespace Velnotro.Integration.Mirilio
             var linkType = ConvertLinkKind(type);
             if (!cache.HasRelationship(predecessorGuid, successorGuid))
             {
-                ILink link = predecessor.LinkTo(successor);
+                ILink link = (ILink)predecessor.LinkTo(successor);
                 link.type = linkType;
                 cache.AddRelationship(predecessorGuid, successorGuid, link);
             }
@@ -563,15 +568,15 @@ namespace Velnotro.Integration.Mirilio
             ILink link = cache.GetRelationship(predecessorGuid, successorGuid);
             switch (link.type)
             {                    
-                case ppLinkKind.ppLinkKindSS:
-                case ppLinkKind.ppLinkKindSF:
+                case ppLinkKind.ppSs:
+                case ppLinkKind.ppSf:
                     {
                         var hoursPerDay = cache.ReadHoursPerDay((ITaskBase)link.EndTask);
                         link.EndLagTime = cache.Project.DurationFromString(String.Format("{0}h", -hoursPerDay * value));
                     }
                     break;
-                case ppLinkKind.ppLinkKindFS:
-                case ppLinkKind.ppLinkKindFF:
+                case ppLinkKind.ppFs:
+                case ppLinkKind.ppFf:
                 default:
                     {
                         var hoursPerDay = cache.ReadHoursPerDay((ITaskBase)link.StartTask);                        
@@ -583,20 +588,20 @@ namespace Velnotro.Integration.Mirilio
 
         private static ppLinkKind ConvertLinkKind(DependencyType type)
         {
-            if (type == DependencyType.SS)
-                return ppLinkKind.ppLinkKindSS;
-            if (type == DependencyType.FF)
-                return ppLinkKind.ppLinkKindFF;
-            if (type == DependencyType.FS)
-                return ppLinkKind.ppLinkKindFS;
-            if (type == DependencyType.SF)
-                return ppLinkKind.ppLinkKindSF;
+            if (type == DependencyType.StartToStart)
+                return ppLinkKind.ppSs;
+            if (type == DependencyType.FinishToFinish)
+                return ppLinkKind.ppFf;
+            if (type == DependencyType.FinishToStart)
+                return ppLinkKind.ppFs;
+            if (type == DependencyType.StartToFinish)
+                return ppLinkKind.ppSf;
             throw new ArgumentException(String.Format("Unexpected value for DependencyType: '{0}'", type), "type");
         }
 
         public void CreateResource(Guid guid, string name)
         {
-            IPermanentResource description = cache.Project.PermanentResources.Add();
+            IPermanentResource description = (IPermanentResource)cache.Project.PermanentResources.Add();
             description.Name = name;
             cache.AddResource(guid, description);
         }
