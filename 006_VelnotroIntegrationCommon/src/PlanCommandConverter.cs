@@ -57,8 +57,16 @@ namespace Velnotro.Integration.Common
             return plannedCommands;
         }
 
+        /// <summary>
+        /// Applies and keeps the command; a user-defined field of a type the plan lacks first adds the type.
+        /// </summary>
         private void Apply(IPlannedProjectCommand command)
         {
+            var udf = command as ModifyPlannedActivityUdfCommand;
+            if (udf != null && !plannedProject.UdfTypes.Contains(udf.Type))
+            {
+                Apply(new AddPlannedUdfTypeCommand(udf.Type));
+            }
             command.Execute(plannedProject);
             plannedCommands.Add(command);
         }

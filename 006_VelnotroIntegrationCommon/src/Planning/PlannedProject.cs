@@ -210,7 +210,7 @@ namespace Velnotro.Integration.Common.Planning
         }
     }
 
-    public class PlannedWbsNodes
+    public class PlannedWbsNodes : IEnumerable<PlannedWbsNode>
     {
         private static readonly Velnotro.Common.Logging.ILogger log = Velnotro.Common.Logging.Logger.GetLogger(
             System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
@@ -311,9 +311,14 @@ namespace Velnotro.Integration.Common.Planning
             this.pathToRemovedWbsNodeMap[path] = wbsNode;
         }
 
-        public IEnumerator GetEnumerator()
+        public IEnumerator<PlannedWbsNode> GetEnumerator()
         {
             return this.idToWbsNodeMap.Values.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
 
         public bool Contains(string path)

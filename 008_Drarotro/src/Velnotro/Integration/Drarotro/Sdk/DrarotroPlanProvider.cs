@@ -615,14 +615,14 @@ namespace Velnotro.Integration.Drarotro.Sdk
                 {
                     switch (activity.TimeConstraint.Type)
                     {
-                        case TimeConstraintType.FixedStart:
-                            timeConstraintType = TimeConstraintType.FixedEnd;
+                        case TimeConstraintType.StartOn:
+                            timeConstraintType = TimeConstraintType.FinishOn;
                             break;
-                        case TimeConstraintType.LatestStart:
-                            timeConstraintType = TimeConstraintType.LatestEnd;
+                        case TimeConstraintType.StartOnOrAfter:
+                            timeConstraintType = TimeConstraintType.FinishOnOrAfter;
                             break;
-                        case TimeConstraintType.NoLaterThanStart:
-                            timeConstraintType = TimeConstraintType.NoLaterThanEnd;
+                        case TimeConstraintType.StartOnOrBefore:
+                            timeConstraintType = TimeConstraintType.FinishOnOrBefore;
                             break;
                         default:
                             continue;
@@ -632,14 +632,14 @@ namespace Velnotro.Integration.Drarotro.Sdk
                 {
                     switch (activity.TimeConstraint.Type)
                     {
-                        case TimeConstraintType.FixedEnd:
-                            timeConstraintType = TimeConstraintType.FixedStart;
+                        case TimeConstraintType.FinishOn:
+                            timeConstraintType = TimeConstraintType.StartOn;
                             break;
-                        case TimeConstraintType.LatestEnd:
-                            timeConstraintType = TimeConstraintType.LatestStart;
+                        case TimeConstraintType.FinishOnOrAfter:
+                            timeConstraintType = TimeConstraintType.StartOnOrAfter;
                             break;
-                        case TimeConstraintType.NoLaterThanEnd:
-                            timeConstraintType = TimeConstraintType.NoLaterThanStart;
+                        case TimeConstraintType.FinishOnOrBefore:
+                            timeConstraintType = TimeConstraintType.StartOnOrBefore;
                             break;
                         default:
                             continue;

@@ -499,8 +499,8 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			if (value == "CS_MEO") return TimeConstraintType.FinishOn;
 			if (value == "CS_MANDFIN") return TimeConstraintType.FinishOn;       // Mandatory Finish
 			if (value == "CS_MEOA") return TimeConstraintType.FinishOnOrAfter;
-			if (value == "CS_MS") return TimeConstraintType.None;
-			if (value == "CS_ME") return TimeConstraintType.None;
+			if (value == "CS_MS") return TimeConstraintType.AsSoonAsPossible;
+			if (value == "CS_ME") return TimeConstraintType.AsSoonAsPossible;
 			if (value == "CS_ALAP") return TimeConstraintType.AsLateAsPossible; // As Late As Possible
 			throw new ArgumentException(string.Format("Unexpected value for TimeConstraintType: '{0}'", value), "value");
 		}
@@ -1025,7 +1025,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 				case "TT_FinMile":
 					return ActivityType.FinishMilestone;
 				default:
-					return ActivityType.Normal;
+					return ActivityType.Activity;
 			}
 		}
 
@@ -1034,14 +1034,14 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			switch (type)
 			{
 				case "PR_FS":
-					return DependencyType.FinishStart;
+					return DependencyType.FinishToStart;
 				case "PR_FF":
 				case "PR_FF1":
-					return DependencyType.FinishFinish;
+					return DependencyType.FinishToFinish;
 				case "PR_SS":
-					return DependencyType.StartStart;
+					return DependencyType.StartToStart;
 				case "PR_SF":
-					return DependencyType.StartFinish;
+					return DependencyType.StartToFinish;
 				default:
 					throw new ArgumentException(string.Format("Unexpected value for RelationshipType: '{0}'", type), "type");
 			}

@@ -213,7 +213,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 		{
 			var activity = _plannedProject.Activities[guid];
 
-			if (value.Type == TimeConstraintType.None)
+			if (value.Type == TimeConstraintType.AsSoonAsPossible)
 			{
 				const string sql =
 					"UPDATE TASK SET cstr_type = NULL, cstr_date = NULL WHERE proj_id = {0} AND task_id = {1}";
@@ -283,17 +283,17 @@ namespace Velnotro.Integration.Drarotro.Sdk
         {
             switch (type)
             {
-                case TimeConstraintType.StartNoEarlierThan:
+                case TimeConstraintType.StartOnOrBefore:
                     return "CS_MSOB";
                 case TimeConstraintType.StartOn:
                     return "CS_MSO";
-                case TimeConstraintType.StartNoLaterThan:
+                case TimeConstraintType.StartOnOrAfter:
                     return "CS_MSOA";
-                case TimeConstraintType.FinishNoEarlierThan:
+                case TimeConstraintType.FinishOnOrBefore:
                     return "CS_MEOB";
                 case TimeConstraintType.FinishOn:
                     return "CS_MEO";
-                case TimeConstraintType.FinishNoLaterThan:
+                case TimeConstraintType.FinishOnOrAfter:
                     return "CS_MEOA";
                 case TimeConstraintType.AsLateAsPossible:
                     return "CS_ALAP";
@@ -815,16 +815,16 @@ namespace Velnotro.Integration.Drarotro.Sdk
 		{
 			switch (type)
 			{
-				case DependencyType.FinishStart:
+				case DependencyType.FinishToStart:
 					return "PR_FS";
 
-				case DependencyType.FinishFinish:
+				case DependencyType.FinishToFinish:
 					return "PR_FF";
 
-				case DependencyType.StartStart:
+				case DependencyType.StartToStart:
 					return "PR_SS";
 
-				case DependencyType.StartFinish:
+				case DependencyType.StartToFinish:
 					return "PR_SF";
 
 				default:
@@ -836,10 +836,10 @@ namespace Velnotro.Integration.Drarotro.Sdk
 		{
 			switch (type)
 			{
-				case ActivityType.Task:
+				case ActivityType.Activity:
 					return "TT_Task";
 
-				case ActivityType.Milestone:
+				case ActivityType.StartMilestone:
 					return "TT_Mile";
 
 				case ActivityType.FinishMilestone:
