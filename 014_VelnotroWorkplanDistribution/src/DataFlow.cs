@@ -4,6 +4,7 @@ namespace Velnotro.Workplan.Distribution
     {
         OnlyWriteOut,
         OnlyReadIn,
-        WriteOutAndReadIn
+        WriteOutAndReadIn,
+        None
     }
 }

@@ -54,8 +54,8 @@ namespace Velnotro.Workplan.Distribution {
                 WriteWorkbook(workbooks, item.Key, folder, template, item.Value);
             }
             app.Quit();
-            Marshal.ReleaseComObject(workbooks);
-            Marshal.ReleaseComObject(app);
+            if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+            if (Marshal.IsComObject(app)) Marshal.ReleaseComObject(app);
         }
 
         private void FindWorkbookGroups(Group parentGroup, string currentWorkbookName, Dictionary<Group, string> map) {
@@ -114,10 +114,10 @@ namespace Velnotro.Workplan.Distribution {
                 Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 
             // release references
-            Marshal.ReleaseComObject(worksheet1);
-            Marshal.ReleaseComObject(worksheet2);
-            Marshal.ReleaseComObject(sheets);
-            Marshal.ReleaseComObject(workbook);
+            if (Marshal.IsComObject(worksheet1)) Marshal.ReleaseComObject(worksheet1);
+            if (Marshal.IsComObject(worksheet2)) Marshal.ReleaseComObject(worksheet2);
+            if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
+            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
         }
 
         private void WriteLookups(Excel._Worksheet worksheet) {
@@ -158,7 +158,7 @@ namespace Velnotro.Workplan.Distribution {
             } catch (Exception ex) {
                 log.Error("WriteWorkPlan:", ex);
             }
-            Marshal.ReleaseComObject(range);
+            if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
         }
 
         private void TrimBlankRows(Excel._Worksheet worksheet) {
@@ -181,7 +181,7 @@ namespace Velnotro.Workplan.Distribution {
                     break;
                 }
             }
-            Marshal.ReleaseComObject(range);
+            if (Marshal.IsComObject(range)) Marshal.ReleaseComObject(range);
             return rowCount;
         }
 
@@ -195,7 +195,7 @@ namespace Velnotro.Workplan.Distribution {
                 colLastRange = colLastRange.get_Offset(1, 0);
                 rowCount++;
             }
-            Marshal.ReleaseComObject(colLastRange);
+            if (Marshal.IsComObject(colLastRange)) Marshal.ReleaseComObject(colLastRange);
             return rowCount;
         }
 

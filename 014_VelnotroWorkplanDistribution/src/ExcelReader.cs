@@ -55,8 +55,8 @@ namespace Velnotro.Workplan.Distribution
             }
 
             excelApp.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
 
             commands.Add(new AfterSyncCommand());
 
@@ -74,9 +74,9 @@ namespace Velnotro.Workplan.Distribution
             var lastRow = FindLastDataRow(sheet);
             ReadWorksheet(sheet, lastRow);
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheets);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(sheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(worksheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheets);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
         }
 
         private static Guid GetTaskId(string value)
@@ -194,11 +194,11 @@ namespace Velnotro.Workplan.Distribution
 
         private void ImportDeadline(ITask task, string deadlineCell)
         {
-            if(task.Activity.TimeConstraint.Type == TimeConstraintType.Deadline && string.IsNullOrEmpty(deadlineCell))
-                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.NotSet, DateTime.MinValue)));
+            if(task.Activity.TimeConstraint.Type == TimeConstraintType.FinishOnOrBefore && string.IsNullOrEmpty(deadlineCell))
+                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.AsSoonAsPossible, DateTime.MinValue)));
 
             if (!string.IsNullOrEmpty(deadlineCell))
-                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.Deadline, DateTime.Parse(deadlineCell))));
+                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.FinishOnOrBefore, DateTime.Parse(deadlineCell))));
         }
 
         private void ImportActuals(ITask task, string actualStartCell, string actualFinishCell)
@@ -391,7 +391,7 @@ namespace Velnotro.Workplan.Distribution
                 rows++;
             }
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
 
             return rows;
         }
@@ -439,18 +439,18 @@ namespace Velnotro.Workplan.Distribution
             finally
             {
                 if (range != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(range)) System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
                 if (sheet != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(sheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(sheet);
                 if (worksheets != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheets);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(worksheets)) System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheets);
                 if (excelWorkbook != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbook);
             }
 
             excelApp.Quit();
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(excelWorkbooks)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelWorkbooks);
+            if (System.Runtime.InteropServices.Marshal.IsComObject(excelApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(excelApp);
 
             return names;
         }

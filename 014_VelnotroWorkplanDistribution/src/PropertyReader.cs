@@ -170,7 +170,7 @@ namespace Velnotro.Workplan.Distribution
                     return task.Activity.Category.ToString();
                 case "IsMilestone":
                     {
-                        if (task.Activity.Type != ActivityType.OrdinaryTask)
+                        if (task.Activity.Type != ActivityType.Activity)
                         {
                             return "Yes";
                         }
@@ -257,7 +257,7 @@ namespace Velnotro.Workplan.Distribution
                     }
                 case "Deadline":
                     {
-                        if (task.Activity.TimeConstraint.Type == TimeConstraintType.NoLaterThan)
+                        if (task.Activity.TimeConstraint.Type == TimeConstraintType.FinishOnOrBefore)
                         {
                             return ProjectWriter.FormatDate(task.Activity.TimeConstraint.Date);
                         }

@@ -30,7 +30,7 @@ namespace Velnotro.Dashboard.Publishing
 
 		public void Publish(string folder, string template)
 		{
-			var excelApplication = (Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+			var excelApplication = new ApplicationClass();
 			Workbooks workbooks = excelApplication.Workbooks;
 
 			string focusPeriodEndDate = ProjectWriter.FormatDate(project.ModelManager.ActiveWorkPlan.FocusPeriod.Finish);
@@ -40,8 +40,8 @@ namespace Velnotro.Dashboard.Publishing
 			WriteDashboard(workbooks, folder, template, fileName);
 			excelApplication.Quit();
 
-			Marshal.ReleaseComObject(workbooks);
-			Marshal.ReleaseComObject(excelApplication);
+			if (Marshal.IsComObject(workbooks)) Marshal.ReleaseComObject(workbooks);
+			if (Marshal.IsComObject(excelApplication)) Marshal.ReleaseComObject(excelApplication);
 		}
 
 		private void RaisePublishingProgress(string message, params object[] args)
@@ -55,7 +55,7 @@ namespace Velnotro.Dashboard.Publishing
 		private static void RefreshPivotCharts(_Workbook workbook)
 		{
 			var caches = workbook.PivotCaches();
-			foreach (PivotCache t in caches)
+			foreach (WorkbookPivotCache t in caches)
 			{
 				t.Refresh();
 			}
@@ -222,25 +222,25 @@ namespace Velnotro.Dashboard.Publishing
 		{
 			switch (taskListColumn)
 			{
-				case TaskListColumn.ActivityId:
+				case TaskListColumn.WBS:
 					return task.Activity.WbsNode.Label;
-				case TaskListColumn.ActivityCode:
+				case TaskListColumn.ExternalId:
 					return task.UniqueCode;
-				case TaskListColumn.ActivityName:
+				case TaskListColumn.TaskName:
 					return task.Name;
-				case TaskListColumn.ActualPercentageComplete:
+				case TaskListColumn.PercentComplete:
 					return task.PercentComplete;
-				case TaskListColumn.ActualDuration:
+				case TaskListColumn.Duration:
 					return task.Duration;
 				case TaskListColumn.ExpectedDuration:
 					return task.GetExpectedDuration(project.Model.DefaultCalendar);
-				case TaskListColumn.ActualStart:
+				case TaskListColumn.PlannedStart:
 					return DateTime.Parse(task.PlannedStart);
-				case TaskListColumn.ActualFinish:
+				case TaskListColumn.PlannedFinish:
 					return DateTime.Parse(task.PlannedFinish);
-				case TaskListColumn.VelnotroPriority:
+				case TaskListColumn.PriorityCode:
 					return task.GetPriorityCode(workPlan);
-				case TaskListColumn.VelnotroPriorityHistory:
+				case TaskListColumn.WorkplanCount:
 					return task.NumberOfWorkplans(project.ModelManager);
 				case TaskListColumn.BaselineStart:
 					return task.Activity.BaselineFinish;
@@ -256,53 +256,53 @@ namespace Velnotro.Dashboard.Publishing
 					return task.GetLateness(project.Model.DefaultCalendar);
 				case TaskListColumn.ChangeInLateness:
 					return task.GetChangeInLateness(project);
-				case TaskListColumn.Executor:
+				case TaskListColumn.Responsibility:
 					return task.Resource.ToString();
-				case TaskListColumn.UserCompany:
+				case TaskListColumn.Company:
 					return task.Activity.Responsibility.Company.ToString();
-				case TaskListColumn.UserDiscipline:
+				case TaskListColumn.Discipline:
 					return task.Activity.Responsibility.Discipline.ToString();
-				case TaskListColumn.UserDiscipline1:
+				case TaskListColumn.Role:
 					return task.Activity.Responsibility.Person.ToString();
-				case TaskListColumn.UserStage:
+				case TaskListColumn.Stage:
 					return task.Activity.Stage.ToString();
-				case TaskListColumn.UserType:
+				case TaskListColumn.Category:
 					return task.Activity.Category.ToString();
-				case TaskListColumn.WorkStep:
+				case TaskListColumn.Block:
 					return task.BlockName(project);
-				case TaskListColumn.ActivityType:
+				case TaskListColumn.Milestone:
 					return task.Activity.Type.ToString();
 				case TaskListColumn.Highlighted:
 					return task.Activity.Highlighted ? "Yes" : "No";
 				case TaskListColumn.Requirements:
                     return task.Requirements.Count;
-                case TaskListColumn.Available:
+                case TaskListColumn.RequirementsAvailable:
 					return task.NumberOfAvailableRequirements();
-				case TaskListColumn.Torn:
+				case TaskListColumn.RequirementsTorn:
 					return task.NumberOfTornRequirements();
-				case TaskListColumn.Awaiting:
+				case TaskListColumn.RequirementsAwaiting:
 					return task.NumberOfRequirementsAwaiting();
-				case TaskListColumn.Deliverables:
+				case TaskListColumn.Outputs:
 					return task.Deliverables == null ? 0 : task.Deliverables.Count;
-				case TaskListColumn.ReasonsForFailure:
+				case TaskListColumn.Reasons:
                     return task.ReasonsForFailure == null ? 0 : task.ReasonsForFailure.Count;
                 case TaskListColumn.Constraints:
 					return task.Constraints == null ? 0 : task.Constraints.Count;
 				case TaskListColumn.ConstraintsRemoved:
 					return task.NumberOfConstraintsRemoved();
-				case TaskListColumn.ConstraintsWorkAtRisk:
+				case TaskListColumn.ConstraintsAtRisk:
 					return task.NumberOfWorkAtRiskConstraints();
-				case TaskListColumn.ConstraintsNotRemoved:
+				case TaskListColumn.ConstraintsOutstanding:
 					return task.NumberOfConstraintsNotRemoved();
 				case TaskListColumn.CanDo:
 					return task.CanDo() ? "Yes" : "No";
 				case TaskListColumn.Notes:
 					return task.Notes == null ? 0 : task.Notes.Count;
-				case TaskListColumn.PreviousPercentComplete:
+				case TaskListColumn.PreviousPercent:
 					return task.GetPreviousPercentComplete(project.ModelManager);
-				case TaskListColumn.ActualPercentComplete:
+				case TaskListColumn.NewPercent:
 					return task.PercentComplete;
-				case TaskListColumn.ChangeInPercentComplete:
+				case TaskListColumn.ChangeInPercent:
 					return task.PercentComplete - task.GetPreviousPercentComplete(project.ModelManager);
 				case TaskListColumn.PreviousFinish:
 					DateTime? previousFinish = null;
@@ -311,38 +311,38 @@ namespace Velnotro.Dashboard.Publishing
 						previousFinish = DateTime.Parse(task.GetPreviousFinish(project));
 					}
 					return previousFinish;
-				case TaskListColumn.ActualFinishSingleDate:
+				case TaskListColumn.NewFinish:
 					return DateTime.Parse(task.PlannedFinish);
 				case TaskListColumn.ChangeInFinish:
 					return task.GetChangeInFinish(project);
-				case TaskListColumn.ConstraintsAdded:
+				case TaskListColumn.NewConstraints:
 					return task.GetTotalChangeInConstraints(project.ModelManager);
-				case TaskListColumn.ReasonsForFailureAdded:
+				case TaskListColumn.NewReasons:
                     return task.ReasonsForFailure == null ? 0 : task.ReasonsForFailure.Count;
-                case TaskListColumn.NotesAdded:
+                case TaskListColumn.NewNotes:
 					return task.GetChangeInNotes(project.ModelManager);
 				case TaskListColumn.TimeConstraintType:
 					return task.Activity.TimeConstraint.Type.ToString();
 				case TaskListColumn.TimeConstraintDate:
 					DateTime? timeConstraintDate = null;
-					if (task.Activity.TimeConstraint.Type != TimeConstraintType.None)
+					if (task.Activity.TimeConstraint.Type != TimeConstraintType.AsSoonAsPossible)
 					{
 						timeConstraintDate = task.Activity.TimeConstraint.Date;
 					}
 					return timeConstraintDate;
-				case TaskListColumn.LastConstraintAdded:
+				case TaskListColumn.LastConstraint:
 					if (task.Constraints.Count != 0)
 					{
 						return task.Constraints[task.Constraints.Count - 1].Type.Name;
 					}
 					return string.Empty;
-				case TaskListColumn.LastReasonForFailureAdded:
+				case TaskListColumn.LastReason:
                     if (task.ReasonsForFailure.Count != 0)
 					{
                         return task.ReasonsForFailure[task.ReasonsForFailure.Count - 1].Type.Name;
                     }
 					return string.Empty;
-				case TaskListColumn.LastNoteAdded:
+				case TaskListColumn.LastNote:
 					if (task.Notes.Count != 0)
 					{
 						return task.Notes[task.Notes.Count - 1].Text;
