@@ -17,18 +17,11 @@ namespace Velnotro.Design.Builder
     using System.Reflection.Emit;
     using System.Windows.Forms;
     using C1.Win.C1Ribbon;
-    using Velnotro.Common.Json;
     using Velnotro.Common.Logging;
-    using Velnotro.Common.Parsing;
     using Velnotro.Common.Srm;
-    using Velnotro.Common.Srm.Config;
     using Velnotro.Integration.Common;
-    using Velnotro.Integration.Common.Config;
-    using Velnotro.Integration.Common.Merging;
     using Velnotro.Modelling.Common;
     using Velnotro.Modelling.Common.Activities;
-    using Velnotro.Modelling.Common.Blocks;
-    using Velnotro.Modelling.Common.Names;
     using Velnotro.Modelling.Common.Projects;
     using Velnotro.Modelling.Common.Relationships;
     using Velnotro.Modelling.Common.Sequencing;
@@ -40,7 +33,6 @@ namespace Velnotro.Design.Builder
     using Velnotro.Windows.Forms.Provider;
     using Velnotro.Windows.Forms.Relationships;
     using Velnotro.Windows.Forms.Reports;
-    using Velnotro.Windows.Forms.Risks;
     using Velnotro.Windows.Forms.Sequencing;
     using Velnotro.Windows.Forms.UserDefinedCodes;
     using Velnotro.Windows.Forms.Wbs;

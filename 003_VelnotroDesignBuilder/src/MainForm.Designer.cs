@@ -2,24 +2,6 @@ namespace Velnotro.Design.Builder
 {
     partial class MainForm
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -1918,7 +1900,7 @@ namespace Velnotro.Design.Builder
             this.informationFlowsView.GridLines = true;
             this.informationFlowsView.HideSelection = false;
             this.informationFlowsView.Location = new System.Drawing.Point(0, 0);
-            this.informationFlowsView.Mode = Velnotro.Windows.Helpers.InformationListViewMode.VelnotroModel;
+            this.informationFlowsView.Mode = Velnotro.Windows.Helpers.InformationListViewMode.Unbound;
             this.informationFlowsView.Name = "informationFlowsView";
             this.informationFlowsView.ReadOnly = false;
             this.informationFlowsView.Size = new System.Drawing.Size(118, 172);
@@ -1990,7 +1972,7 @@ namespace Velnotro.Design.Builder
             this.documentsView.GridLines = true;
             this.documentsView.HideSelection = false;
             this.documentsView.Location = new System.Drawing.Point(0, 0);
-            this.documentsView.Mode = Velnotro.Windows.Helpers.DocumentListViewMode.Inbound;
+            this.documentsView.Mode = Velnotro.Windows.Helpers.DocumentListViewMode.BoundToModel;
             this.documentsView.Name = "documentsView";
             this.documentsView.ReadOnly = false;
             this.documentsView.Size = new System.Drawing.Size(143, 166);
@@ -2074,7 +2056,7 @@ namespace Velnotro.Design.Builder
             this.codeValueActivityView.GridLines = true;
             this.codeValueActivityView.HideSelection = false;
             this.codeValueActivityView.Location = new System.Drawing.Point(0, 0);
-            this.codeValueActivityView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Wbs;
+            this.codeValueActivityView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Selector;
             this.codeValueActivityView.Name = "codeValueActivityView";
             this.codeValueActivityView.Size = new System.Drawing.Size(158, 55);
             this.codeValueActivityView.Sorting = System.Windows.Forms.SortOrder.Ascending;

@@ -60,9 +60,9 @@ namespace Velnotro.Design.Manager
             if (project != null
                 && project.ModelManager.ActiveWorkPlan != null
                 && project.ModelManager.ActiveWorkPlan != WorkPlan.None
-                && project.ModelManager.ActiveWorkPlan.Status != WorkPlanStatusType.Created)
+                && project.ModelManager.ActiveWorkPlan.Status != WorkPlanStatusType.Draft)
             {
-                // Only a non-draft active workplan (status other than Created) swaps the task
+                // Only a non-draft active workplan (status other than Draft) swaps the task
                 // finder for the workplan list; with a draft or no workplan the visibility set
                 // earlier is kept.
                 taskFinderView.Visible = false;
@@ -500,7 +500,7 @@ namespace Velnotro.Design.Manager
                 this.Cursor = Cursors.WaitCursor;
                 processManager = new ProcessManager(editor);
 
-                if (processManager.Reschedule(SchedulerMode.Project))
+                if (processManager.Reschedule(SchedulerMode.All))
                 {
                     InitialiseViews();
                 }
@@ -543,7 +543,7 @@ namespace Velnotro.Design.Manager
                 // create new sequencing, and update the views
                 this.Cursor = Cursors.WaitCursor;
                 processManager = new ProcessManager(editor);
-                processManager.Reschedule(SchedulerMode.Project);
+                processManager.Reschedule(SchedulerMode.All);
 
                 this.Cursor = Cursors.Default;
             }
@@ -851,7 +851,7 @@ namespace Velnotro.Design.Manager
         }
 
         /// <summary>
-        /// A task in a workplan with status Created opens in draft mode. The two flags are exact
+        /// A task in a workplan with status Draft opens in draft mode. The two flags are exact
         /// opposites when Reported exists and both false when it is null. Example: with the focus
         /// period ending on the 10th, a reported finish on the 12th gives allowSetFocus true, while
         /// a finish on the 10th compares as 0 and gives ignore true. The organiser view must have a
@@ -859,7 +859,7 @@ namespace Velnotro.Design.Manager
         /// </summary>
         private void ShowTaskView(Task task)
         {
-            bool isDraft = workPlanViewForOrganiser.WorkPlan.Status == WorkPlanStatusType.Created;
+            bool isDraft = workPlanViewForOrganiser.WorkPlan.Status == WorkPlanStatusType.Draft;
             taskView.Initialise(editor, navigator, task, isDraft);
 
             bool allowSetFocus = task.Reported != null &&
@@ -886,7 +886,7 @@ namespace Velnotro.Design.Manager
             if (project != null
                 && project.ModelManager.ActiveWorkPlan != null
                 && project.ModelManager.ActiveWorkPlan != WorkPlan.None
-                && project.ModelManager.ActiveWorkPlan.Status == WorkPlanStatusType.Created)
+                && project.ModelManager.ActiveWorkPlan.Status == WorkPlanStatusType.Draft)
             {
                 // The Workplans button mirrors back onto the task finder only while the active
                 // workplan is a draft.
@@ -907,7 +907,7 @@ namespace Velnotro.Design.Manager
                 || (project != null
                 && project.ModelManager.ActiveWorkPlan != null
                 && project.ModelManager.ActiveWorkPlan != WorkPlan.None
-                && project.ModelManager.ActiveWorkPlan.Status != WorkPlanStatusType.Created);
+                && project.ModelManager.ActiveWorkPlan.Status != WorkPlanStatusType.Draft);
 
             splWorkplanManager.Dock = DockStyle.Fill;
         }

@@ -47,18 +47,18 @@ namespace Velnotro.Design.Manager
     public void AskUserToSaveChanges( string message )
     {
       // Starts at No, so unless saving is configured or confirmed, the recovery file is deleted
-      // instead; any SaveChanges value other than Save or Prompt leaves it at No.
+      // instead; any SaveChanges value other than Always or Ask leaves it at No.
       DialogResult saveChanges = DialogResult.No;
 
       switch( project.ModelManager.SaveChanges )
       {
-        case ActionType.Save:
+        case ActionType.Always:
 
           saveChanges = DialogResult.Yes;
 
           break;
 
-        case ActionType.Prompt:
+        case ActionType.Ask:
 
           // The user is only asked when the editor has recorded transactions; with none, no box
           // appears and saveChanges stays No.

@@ -324,12 +324,12 @@ namespace Velnotro.Design.Manager
             // Each workflow stage maps to the one ribbon button that performs it.
             stageToButtonMap = new Dictionary<WorkplanStage, RibbonButton>()
             {
-                {WorkplanStage.Unprepared, btnRemoveWorkplan},
-                {WorkplanStage.Structured, btnCreateWorkplan},
-                {WorkplanStage.Published, btnExportWorkplan},
-                {WorkplanStage.Monitored, btnImportProgress},
-                {WorkplanStage.Analysed, btnSyncronizeWithPlan},
-                {WorkplanStage.Feedback, btnPublishDashboard}
+                {WorkplanStage.Delete, btnRemoveWorkplan},
+                {WorkplanStage.Create, btnCreateWorkplan},
+                {WorkplanStage.Export, btnExportWorkplan},
+                {WorkplanStage.Import, btnImportProgress},
+                {WorkplanStage.Synchronize, btnSyncronizeWithPlan},
+                {WorkplanStage.Report, btnPublishDashboard}
             };
 
             buttonToStageMap = new Dictionary<RibbonButton, WorkplanStage>();
@@ -784,7 +784,7 @@ namespace Velnotro.Design.Manager
 
 		/// <summary>
 		/// Chooses the form state from the active work plan's status: Planned calls
-		/// ChangeToManagedState, UnderReview calls SetFormToPlannedState, and Published calls
+		/// ChangeToManagedState, Draft calls SetFormToPlannedState, and Published calls
 		/// ChangeToPublishedState. Any other status leaves the state as it was. A null active plan
 		/// or WorkPlan.None gives the empty state, and DisplayButtonGroupForWorkingMode always runs
 		/// afterwards.
@@ -798,7 +798,7 @@ namespace Velnotro.Design.Manager
 					case WorkPlanStatusType.Planned:
 						ChangeToManagedState();
 						break;
-					case WorkPlanStatusType.UnderReview:
+					case WorkPlanStatusType.Draft:
 						SetFormToPlannedState();
 						break;
 					case WorkPlanStatusType.Published:

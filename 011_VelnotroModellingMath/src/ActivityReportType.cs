@@ -7,6 +7,7 @@ namespace Velnotro.Modelling.Math
         ActivitiesCompletedToDate,
         OutputsProducedToDate,
         DocumentsProducedToDate,
-        CostIncurredToDate
+        CostIncurredToDate,
+        None
     }
 }

@@ -7,5 +7,6 @@ namespace Velnotro.Modelling.Math
         ConstraintsByCategoryInCurrentPeriod,
         AllConstraintsByPeriod,
         ConstraintsByCategoryAndPeriod,
+        None
     }
 }

@@ -7,5 +7,6 @@ namespace Velnotro.Modelling.Math
         ReasonsForFailureByCategoryInCurrentPeriod,
         AllReasonsForFailureByPeriod,
         ReasonsForFailureByCategoryAndPeriod,
+        None
     }
 }

@@ -9,7 +9,8 @@ namespace Velnotro.Modelling.Math
         OverallWIP,
         OverallProgress,
         OverdueDays,
-        ProjectedProjectLength
+        ProjectedProjectLength,
+        None
     }
 
 

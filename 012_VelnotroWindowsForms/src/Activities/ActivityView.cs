@@ -535,7 +535,7 @@ namespace Velnotro.Windows.Forms.Activities
             this.successorView.GridLines = true;
             this.successorView.HideSelection = false;
             this.successorView.Location = new System.Drawing.Point(0, 340);
-            this.successorView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.NameDurationStart;
+            this.successorView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Successors;
             this.successorView.Name = "successorView";
             this.successorView.Size = new System.Drawing.Size(385, 83);
             this.successorView.Sorting = System.Windows.Forms.SortOrder.Ascending;
@@ -554,7 +554,7 @@ namespace Velnotro.Windows.Forms.Activities
             this.outputsView.GridLines = true;
             this.outputsView.HideSelection = false;
             this.outputsView.Location = new System.Drawing.Point(3, 282);
-            this.outputsView.Mode = Velnotro.Windows.Helpers.InformationListViewMode.NameDataType;
+            this.outputsView.Mode = Velnotro.Windows.Helpers.InformationListViewMode.BoundToProducer;
             this.outputsView.Name = "outputsView";
             this.outputsView.ReadOnly = false;
             this.outputsView.Size = new System.Drawing.Size(385, 52);
@@ -589,7 +589,7 @@ namespace Velnotro.Windows.Forms.Activities
             this.predecessorView.GridLines = true;
             this.predecessorView.HideSelection = false;
             this.predecessorView.Location = new System.Drawing.Point(13, 13);
-            this.predecessorView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.NameDuration;
+            this.predecessorView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Predecessors;
             this.predecessorView.Name = "predecessorView";
             this.predecessorView.Size = new System.Drawing.Size(364, 62);
             this.predecessorView.Sorting = System.Windows.Forms.SortOrder.Ascending;
@@ -608,7 +608,7 @@ namespace Velnotro.Windows.Forms.Activities
             this.dependenciesView.GridLines = true;
             this.dependenciesView.HideSelection = false;
             this.dependenciesView.Location = new System.Drawing.Point(13, 81);
-            this.dependenciesView.Mode = Velnotro.Windows.Helpers.DependencyListViewMode.NameDuration;
+            this.dependenciesView.Mode = Velnotro.Windows.Helpers.DependencyListViewMode.BoundToActivity;
             this.dependenciesView.Name = "dependenciesView";
             this.dependenciesView.ReadOnly = false;
             this.dependenciesView.Size = new System.Drawing.Size(385, 62);

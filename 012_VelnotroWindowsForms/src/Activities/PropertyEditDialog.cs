@@ -59,7 +59,7 @@ namespace Velnotro.Windows.Forms.Activities
 			{
 				// Only work activities are listed, and each value is read from the activity
 				// itself, so edits still queued are not shown after a redisplay.
-				if (activity.Type == ActivityType.Work)
+				if (activity.Type == ActivityType.Activity)
 				{
 					string value = string.Empty;
 

@@ -12,11 +12,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Common.CollectionHelpers;
 using Velnotro.Windows.Helpers;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Sequencing;
-using Velnotro.Modelling.Common.SegmentResources;
 using Velnotro.Windows.Forms.Activities;
 
 namespace Velnotro.Windows.Forms.Blocks
@@ -301,7 +299,7 @@ namespace Velnotro.Windows.Forms.Blocks
 				{
 					this.Cursor=Cursors.WaitCursor;
 					Optimiser optimiser=new Optimiser();
-					optimiser.Optimise(editor,SchedulerMode.Share);
+					optimiser.Optimise(editor,SchedulerMode.All);
 					this.Cursor=Cursors.Default;
 				}
 			}
@@ -419,7 +417,7 @@ namespace Velnotro.Windows.Forms.Blocks
 			this.activitiesView.GridLines = true;
 			this.activitiesView.HideSelection = false;
 			this.activitiesView.Location = new System.Drawing.Point(9, 19);
-			this.activitiesView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Default;
+			this.activitiesView.Mode = Velnotro.Windows.Helpers.ActivityListViewMode.Selector;
 			this.activitiesView.Name = "activitiesView";
 			this.activitiesView.ShowItemToolTips = true;
 			this.activitiesView.Size = new System.Drawing.Size(438, 286);

@@ -4,7 +4,6 @@
  */
 using System.Windows.Forms;
 using Velnotro.Modelling.Common.Calendars;
-using Velnotro.Modelling.Common.Rosters;
 
 namespace Velnotro.Windows.Forms.Calendars
 {

@@ -22,15 +22,21 @@ namespace Velnotro.Windows.Forms
             pctLogo.Image = ImageLoader.GetLogo();
             pctLogo.SizeMode = PictureBoxSizeMode.AutoSize;
             Controls.Add(pctLogo);
-            ApplyColorScheme();
+            ApplyColorScheme(this);
+        }
+
+        // SCAFFOLD
+        public static Color Mid
+        {
+            get { throw new System.NotImplementedException(); }
         }
 
         /// <summary>
-        /// Colours the dialog with the scheme.
+        /// Colours the control with the scheme.
         /// </summary>
-        protected void ApplyColorScheme()
+        public static void ApplyColorScheme(Control control)
         {
-            BackColor = Light;
+            control.BackColor = Light;
         }
     }
 

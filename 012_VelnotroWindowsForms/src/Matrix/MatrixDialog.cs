@@ -6,7 +6,6 @@ namespace Velnotro.Windows.Forms.Matrix
     using System;
     using System.Collections.Generic;
 
-    using Velnotro.Common.Interfaces;
     using Velnotro.Modelling.Common.Projects;
     using Velnotro.Modelling.Common.Relationships;
 

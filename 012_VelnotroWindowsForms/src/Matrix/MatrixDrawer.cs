@@ -43,45 +43,45 @@ namespace Velnotro.Windows.Forms.Matrix
         static MatrixDrawer()
         {
             darkColors = new Dictionary<ClassificationType, Color>();
-            darkColors.Add(ClassificationType.Tight, Color.Crimson);
-            darkColors.Add(ClassificationType.Soft, Color.RoyalBlue);
-            darkColors.Add(ClassificationType.Unimportant, Color.DarkGoldenrod);
+            darkColors.Add(ClassificationType.Critical, Color.Crimson);
+            darkColors.Add(ClassificationType.Important, Color.RoyalBlue);
+            darkColors.Add(ClassificationType.NiceToHave, Color.DarkGoldenrod);
             darkColors.Add(ClassificationType.Unclassified, Color.DarkGreen);
 
             lightColors = new Dictionary<ClassificationType, Color>();
-            lightColors.Add(ClassificationType.Tight, Color.Wheat);
-            lightColors.Add(ClassificationType.Soft, Color.Lavender);
-            lightColors.Add(ClassificationType.Unimportant, Color.LightGoldenrodYellow);
+            lightColors.Add(ClassificationType.Critical, Color.Wheat);
+            lightColors.Add(ClassificationType.Important, Color.Lavender);
+            lightColors.Add(ClassificationType.NiceToHave, Color.LightGoldenrodYellow);
             lightColors.Add(ClassificationType.Unclassified, Color.LightGreen);
 
             darkPens = new Dictionary<ClassificationType, Pen>();
-            darkPens.Add(ClassificationType.Tight, Pens.Crimson);
-            darkPens.Add(ClassificationType.Soft, Pens.RoyalBlue);
-            darkPens.Add(ClassificationType.Unimportant, Pens.DarkGoldenrod);
+            darkPens.Add(ClassificationType.Critical, Pens.Crimson);
+            darkPens.Add(ClassificationType.Important, Pens.RoyalBlue);
+            darkPens.Add(ClassificationType.NiceToHave, Pens.DarkGoldenrod);
             darkPens.Add(ClassificationType.Unclassified, Pens.DarkGreen);
 
             lightPens = new Dictionary<ClassificationType, Pen>();
-            lightPens.Add(ClassificationType.Tight, Pens.Wheat);
-            lightPens.Add(ClassificationType.Soft, Pens.Lavender);
-            lightPens.Add(ClassificationType.Unimportant, Pens.LightGoldenrodYellow);
+            lightPens.Add(ClassificationType.Critical, Pens.Wheat);
+            lightPens.Add(ClassificationType.Important, Pens.Lavender);
+            lightPens.Add(ClassificationType.NiceToHave, Pens.LightGoldenrodYellow);
             lightPens.Add(ClassificationType.Unclassified, Pens.LightGreen);
 
             darkBrushes = new Dictionary<ClassificationType, Brush>();
-            darkBrushes.Add(ClassificationType.Tight, Brushes.Crimson);
-            darkBrushes.Add(ClassificationType.Soft, Brushes.RoyalBlue);
-            darkBrushes.Add(ClassificationType.Unimportant, Brushes.DarkGoldenrod);
+            darkBrushes.Add(ClassificationType.Critical, Brushes.Crimson);
+            darkBrushes.Add(ClassificationType.Important, Brushes.RoyalBlue);
+            darkBrushes.Add(ClassificationType.NiceToHave, Brushes.DarkGoldenrod);
             darkBrushes.Add(ClassificationType.Unclassified, Brushes.DarkGreen);
 
             midBrushes = new Dictionary<ClassificationType, Brush>();
-            midBrushes.Add(ClassificationType.Tight, Brushes.IndianRed);
-            midBrushes.Add(ClassificationType.Soft, Brushes.LightBlue);
-            midBrushes.Add(ClassificationType.Unimportant, Brushes.Khaki);
+            midBrushes.Add(ClassificationType.Critical, Brushes.IndianRed);
+            midBrushes.Add(ClassificationType.Important, Brushes.LightBlue);
+            midBrushes.Add(ClassificationType.NiceToHave, Brushes.Khaki);
             midBrushes.Add(ClassificationType.Unclassified, Brushes.YellowGreen);
 
             classificationLabel = new Dictionary<ClassificationType, String>();
-            classificationLabel.Add(ClassificationType.Tight, "A");
-            classificationLabel.Add(ClassificationType.Soft, "B");
-            classificationLabel.Add(ClassificationType.Unimportant, "C");
+            classificationLabel.Add(ClassificationType.Critical, "A");
+            classificationLabel.Add(ClassificationType.Important, "B");
+            classificationLabel.Add(ClassificationType.NiceToHave, "C");
             classificationLabel.Add(ClassificationType.Unclassified, "U");
 
             dependencyFont = new Font(SystemFonts.SmallCaptionFont, FontStyle.Bold);
@@ -214,7 +214,7 @@ namespace Velnotro.Windows.Forms.Matrix
             {
                 int y = matrix.ActivityToPositionMap[dependency.Activity];
                 int x = matrix.ActivityToPositionMap[dependency.Information.Producer];
-                DrawDependencyCell(y, x, ClassificationType.Unimportant, graphics);
+                DrawDependencyCell(y, x, ClassificationType.NiceToHave, graphics);
             }
         }
 
@@ -329,14 +329,14 @@ namespace Velnotro.Windows.Forms.Matrix
         {
             foreach (IBlock block in modelSequence.Blocks)
             {
-                if (block.Classification == ClassificationType.Soft)
+                if (block.Classification == ClassificationType.Important)
                 {
                     DrawBlockFill(block, graphics);
                 }
             }
             foreach (IBlock block in modelSequence.Blocks)
             {
-                if (block.Classification == ClassificationType.Tight)
+                if (block.Classification == ClassificationType.Critical)
                 {
                     DrawBlockFill(block, graphics);
                 }

@@ -222,7 +222,7 @@ namespace Velnotro.Windows.Forms.Provider
                 if (toExternal)
                 {
                     //External overrules batchSize if BatchOption is NoBatching
-                    if (provider.BatchOption == BatchOption.NoBatching)
+                    if (provider.BatchOption == BatchOption.None)
                     {
                         // With batchSize equal to the count, UpdateExternalProject makes a single
                         // Update call.

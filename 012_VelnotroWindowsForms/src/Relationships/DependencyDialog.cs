@@ -62,7 +62,7 @@ namespace Velnotro.Windows.Forms.Relationships
         {
             this.dudClassification.Items.Clear();
             this.dudClassification.Items.AddRange(Enum.GetValues(typeof(ClassificationType)));
-            this.dudClassification.Items.Remove(ClassificationType.None);
+            this.dudClassification.Items.Remove(ClassificationType.Unclassified);
 
             this.dudType.Items.Clear();
             this.dudType.Items.AddRange(Enum.GetValues(typeof(DependencyType)));
@@ -91,12 +91,12 @@ namespace Velnotro.Windows.Forms.Relationships
                 return;
             }
 
-            if (successor.Type == ActivityType.Milestone || predecessor.Type == ActivityType.Milestone)
+            if (successor.Type != ActivityType.Activity || predecessor.Type != ActivityType.Activity)
             {
                 this.dudType.Items.Remove(DependencyType.StartToStart);
             }
 
-            if (predecessor.Type == ActivityType.Milestone)
+            if (predecessor.Type != ActivityType.Activity)
             {
                 this.dudType.Items.Remove(DependencyType.StartToFinish);
             }
@@ -108,7 +108,7 @@ namespace Velnotro.Windows.Forms.Relationships
 
             if (this.dependency == null)
             {
-                this.dudClassification.SelectedItem = ClassificationType.CriticalDependency;
+                this.dudClassification.SelectedItem = ClassificationType.Critical;
 
                 if (this.predecessor.Outputs.Count == 0)
                 {

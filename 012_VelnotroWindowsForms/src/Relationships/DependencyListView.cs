@@ -264,7 +264,7 @@ public class DependencyListView : ListView {
             ModifyDependencyPropertyCommand command = change as ModifyDependencyPropertyCommand;
 
             // we always want to update unbound mode, but bound mode only when the dependency is mine (if not, don't need to waste the time)
-            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.Bound)
+            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity)
                 dependencyToDependencyListViewItemMap[command.Dependency].Refresh();
         }
     }
@@ -288,7 +288,7 @@ public class DependencyListView : ListView {
             ModifyDependencyPropertyCommand command = reverse as ModifyDependencyPropertyCommand;
 
             // we always want to update unbound mode, but bound mode only when the dependency is mine (if not, don't need to waste the time)
-            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.Bound)
+            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity)
                 dependencyToDependencyListViewItemMap[command.Dependency].Refresh();
         }
     }
@@ -520,7 +520,7 @@ public class DependencyListViewItem : ListViewItem {
 			case DependencyListViewMode.Unbound:
 				AddSubItems(8);
 				break;
-			case DependencyListViewMode.Bound:
+			case DependencyListViewMode.BoundToActivity:
 				AddSubItems(4);
 				break;
             case DependencyListViewMode.Selector:
@@ -552,7 +552,7 @@ public class DependencyListViewItem : ListViewItem {
 			case DependencyListViewMode.Unbound:
 				DisplayUnbound();
 				break;
-			case DependencyListViewMode.Bound:
+			case DependencyListViewMode.BoundToActivity:
 				DisplayBoundToActivity();
 				break;
             case DependencyListViewMode.Selector:

@@ -166,7 +166,7 @@ namespace Velnotro.Windows.Forms.Relationships
         if (item.Checked)
         {
           editor.Execute(new AddDependencyToActivityCommand
-            (activity, item.Information, ClassificationType.Mandatory));
+            (activity, item.Information, ClassificationType.Critical));
         }
       }
 
@@ -374,7 +374,7 @@ namespace Velnotro.Windows.Forms.Relationships
       dependenciesView.GridLines = true;
       dependenciesView.HideSelection = false;
       dependenciesView.Location = new System.Drawing.Point(26, 170);
-      dependenciesView.Mode = Helpers.DependencyListViewMode.Editor;
+      dependenciesView.Mode = Helpers.DependencyListViewMode.BoundToActivity;
       dependenciesView.Name = "dependenciesView";
       dependenciesView.ReadOnly = false;
       dependenciesView.Size = new System.Drawing.Size(223, 126);
@@ -388,7 +388,7 @@ namespace Velnotro.Windows.Forms.Relationships
       outputsView.GridLines = true;
       outputsView.HideSelection = false;
       outputsView.Location = new System.Drawing.Point(298, 15);
-      outputsView.Mode = Helpers.InformationListViewMode.Dependencies;
+      outputsView.Mode = Helpers.InformationListViewMode.Unbound;
       outputsView.Name = "outputsView";
       outputsView.ReadOnly = false;
       outputsView.Size = new System.Drawing.Size(241, 142);

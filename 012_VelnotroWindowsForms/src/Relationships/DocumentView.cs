@@ -16,7 +16,6 @@ using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Relationships;
-using Velnotro.Common.Extensions;
 using Velnotro.Windows.Helpers;
 
 namespace Velnotro.Windows.Forms.Relationships
@@ -191,7 +190,7 @@ namespace Velnotro.Windows.Forms.Relationships
             this.requiresDocumentsView.GridLines = true;
             this.requiresDocumentsView.HideSelection = false;
             this.requiresDocumentsView.Location = new System.Drawing.Point(8, 17);
-            this.requiresDocumentsView.Mode = DocumentListViewMode.Document;
+            this.requiresDocumentsView.Mode = DocumentListViewMode.Unbound;
             this.requiresDocumentsView.Name = "requiresDocumentsView";
             this.requiresDocumentsView.ReadOnly = true;
             this.requiresDocumentsView.ShowItemToolTips = true;
@@ -224,7 +223,7 @@ namespace Velnotro.Windows.Forms.Relationships
             this.relatedInformationView.GridLines = true;
             this.relatedInformationView.HideSelection = false;
             this.relatedInformationView.Location = new System.Drawing.Point(8, 19);
-            this.relatedInformationView.Mode = InformationListViewMode.ReadWriteWithType;
+            this.relatedInformationView.Mode = InformationListViewMode.EditOnly;
             this.relatedInformationView.Name = "relatedInformationView";
             this.relatedInformationView.ReadOnly = false;
             this.relatedInformationView.Size = new System.Drawing.Size(513, 247);
@@ -255,7 +254,7 @@ namespace Velnotro.Windows.Forms.Relationships
             this.requiredByDocumentsView.GridLines = true;
             this.requiredByDocumentsView.HideSelection = false;
             this.requiredByDocumentsView.Location = new System.Drawing.Point(7, 19);
-            this.requiredByDocumentsView.Mode = DocumentListViewMode.Document;
+            this.requiredByDocumentsView.Mode = DocumentListViewMode.Unbound;
             this.requiredByDocumentsView.Name = "requiredByDocumentsView";
             this.requiredByDocumentsView.ReadOnly = true;
             this.requiredByDocumentsView.ShowItemToolTips = true;

@@ -124,7 +124,7 @@ namespace Velnotro.Windows.Forms.Relationships
             }
             else if (hasProducer && hasConsumer)
             {
-                return InformationState.Internal;
+                return InformationState.Connected;
             }
             else if (hasProducer && this.IsExternalOutput)
             {

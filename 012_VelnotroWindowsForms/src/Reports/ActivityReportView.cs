@@ -43,7 +43,7 @@ namespace Velnotro.Windows.Forms.Reports
         /// <summary>
         /// None stands for all parties and gives the chart header "For All".
         /// </summary>
-        private ResponsibleEntity responsibleEntity = ResponsibleEntity.None;
+        private ResponsibleEntity responsibleEntity = (ResponsibleEntity)ResponsibleEntity.None;
         private bool displayTable = true;
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace Velnotro.Windows.Forms.Reports
 
             // Label dates always come from the baseline task statistics for the party set at this
             // time, even when outputs or documents are charted later.
-            SortedList<DateTime, int> dateToStatisticsList = statisticsHelper.GetActivityStatisticsList(responsibleEntity, ActivityReportType.Task, true);
+            SortedList<DateTime, int> dateToStatisticsList = statisticsHelper.GetActivityStatisticsList(responsibleEntity, ActivityReportType.ActivitiesCompletedToDate, true);
             int weekInterval = GetWeekInterval(dateToStatisticsList);
 
             // Only every weekInterval-th week gets a label. With 30 weeks the interval is 4, so
@@ -394,9 +394,9 @@ namespace Velnotro.Windows.Forms.Reports
             // Any other report type keeps the Y-axis text set earlier.
             switch (activityReportType)
             {
-                case ActivityReportType.Task: axisY.Text = "Tasks"; break;
-                case ActivityReportType.Output: axisY.Text = "Outputs"; break;
-                case ActivityReportType.Document: axisY.Text = "Documents"; break;
+                case ActivityReportType.ActivitiesCompletedToDate: axisY.Text = "Tasks"; break;
+                case ActivityReportType.OutputsProducedToDate: axisY.Text = "Outputs"; break;
+                case ActivityReportType.DocumentsProducedToDate: axisY.Text = "Documents"; break;
             }
 
             // Baseline goes into series 0 first, then Actual into series 1.

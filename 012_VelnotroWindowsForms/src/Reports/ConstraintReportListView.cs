@@ -55,13 +55,13 @@ namespace Velnotro.Windows.Forms.Reports
 
       switch (constraintReportType)
       {
-        case ConstraintReportType.BasedOnCategory:
+        case ConstraintReportType.ConstraintsByCategoryInCurrentPeriod:
           PopulateTableByCategoryInCurrentPeriod(statisticsHelper);
           break;
-        case ConstraintReportType.BasedOnPeriod:
+        case ConstraintReportType.AllConstraintsByPeriod:
           PopulateTableByPeriod(statisticsHelper);
           break;
-        case ConstraintReportType.BasedOnCategoryAndPeriod:
+        case ConstraintReportType.ConstraintsByCategoryAndPeriod:
           PopulateTableByCategoryAndPeriod(statisticsHelper);
           break;
       }

@@ -20,7 +20,7 @@ namespace Velnotro.Windows.Forms.Reports
 
     public ConstraintReportListViewItem(KeyValuePair<string, int> pair)
     {
-      constraintReportType = ConstraintReportType.BasedOnCategory;
+      constraintReportType = ConstraintReportType.ConstraintsByCategoryInCurrentPeriod;
       this.pair = pair;
       SubItems.Add("");
       Refresh();
@@ -28,7 +28,7 @@ namespace Velnotro.Windows.Forms.Reports
 
     public ConstraintReportListViewItem(bool workAtRisk, SortedList<DateTime, int> dateToStatisticList)
     {
-      constraintReportType = ConstraintReportType.BasedOnPeriod;
+      constraintReportType = ConstraintReportType.AllConstraintsByPeriod;
       this.workAtRisk = workAtRisk;
       this.dateToStatisticList = dateToStatisticList;
       for (int columns = dateToStatisticList.Count, count = 0; count < columns; count++)
@@ -38,7 +38,7 @@ namespace Velnotro.Windows.Forms.Reports
 
     public ConstraintReportListViewItem(ConstraintType constraintType, SortedList<DateTime, int> dateToStatisticList)
     {
-      constraintReportType = ConstraintReportType.BasedOnCategoryAndPeriod;
+      constraintReportType = ConstraintReportType.ConstraintsByCategoryAndPeriod;
       this.constraintType = constraintType;
       this.dateToStatisticList = dateToStatisticList;
       for (int columns = dateToStatisticList.Count, count = 0; count < columns; count++)
@@ -54,13 +54,13 @@ namespace Velnotro.Windows.Forms.Reports
     {
       switch (constraintReportType)
       {
-        case ConstraintReportType.BasedOnCategory:
+        case ConstraintReportType.ConstraintsByCategoryInCurrentPeriod:
           RefreshByCategoryInCurrentPeriod();
           break;
-        case ConstraintReportType.BasedOnPeriod:
+        case ConstraintReportType.AllConstraintsByPeriod:
           RefreshByPeriod();
           break;
-        case ConstraintReportType.BasedOnCategoryAndPeriod:
+        case ConstraintReportType.ConstraintsByCategoryAndPeriod:
           RefreshByCategoryAndPeriod();
           break;
       }

@@ -20,7 +20,6 @@ using Velnotro.Common.Helpers;
 
 using Velnotro.Modelling.Common.Manager;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Modelling.Common.UnitsOfMeasure;
 using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Math;
 
@@ -38,12 +37,12 @@ namespace Velnotro.Windows.Forms.Reports
         /// </summary>
         private StatisticsHelper statisticsHelper;
         
-        private ResponsibleEntity responsibleEntity = ResponsibleEntity.None;
+        private ResponsibleEntity responsibleEntity = (ResponsibleEntity)ResponsibleEntity.None;
         /// <summary>
         /// Chooses both the list view content and which of the three charts UpdateChartData fills
         /// and shows.
         /// </summary>
-        private ConstraintReportType constraintReportType = ConstraintReportType.ByPeriod;
+        private ConstraintReportType constraintReportType = ConstraintReportType.AllConstraintsByPeriod;
                 
         /// <summary>
         /// Links each constraint type to its series in the category-and-period chart. It is built
@@ -144,7 +143,7 @@ namespace Velnotro.Windows.Forms.Reports
         public void Initialise(StatisticsHelper statisticsHelper)
         {
             this.statisticsHelper = statisticsHelper;
-            this.project = statisticsHelper.Project; 
+            this.project = (Project)statisticsHelper.Project; 
 
             InitialiseChart();
         }
@@ -234,11 +233,11 @@ namespace Velnotro.Windows.Forms.Reports
         {
             switch (constraintReportType)
             {
-                case ConstraintReportType.ByProjectPeriod:
+                case ConstraintReportType.ConstraintsByCategoryInCurrentPeriod:
                     return (System.Drawing.Imaging.Metafile)c1ChartProgress.GetImage(System.Drawing.Imaging.ImageFormat.Emf);
-                case ConstraintReportType.ByPeriod:
+                case ConstraintReportType.AllConstraintsByPeriod:
                     return (System.Drawing.Imaging.Metafile)c1ChartProgress2.GetImage(System.Drawing.Imaging.ImageFormat.Emf);
-                case ConstraintReportType.ByCategoryAndPeriod:
+                case ConstraintReportType.ConstraintsByCategoryAndPeriod:
                     return (System.Drawing.Imaging.Metafile)c1ChartProgress3.GetImage(System.Drawing.Imaging.ImageFormat.Emf);
                 default:
                     return null;
@@ -253,11 +252,11 @@ namespace Velnotro.Windows.Forms.Reports
         {
             switch (constraintReportType)
             {
-                case ConstraintReportType.ByProjectPeriod:
+                case ConstraintReportType.ConstraintsByCategoryInCurrentPeriod:
                     return c1ChartProgress;
-                case ConstraintReportType.ByPeriod:
+                case ConstraintReportType.AllConstraintsByPeriod:
                     return c1ChartProgress2;
-                case ConstraintReportType.ByCategoryAndPeriod:
+                case ConstraintReportType.ConstraintsByCategoryAndPeriod:
                     return c1ChartProgress3;
                 default:
                     return null;
@@ -574,14 +573,14 @@ namespace Velnotro.Windows.Forms.Reports
             switch (constraintReportType)
             {
                 // The pie chart's data is not rebuilt here; only the header and visibility change.
-                case ConstraintReportType.ByProjectPeriod:
+                case ConstraintReportType.ConstraintsByCategoryInCurrentPeriod:
                     c1ChartProgress.Header.Text = Heading;
                     c1ChartProgress.Visible = true;
                     c1ChartProgress2.Visible = false;
                     c1ChartProgress3.Visible = false;
                     break;
 
-                case ConstraintReportType.ByPeriod:
+                case ConstraintReportType.AllConstraintsByPeriod:
                     // False with index 0 fills the rescheduled-work series and true with index 1
                     // fills the work-at-risk series; the pairs must match the order the series
                     // were created in.
@@ -593,7 +592,7 @@ namespace Velnotro.Windows.Forms.Reports
                     c1ChartProgress3.Visible = false;
                     break;
 
-                case ConstraintReportType.ByCategoryAndPeriod:
+                case ConstraintReportType.ConstraintsByCategoryAndPeriod:
                     UpdateConstraintChartByCategoryAndPeriod();
                     c1ChartProgress3.Header.Text = Heading;
                     c1ChartProgress.Visible = false;

@@ -63,13 +63,13 @@ namespace Velnotro.Windows.Forms.Reports
             // A report type not listed here leaves only the empty Name column.
             switch (reasonReportType)
             {
-                case ReasonReportType.AllTimeByCategory:
+                case ReasonReportType.ReasonsForFailureByCategoryInCurrentPeriod:
                     PopulateTableByCategoryInCurrentPeriod(statisticsHelper);
                     break;
-                case ReasonReportType.ByPeriod:
+                case ReasonReportType.AllReasonsForFailureByPeriod:
                     PopulateTableByPeriod(statisticsHelper);
                     break;
-                case ReasonReportType.ByCategoryAndPeriod:
+                case ReasonReportType.ReasonsForFailureByCategoryAndPeriod:
                     PopulateTableByCategoryAndPeriod(statisticsHelper);
                     break;
             }

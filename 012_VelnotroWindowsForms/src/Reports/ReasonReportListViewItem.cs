@@ -10,7 +10,6 @@ using System.Text;
 using System.Windows.Forms;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Manager;
-using Velnotro.Modelling.Common.Processes;
 using Velnotro.Modelling.Math;
 
 namespace Velnotro.Windows.Forms.Reports
@@ -33,7 +32,7 @@ namespace Velnotro.Windows.Forms.Reports
 
         public ReasonReportListViewItem(KeyValuePair<String, Int32> pair)
         {
-            this.reasonReportType = ReasonReportType.AllTimeByCategory;
+            this.reasonReportType = ReasonReportType.ReasonsForFailureByCategoryInCurrentPeriod;
             this.pair = pair;
             // A single sub-item holds the count, so the row has the name and one value, matching
             // the Reasons column.
@@ -43,7 +42,7 @@ namespace Velnotro.Windows.Forms.Reports
 
         public ReasonReportListViewItem(SortedList<DateTime, Int32> dateToStatisticList)
         {
-            this.reasonReportType = ReasonReportType.ByPeriod;
+            this.reasonReportType = ReasonReportType.AllReasonsForFailureByPeriod;
             this.dateToStatisticList = dateToStatisticList;
 
             // Adds one slot per date after sub-item 0. The list's entry count must not grow after
@@ -58,7 +57,7 @@ namespace Velnotro.Windows.Forms.Reports
 
         public ReasonReportListViewItem(ConstraintType constraintType, SortedList<DateTime, Int32> dateToStatisticList)
         {
-            this.reasonReportType = ReasonReportType.ByCategoryAndPeriod;
+            this.reasonReportType = ReasonReportType.ReasonsForFailureByCategoryAndPeriod;
             this.constraintType = constraintType;
             this.dateToStatisticList = dateToStatisticList;
 
@@ -80,13 +79,13 @@ namespace Velnotro.Windows.Forms.Reports
             // refreshes the way it was built, reading only the fields that constructor set.
             switch (reasonReportType)
             {
-                case ReasonReportType.AllTimeByCategory:
+                case ReasonReportType.ReasonsForFailureByCategoryInCurrentPeriod:
                     RefreshByCategoryInCurrentPeriod();
                     break;
-                case ReasonReportType.ByPeriod:
+                case ReasonReportType.AllReasonsForFailureByPeriod:
                     RefreshByPeriod();
                     break;
-                case ReasonReportType.ByCategoryAndPeriod:
+                case ReasonReportType.ReasonsForFailureByCategoryAndPeriod:
                     RefreshByCategoryAndPeriod();
                     break;
             }

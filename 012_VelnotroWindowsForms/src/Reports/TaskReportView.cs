@@ -37,7 +37,7 @@ namespace Velnotro.Windows.Forms.Reports
         /// ResponsibleEntity.None selects the report over all responsibilities; any other value
         /// narrows the table, headers and chart data to that one responsibility.
         /// </summary>
-        private ResponsibleEntity responsibleEntity = ResponsibleEntity.None;
+        private ResponsibleEntity responsibleEntity = (ResponsibleEntity)ResponsibleEntity.None;
    
         /// <summary>
         /// Taken from the statistics helper in Initialise and null until then, so chart setup and
@@ -163,7 +163,7 @@ namespace Velnotro.Windows.Forms.Reports
         public void Initialise(Velnotro.Modelling.Math.StatisticsHelper statisticsHelper)
         {
             this.statisticsHelper = statisticsHelper;
-            this.project = statisticsHelper.Project;
+            this.project = (Project)statisticsHelper.Project;
 
             InitialiseChart();
         }
@@ -236,7 +236,7 @@ namespace Velnotro.Windows.Forms.Reports
             // otherwise no responsibility selects chart one; with a responsibility, OverdueDays
             // uses chart three and every other type chart two. For example, WIP for one
             // responsibility yields chart two's image.
-            if (taskReportType == TaskReportType.ProjectLength)
+            if (taskReportType == TaskReportType.ProjectedProjectLength)
             {
                 return (Metafile)c1ChartProgress3.GetImage(ImageFormat.Emf);
             }
@@ -262,7 +262,7 @@ namespace Velnotro.Windows.Forms.Reports
             switch (taskReportType)
             {
                 case TaskReportType.OverdueDays:
-                case TaskReportType.ProjectLength:
+                case TaskReportType.ProjectedProjectLength:
                     return c1ChartProgress3;
                 case TaskReportType.OverallProgress:
                     return c1ChartProgress2;
@@ -337,7 +337,7 @@ namespace Velnotro.Windows.Forms.Reports
         {
             // ProjectLength is a project-wide figure, so it always uses the overload without a
             // responsibility, as does the all-responsibilities case.
-            if (taskReportType == TaskReportType.ProjectLength || responsibleEntity == ResponsibleEntity.None)
+            if (taskReportType == TaskReportType.ProjectedProjectLength || responsibleEntity == ResponsibleEntity.None)
             {
                 this.taskReportListView.Show(project, this.statisticsHelper, taskReportType);
             }
@@ -540,7 +540,7 @@ namespace Velnotro.Windows.Forms.Reports
             // charts' visibility so exactly one shows.
             switch (taskReportType)
             {
-                case TaskReportType.ProjectLength:
+                case TaskReportType.ProjectedProjectLength:
                     ShowProjectLengthChart();
                     break;
                 case TaskReportType.OverdueDays:
@@ -647,13 +647,13 @@ namespace Velnotro.Windows.Forms.Reports
             string[] chartSeriesLabelText = new string[] { "% Planned Complete (PPC)", "", "Tasks due to be completed", "Tasks actually completed" };
             switch (taskReportType)
             {
-                case TaskReportType.WIP:
+                case TaskReportType.WIPInPeriod:
                     overallText = "WIP";
                     chartSeriesLabelText[0] = "Percentage WIP";
                     chartSeriesLabelText[2] = "Planned work in progress";
                     chartSeriesLabelText[3] = "Actual work in progress";
                     break;
-                case TaskReportType.OverallPPC:
+                case TaskReportType.OverallPercentPlannedComplete:
                     overallText = "Overall PPC";
                     break;
                 case TaskReportType.OverallWIP:
@@ -768,7 +768,7 @@ namespace Velnotro.Windows.Forms.Reports
             dateToStatList = statisticsHelper.GetTaskStatisticsList(responsibleEntity, taskReportType, false);
             DisplayTaskLine(dateToStatList, chartDataSeriesList[1]);
       
-            dateToStatList = statisticsHelper.GetTaskStatisticsList(responsibleEntity, taskReportType, TaskReportRowType.DueDays);
+            dateToStatList = statisticsHelper.GetTaskStatisticsList(responsibleEntity, taskReportType, TaskReportRowType.Target);
             DisplayTaskLine(dateToStatList, chartDataSeriesList[2]);
 
             dateToStatList = statisticsHelper.GetTaskStatisticsList(responsibleEntity, taskReportType, TaskReportRowType.Actual);

@@ -561,13 +561,13 @@ namespace Velnotro.Windows.Forms.Sequencing
 
             switch (activity.TimeConstraint.Type)
             {
-                case TimeConstraintType.StartNoEarlierThan:
-                case TimeConstraintType.StartNoLaterThan:
+                case TimeConstraintType.StartOnOrAfter:
+                case TimeConstraintType.StartOnOrBefore:
                 case TimeConstraintType.StartOn:
                     currentDate = activity.Scheduled.Start;
                     break;
-                case TimeConstraintType.FinishNoEarlierThan:
-                case TimeConstraintType.FinishNoLaterThan:
+                case TimeConstraintType.FinishOnOrAfter:
+                case TimeConstraintType.FinishOnOrBefore:
                 case TimeConstraintType.FinishOn:
                     currentDate = activity.Scheduled.Finish;
                     break;

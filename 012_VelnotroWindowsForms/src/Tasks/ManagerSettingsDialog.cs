@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Projects;
-using Velnotro.Windows.Forms.Projects;
 
 namespace Velnotro.Windows.Forms.Tasks
 {

@@ -89,7 +89,7 @@ namespace Velnotro.Windows.Forms.Tasks
                     var command = new AddUniqueObjectToCollectionCommand<INote, Note>(task.Notes, Guid.NewGuid(), task.Id);
                     editor.Execute(command);
 
-                    note = command.Item;
+                    note = (Note)command.Item;
                     // Author and time are set once, at creation, from the Windows login name and
                     // the local clock.
                     editor.Execute(new ModifyNotePropertyCommand(note, task.Id, "WrittenBy", System.Environment.UserName));

@@ -508,18 +508,18 @@ namespace Velnotro.Windows.Forms.Tasks
         {
             switch (workplanViewType)
             {
-                case WorkplanViewType.Progress:
-                    return new List<string>(EnumHelper<ProgressViewColumn>.ToArray());
-                case WorkplanViewType.Comparison:
-                    return new List<string>(EnumHelper<ComparisonViewColumn>.ToArray());
-                case WorkplanViewType.Float:
-                    return new List<string>(EnumHelper<FloatViewColumn>.ToArray());
-                case WorkplanViewType.Delay:
-                    return new List<string>(EnumHelper<DelayViewColumn>.ToArray());
-                case WorkplanViewType.Constraint:
-                    return new List<string>(EnumHelper<RequirementsAndConstraintsViewColumn>.ToArray());
-                case WorkplanViewType.Task:
-                    return new List<string>(EnumHelper<TaskListColumn>.ToArray());
+                case WorkplanViewType.ProgressView:
+                    return (List<string>)EnumHelper<ProgressViewColumn>.ToArray();
+                case WorkplanViewType.ComparisonView:
+                    return (List<string>)EnumHelper<ComparisonViewColumn>.ToArray();
+                case WorkplanViewType.FloatView:
+                    return (List<string>)EnumHelper<FloatViewColumn>.ToArray();
+                case WorkplanViewType.DelayView:
+                    return (List<string>)EnumHelper<DelayViewColumn>.ToArray();
+                case WorkplanViewType.RequirementsAndConstraintsView:
+                    return (List<string>)EnumHelper<RequirementsAndConstraintsViewColumn>.ToArray();
+                case WorkplanViewType.FullView:
+                    return (List<string>)EnumHelper<TaskListColumn>.ToArray();
                 default:
                     return null;
             }
@@ -645,7 +645,7 @@ namespace Velnotro.Windows.Forms.Tasks
                     nudPercentCompleted.Text = subItemText;
                     nudPercentCompleted.Focus();
                 }
-                else if (columnName == "Planned Finish" && (selectedTask.NumberOfConstraintsNotRemoved() == 0) && selectedTask.Activity.Type == ActivityType.Performed )
+                else if (columnName == "Planned Finish" && (selectedTask.NumberOfConstraintsNotRemoved() == 0) && selectedTask.Activity.Type == ActivityType.Activity )
                 {
                     toolTip.Hide(this);
 
@@ -674,7 +674,7 @@ namespace Velnotro.Windows.Forms.Tasks
             double existingPercentCompleted = selectedTask.PercentComplete;
             double percentCompleted = (double)nudPercentCompleted.Value;
 
-            if ((selectedTask.Activity.Type != ActivityType.Performed) && percentCompleted < 100)
+            if ((selectedTask.Activity.Type != ActivityType.Activity) && percentCompleted < 100)
             {
                 percentCompleted = (double)0;
             }

@@ -6,7 +6,6 @@ namespace Velnotro.Windows.Forms.Tasks
  using System.Drawing;
  using System.Windows.Forms;
  using Velnotro.Modelling.Common;
- using Velnotro.Modelling.Common.History;
  using Velnotro.Modelling.Common.Manager;
  using Velnotro.Modelling.Common.Projects;
 

@@ -206,27 +206,26 @@ namespace Velnotro.Windows.Forms.Wizards
                                             // the label, depending on the Type.
                 switch (property.Type)
                 {
-                    case ActionPropertyType.Int:
-                    case ActionPropertyType.Double:
+                    case ActionPropertyType.Number:
                         var textBox = DisplayTextBox(property, label, row, rowGap);
                         DisplayButton(property, textBox, row, rowGap);
                         break;
                         
-                    case ActionPropertyType.DropDownList: 
+                    case ActionPropertyType.Choice: 
                         DisplayDropDownListBox(property, label, row, rowGap);
                         break;
 
-                    case ActionPropertyType.Schedule: 
+                    case ActionPropertyType.WbsPath: 
                         var scheduleBox = DisplayTextBox(property, label, row, rowGap);
                         DisplayButton(property, scheduleBox, row, rowGap);
                         break;
 
-                    case ActionPropertyType.WbsActivity: 
+                    case ActionPropertyType.ActivityPath: 
                         var wbsActivityTextBox = DisplayTextBox(property, label, row, rowGap);
                         DisplayButton(property, wbsActivityTextBox, row, rowGap);
                         break;
 
-                    case ActionPropertyType.String: 
+                    case ActionPropertyType.Text: 
                         var stringTextBox = DisplayTextBox(property, label, row, rowGap);
                         DisplayButton(property, stringTextBox, row, rowGap);
                         break;
@@ -429,7 +428,7 @@ namespace Velnotro.Windows.Forms.Wizards
             
             switch (property.Type)
             {
-                case ActionPropertyType.Schedule:
+                case ActionPropertyType.WbsPath:
                     var scheduleDialog = new MultiSelectDialog(editor)
                     {
                         MultiSelect = false
@@ -441,7 +440,7 @@ namespace Velnotro.Windows.Forms.Wizards
                     }
                     break;
 
-                case ActionPropertyType.WbsActivity:
+                case ActionPropertyType.ActivityPath:
                     var activityDialog = new MultiSelectDialog(editor)
                     {
                         MultiSelect = false
@@ -453,9 +452,8 @@ namespace Velnotro.Windows.Forms.Wizards
                     }
                     break;
 
-                case ActionPropertyType.Int:
-                case ActionPropertyType.Double:
-                case ActionPropertyType.String:
+                case ActionPropertyType.Number:
+                case ActionPropertyType.Text:
                     var answerDialog = new QuestionSelectDialog(editor);
                     
                     if (answerDialog.ShowDialog(this) == DialogResult.OK)
@@ -465,7 +463,7 @@ namespace Velnotro.Windows.Forms.Wizards
                     
                     break;
                 
-                case ActionPropertyType.DropDownList:
+                case ActionPropertyType.Choice:
                 default:
                     break;
             }

@@ -7,7 +7,6 @@ using System.Xml;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Wizards;
-using Velnotro.Windows.Forms.Scenarios;
 
 namespace Velnotro.Windows.Forms.Wizards
 {

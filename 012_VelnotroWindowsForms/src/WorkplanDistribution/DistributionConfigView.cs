@@ -102,13 +102,13 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 
 		private void BtnDefinitionsAddClick(object sender, EventArgs e)
 		{
-			GroupType defaultGroupType = GroupType.General;
-			// A new group inherits Calcpac when the last group is Calcpac, otherwise it starts as
-			// General; it joins Groups only on OK.
+			GroupType defaultGroupType = GroupType.Workbook;
+			// A new group inherits Heading when the last group is a Heading, otherwise it starts as
+			// a Workbook; it joins Groups only on OK.
 			if (config.Groups.Count > 0 &&
-				config.Groups[config.Groups.Count - 1].Type == GroupType.Calcpac)
+				config.Groups[config.Groups.Count - 1].Type == GroupType.Heading)
 			{
-				defaultGroupType = GroupType.Calcpac;
+				defaultGroupType = GroupType.Heading;
 			}
 
 			GroupDefinition definition = new GroupDefinition(String.Empty, defaultGroupType, "WBS:1", new string[] { }, 1, 2);
