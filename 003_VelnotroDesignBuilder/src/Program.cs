@@ -1,14 +1,19 @@
-// SCAFFOLD
 using System;
+using System.Windows.Forms;
 
 namespace Velnotro.Design.Builder
 {
     static class Program
     {
+        /// <summary>
+        /// Starts the Design Builder; a model file given on the command line is opened by the main form's StartUp.
+        /// </summary>
         [STAThread]
-        static void Main(string[] args)
+        static void Main()
         {
-            throw new NotImplementedException();
+            log4net.Config.XmlConfigurator.Configure();
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm());
         }
     }
 }
