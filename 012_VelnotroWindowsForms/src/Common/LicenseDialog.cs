@@ -1,20 +1,28 @@
-// SCAFFOLD
-using System;
-using System.Windows.Forms;
 using Velnotro.Common.Srm;
 
 namespace Velnotro.Windows.Forms.Common
 {
-    public class LicenseDialog : VelnotroDialog
+    /// <summary>
+    /// Shown when a licensed feature is no longer licensed: a product key can be activated here. When it
+    /// closes, the program shuts down unless the licence runtime now finds the feature licensed.
+    /// </summary>
+    public class LicenseDialog : RegistrationDialog
     {
+        private readonly Feature feature;
+
         public LicenseDialog(Feature feature)
+            : base("Licence", string.Format("No licence for {0} was found. Enter your product key and click Activate to " +
+                "licence it; the program closes if it is still not licensed.", feature))
         {
-            throw new NotImplementedException();
+            this.feature = feature;
         }
 
-        public bool Shutdown
+        /// <summary>
+        /// Whether the program must shut down: true unless the licence runtime now finds the feature licensed.
+        /// </summary>
+        public override bool Shutdown
         {
-            get { throw new NotImplementedException(); }
+            get { return !Protector.IsLicensed(feature); }
         }
     }
 }

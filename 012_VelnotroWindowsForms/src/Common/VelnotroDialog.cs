@@ -25,11 +25,10 @@ namespace Velnotro.Windows.Forms
             ApplyColorScheme(this);
         }
 
-        // SCAFFOLD
-        public static Color Mid
-        {
-            get { throw new System.NotImplementedException(); }
-        }
+        /// <summary>
+        /// The mid colour of the scheme, behind the splitters between views.
+        /// </summary>
+        public static readonly Color Mid = Color.FromArgb(191, 210, 236);
 
         /// <summary>
         /// Colours the control with the scheme.
