@@ -278,7 +278,7 @@ namespace Velnotro.Windows.Forms.Blocks
 		}
 
 		/// <summary>
-		/// Retry shows the same dialog instance again; OK runs the optimiser in Share mode and ends
+		/// Retry shows the same dialog instance again; OK runs the optimiser over all activities and ends
 		/// the loop, and any other result ends it without optimising.
 		/// </summary>
 		public void AnalyseTears()

@@ -1,4 +1,3 @@
-// SCAFFOLD
 using Velnotro.Modelling.Common.Wbs;
 
 namespace Velnotro.Windows.Forms.Wbs
