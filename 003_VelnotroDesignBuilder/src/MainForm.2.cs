@@ -184,15 +184,18 @@ namespace Velnotro.Design.Builder
 
         /// <summary>
         /// Order matters here. The connection settings are read from the project the editor holds
-        /// now, and that project is replaced by the provider's load only after connecting. The
+        /// now, and that project is replaced by the provider's load only after connecting; the
+        /// loaded project keeps the link's synchronizer, which Save writes back to the link file. The
         /// connection is kept in a field because Save later reads its UseNativeWbs flag. A provider
         /// must already be set.
         /// </summary>
         private void OpenProjectLink()
         {
-            connection = provider.ParseConnection(editor.Project.Synchronizer.ConnectionSettings);
+            ProjectSynchronizer synchronizer = editor.Project.Synchronizer;
+            connection = provider.ParseConnection(synchronizer.ConnectionSettings);
             provider.Connect(connection);
             editor.Project = provider.Load();
+            ((Project)editor.Project).Synchronizer = synchronizer;
         }
 
         /// <summary>
