@@ -52,6 +52,8 @@ namespace Velnotro.Windows.Forms.Activities
 			// Show needs the control to already sit on a form, since FindForm is used to hook the
 			// close event.
 			FindForm().FormClosed += StageListView_FormClosed;
+			// Showing again, as the settings view's Refresh does, must not subscribe twice.
+			StageListView_FormClosed(this, null);
 			editor.AfterCommit += editor_AfterCommitOrRedo;
 			editor.AfterUndo += editor_AfterUndo;
 			editor.AfterRedo += editor_AfterCommitOrRedo;

@@ -42,6 +42,8 @@ namespace Velnotro.Windows.Forms.Calendars
             // FindForm returns null unless the control already sits on a form, so Show fails if it
             // is called before the control is placed.
             FindForm().FormClosed += CalendarListView_FormClosed;
+            // Showing again, as the settings view's Refresh does, must not subscribe twice.
+            CalendarListView_FormClosed(this, null);
             editor.AfterCommit += editor_AfterCommitOrRedo;
             editor.AfterUndo += editor_AfterUndo;
             editor.AfterRedo += editor_AfterCommitOrRedo;

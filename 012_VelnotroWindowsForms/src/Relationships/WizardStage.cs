@@ -1,4 +1,3 @@
-// SCAFFOLD
 namespace Velnotro.Windows.Forms.Relationships
 {
     /// <summary>

@@ -1,15 +1,14 @@
-// SCAFFOLD
-using System;
-using System.Windows.Forms;
-using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Responsibilities;
 
 namespace Velnotro.Windows.Forms.Responsibilities
 {
-    public class CompanyListView : ListView
+    /// <summary>
+    /// Lists the model's companies.
+    /// </summary>
+    public class CompanyListView : NamedTypeListView<Company>
     {
-        public void Show(IProjectEditor editor) { throw new NotImplementedException(); }
-        public void Add() { throw new NotImplementedException(); }
-        public void Edit() { throw new NotImplementedException(); }
-        public void Remove() { throw new NotImplementedException(); }
+        public CompanyListView() : base("Company", model => model.Companies)
+        {
+        }
     }
 }

@@ -1,15 +1,14 @@
-// SCAFFOLD
-using System;
-using System.Windows.Forms;
-using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Responsibilities;
 
 namespace Velnotro.Windows.Forms.Responsibilities
 {
-    public class DisciplineListView : ListView
+    /// <summary>
+    /// Lists the model's disciplines.
+    /// </summary>
+    public class DisciplineListView : NamedTypeListView<Discipline>
     {
-        public void Show(IProjectEditor editor) { throw new NotImplementedException(); }
-        public void Add() { throw new NotImplementedException(); }
-        public void Edit() { throw new NotImplementedException(); }
-        public void Remove() { throw new NotImplementedException(); }
+        public DisciplineListView() : base("Discipline", model => model.Disciplines)
+        {
+        }
     }
 }

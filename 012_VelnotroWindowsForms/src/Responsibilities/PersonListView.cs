@@ -1,15 +1,14 @@
-// SCAFFOLD
-using System;
-using System.Windows.Forms;
-using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Responsibilities;
 
 namespace Velnotro.Windows.Forms.Responsibilities
 {
-    public class PersonListView : ListView
+    /// <summary>
+    /// Lists the model's people.
+    /// </summary>
+    public class PersonListView : NamedTypeListView<Person>
     {
-        public void Show(IProjectEditor editor) { throw new NotImplementedException(); }
-        public void Add() { throw new NotImplementedException(); }
-        public void Edit() { throw new NotImplementedException(); }
-        public void Remove() { throw new NotImplementedException(); }
+        public PersonListView() : base("Role", model => model.People)
+        {
+        }
     }
 }
