@@ -198,7 +198,7 @@ namespace Velnotro.Design.Manager
         /// (true, false) to preset in-from-plan. Any result other than OK leaves the project and
         /// views unchanged.
         /// </summary>
-        private void Synchronize(bool setDirection, bool isOutToPlan)
+        public void Synchronize(bool setDirection, bool isOutToPlan)
         {
             SynchronizeDialog dialog = new SynchronizeDialog(editor);
 
@@ -938,7 +938,7 @@ namespace Velnotro.Design.Manager
 
         #endregion
 
-        private void StartNewWorkplanCycle()
+        public void StartNewWorkplanCycle()
         {
             // Cancel from the progress analysis ends the cycle before anything is changed.
             DialogResult result = AnalyseProgress();
@@ -1030,7 +1030,7 @@ namespace Velnotro.Design.Manager
             this.Cursor = Cursors.Default;
         }
 
-        private void ShowDialogAboutWorkplanRemoval()
+        public void ShowDialogAboutWorkplanRemoval()
         {
             string msg = "You are about to remove the current active workplan for ";
             msg += project.ModelManager.ActiveWorkPlan.Name;

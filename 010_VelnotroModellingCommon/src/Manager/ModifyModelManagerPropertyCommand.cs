@@ -20,7 +20,7 @@ namespace Velnotro.Modelling.Common.Manager
         public ModifyModelManagerPropertyCommand(IModelManager modelManager, string property, object value)
             : base(modelManager, property, value)
         {
-            if (value.GetType() == typeof(WorkPlan))
+            if (value is WorkPlan)
             {
                 IWorkPlan workPlan = (IWorkPlan)value;
                 value = workPlan.Id;
@@ -31,7 +31,7 @@ namespace Velnotro.Modelling.Common.Manager
             {
                 writer.WriteStartElement(GetType().Name);
                 writer.WriteAttributeString("property", name);
-                writer.WriteAttributeString("value", value.ToString());
+                writer.WriteAttributeString("value", System.Convert.ToString(value));
                 writer.WriteEndElement();
             }
             this.xml = sw.ToString();

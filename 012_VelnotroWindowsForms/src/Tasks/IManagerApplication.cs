@@ -1,4 +1,3 @@
-// SCAFFOLD
 using System;
 using System.Windows.Forms;
 
@@ -15,5 +14,17 @@ namespace Velnotro.Windows.Forms.Tasks
         void InitialiseViews();
         void ChangeToManagedState();
         void ChangeToPublishedState();
+        /// <summary>
+        /// Creates the next work plan, asking the user on the way; it may be cancelled.
+        /// </summary>
+        void StartNewWorkplanCycle();
+        /// <summary>
+        /// Removes the active work plan once the user has confirmed it.
+        /// </summary>
+        void ShowDialogAboutWorkplanRemoval();
+        /// <summary>
+        /// Synchronizes the project with its plan through the synchronize dialog.
+        /// </summary>
+        void Synchronize(bool setDirection, bool isOutToPlan);
     }
 }
