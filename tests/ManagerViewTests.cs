@@ -93,6 +93,18 @@ namespace Velnotro.Tests
         }
 
         [Fact]
+        public void WorkPlanViewListsTheActiveTasksInCellsNamedAfterTheirColumns()
+        {
+            new ProcessManager(model.Editor).AddNewActiveWorkplan();
+            var view = new WorkPlanView();
+            view.Initialise(model.Editor, new Velnotro.Modelling.Common.Projects.ProjectNavigator(), model.Project.ModelManager.ActiveWorkPlan, true);
+
+            var items = view.Controls.OfType<TaskListView>().Single().Items.Cast<TaskListViewItem>().ToArray();
+            Assert.Equal(new[] { "Survey", "Report" }, items.Select(item => item.SubItems["Task Name"].Text).ToArray());
+            Assert.Equal("0", items[0].SubItems["Percent Complete"].Text);
+        }
+
+        [Fact]
         public void TaskExporterWritesALinePerActiveTask()
         {
             new ProcessManager(model.Editor).AddNewActiveWorkplan();
