@@ -1028,6 +1028,7 @@ namespace Velnotro.Design.Manager
     /// <param name="e">Event arguments.</param>
     void BtnNextStepClick( object sender, EventArgs e )
     {
+      ChangeStage( workflowEngine.NextStage );
     }
 
     /// <summary>
@@ -1037,6 +1038,7 @@ namespace Velnotro.Design.Manager
     /// <param name="e">Event arguments.</param>
     void BtnPreviousStepClick( object sender, EventArgs e )
     {
+      ChangeStage( workflowEngine.Stage );
     }
 
     /// <summary>

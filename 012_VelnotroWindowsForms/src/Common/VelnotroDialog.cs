@@ -66,6 +66,15 @@ namespace Velnotro.Windows.Forms
         /// </summary>
         protected object item;
 
+        /// <summary>
+        /// The item to edit, given before the dialog is shown; null for a new one.
+        /// </summary>
+        public object Item
+        {
+            get { return item; }
+            set { item = value; }
+        }
+
         public ObjectDialog()
         {
             btnOk = new Button();
