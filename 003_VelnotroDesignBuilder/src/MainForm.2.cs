@@ -287,6 +287,7 @@ namespace Velnotro.Design.Builder
             documentsView.Show(editor.Project.Model.Documents);
             documentView.Initialise(editor, navigator);
             documentView.Visible = false;
+            graphView.Initialise(editor, navigator);
             codeTreeView.Initialise(editor, navigator);
             codeTreeView.Show(editor.Project.Model);
             codeValueActivityView.Initialise(editor, navigator);
