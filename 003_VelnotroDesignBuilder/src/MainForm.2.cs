@@ -200,9 +200,9 @@ namespace Velnotro.Design.Builder
 
         /// <summary>
         /// Three dialogs run in turn: the disclaimer, the choice of wizard file, then the question
-        /// wizard. Only Cancel stops at the first two. Only OK from the wizard replaces the
-        /// editor's project with the one the answers built; the existing editor, navigator and file
-        /// helper are kept.
+        /// wizard. Only Cancel stops at the first two. Only OK from the wizard starts a new model,
+        /// as NewModel does, holding the project the answers built, so it is never saved over the
+        /// file that was open before.
         /// </summary>
         private void NewProjectWizard()
         {
@@ -230,6 +230,7 @@ namespace Velnotro.Design.Builder
             DialogResult wizardResult = wizardDialog.ShowDialog(this);
             if (wizardResult == DialogResult.OK)
             {
+                InitialiseFileHelper();
                 editor.Project = questionNavigator.Project;
                 DisplayModel();
 
@@ -692,11 +693,13 @@ namespace Velnotro.Design.Builder
         #region Synchronization
 
         /// <summary>
-        /// Only an OK result logs the current local time as the last synchronization.
+        /// Only an OK result logs the current local time as the last synchronization. A linked model
+        /// synchronises through the provider connected when the link was opened; otherwise the dialog
+        /// makes its own from the model's synchronizer.
         /// </summary>
         private void Synchronize()
         {
-            SynchronizeDialog syncDialog = new SynchronizeDialog(editor);
+            SynchronizeDialog syncDialog = new SynchronizeDialog(editor, provider);
 
             DialogResult result = syncDialog.ShowDialog(this);
 

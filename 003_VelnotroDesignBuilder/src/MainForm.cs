@@ -461,6 +461,8 @@ namespace Velnotro.Design.Builder
       this.btnWqsCollapseToQuestion.Click += new System.EventHandler(this.btnWizardCollapseToLevel_Click);
       this.btnWqsCollapseToHeading.Click += new System.EventHandler(this.btnWizardCollapseToLevel_Click);
       this.btnWqsCollapseToSubHeading.Click += new System.EventHandler(this.btnWizardCollapseToLevel_Click);
+      this.btnMoveQuestionUp.Click += new System.EventHandler(this.btnMoveQuestionUp_Click);
+      this.btnMoveQuestionDown.Click += new System.EventHandler(this.btnMoveQuestionDown_Click);
       
       // Wizard levels: 0 shows all questions, 1 collapses to headings, 2 to sub-headings.
       this.btnWqsCollapseTo.Tag = 0;

@@ -58,6 +58,15 @@ namespace Velnotro.Windows.Forms.Wizards
             wizardTreeView.CollapseToLevel(level);
         }
 
+        /// <summary>
+        /// The question selected in the tree; null when a heading or nothing is selected.
+        /// </summary>
+        public Question SelectedQuestion
+        {
+            get { return wizardTreeView.SelectedQuestion; }
+            set { wizardTreeView.SelectedQuestion = value; }
+        }
+
         private Wizard Wizard
         {
             get { return project.Wizard; }

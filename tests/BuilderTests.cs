@@ -1,0 +1,301 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using C1.C1Preview;
+using Velnotro.Design.Builder;
+using Velnotro.Integration.Common;
+using Velnotro.Integration.Microsoft.Project.Psi;
+using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Wizards;
+using Velnotro.Windows.Forms;
+using Velnotro.Windows.Forms.Provider;
+using Velnotro.Windows.Forms.Reports;
+using Velnotro.Windows.Forms.Wbs;
+using Velnotro.Windows.Forms.Wizards;
+using Velnotro.Windows.Helpers.Models;
+using Velnotro.Windows.Helpers.Wizards;
+using Xunit;
+
+namespace Velnotro.Tests
+{
+    /// <summary>
+    /// The Design Builder's main form, made but never shown, so the registration dialog of its start
+    /// never runs: each test starts as the start does, with the settings and a new blank model, and
+    /// then clicks through the form's own handlers. Dialogs are answered from their message loops.
+    /// </summary>
+    public class BuilderTests : IDisposable
+    {
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+        private readonly MainForm form = new MainForm();
+
+        public BuilderTests()
+        {
+            Call("GetSettings");
+            Call("NewModel");
+        }
+
+        private IProjectEditor Editor
+        {
+            get { return Field<IProjectEditor>("editor"); }
+        }
+
+        private ModelBuilder Model
+        {
+            get { return new ModelBuilder((ProjectEditor)Editor); }
+        }
+
+        [Fact]
+        public void ANewModelSavedAsAmlOpensAgainWithItsActivitiesAndImportsIntoAnotherUntilUndone()
+        {
+            Model.Activity(Model.Heading("Design"), "Survey", 5);
+            string file = Path.Combine(folder, "Bridge.aml");
+            FileOk("saveAsFileDialog", file);
+            Call("Open", file);
+            Assert.Equal(5, Editor.Project.Model.WbsTree.FindActivity(@"Design\Survey").Duration);
+
+            Click("mnuFileNewBlank_Click");
+            FileOk("importExistingFileDialog", file);
+            Assert.Equal(5, Editor.Project.Model.WbsTree.FindActivity(@"Design\Survey").Duration);
+            Click("btnUndo_Click");
+            Assert.Equal(0, Editor.Project.Model.WbsTree.Root.Children.Count);
+        }
+
+        [Fact]
+        public void ATabDelimitedFileFillsTheWbs()
+        {
+            string file = Path.Combine(folder, "Plan.txt");
+            File.WriteAllLines(file, new[] { "WBS\tName", "1\tDesign", "1.1\tSurvey\t5\t0\t0\tCivil\tAcme\tEngineer\tActivity\tStage 1\tDesign" });
+
+            FileOk("importFromExcelFileDialog", file);
+
+            Assert.Equal(5, Editor.Project.Model.WbsTree.FindActivity(@"Design\Survey").Duration);
+            Assert.Equal(1, Field<WbsTreeView>("wbsTreeView").RootWbsTreeNode.Nodes.Count);
+        }
+
+        [Fact]
+        public void EachExportWritesItsFile()
+        {
+            Model.Activity(Model.Heading("Design"), "Survey", 5);
+
+            foreach (string dialog in new[] { "exportToExcelFileDialog:xlsx", "exportToMergedFileDialog:aml", "exportToDrarotroP6Dialog:xer", "exportToJsonFileDialog:json" })
+            {
+                string file = Path.Combine(folder, "Plan." + dialog.Split(':')[1]);
+                FileOk(dialog.Split(':')[0], file);
+                Assert.True(new FileInfo(file).Length > 0, file);
+            }
+            Assert.Equal(string.Empty, Field<FileHelper>("fileHelper").FileName);
+        }
+
+        [Fact]
+        public void TheWbsReportIsPreviewed()
+        {
+            Model.Activity(Model.Heading("Design"), "Survey", 5);
+            C1PrintDocument document = null;
+            WhenShown<DocumentPreviewDialog>(dialog =>
+            {
+                document = dialog.Document;
+                dialog.Close();
+            });
+
+            Click("mnuFilePrintWbs_Click");
+
+            Assert.NotNull(document);
+        }
+
+        /// <summary>
+        /// The second question is added after the first, being selected, and is moved above it.
+        /// </summary>
+        [Fact]
+        public void QuestionsAddedMovedRenamedAndRemovedInTheWizardEditorChangeTheWizard()
+        {
+            Wizard wizard = Editor.Project.Wizard;
+            foreach (string text in new[] { "What is the first stage?", "Who designs it?" })
+            {
+                WhenShown<RenameDialog>(dialog => Close(dialog, text));
+                Click("btnAddQuestion_Click");
+            }
+            Click("btnMoveQuestionUp_Click");
+            Question question = wizard.Questions[0];
+            Assert.Equal(new[] { "Who designs it?", "What is the first stage?" }, wizard.Questions.Select(q => q.Text));
+
+            WhenShown<RenameDialog>(dialog => Close(dialog, "designer"));
+            Click("btnWqsRename_Click");
+            Assert.Equal("designer", question.Id);
+
+            Click("btnWqsRemove_Click");
+            Assert.Equal("What is the first stage?", wizard.Questions.Single().Text);
+        }
+
+        /// <summary>
+        /// The wizard is a model whose questions' answers add a heading and an activity under it; the
+        /// disclaimer is accepted, the wizard chosen by name and both questions answered.
+        /// </summary>
+        [Fact]
+        public void AWizardInTheWizardsFolderBuildsANewModelFromTwoAnswers()
+        {
+            var template = new ModelBuilder();
+            Question stage = Question(template, "What is the first stage?", "<AddHeadingToWbsCommand parent=\"\" headingName=\"$answer$\"/>");
+            Question(template, "What is its first activity?", "<AddActivityToWbsCommand parent=\"$answer[" + stage.Id + "]$\" activityName=\"$answer$\" duration=\"5\"/>");
+            var helper = new FileHelper { FileName = Path.Combine(folder, "Wizard.aml") };
+            helper.Editor.Project = template.Project;
+            helper.Save();
+            string name = "Stages " + Guid.NewGuid();
+            string wizardFile = Path.Combine(Directory.CreateDirectory(WizardConfigCache.GetWizardsFolder()).FullName, name + ".aml");
+            File.Move(helper.FileName, wizardFile);
+
+            WhenShown<EulaDialog>(dialog => dialog.DialogResult = DialogResult.OK);
+            WhenShown<WizardConfigDialog>(dialog =>
+            {
+                dialog.Controls.OfType<ListBox>().Single().SelectedItem = name;
+                dialog.DialogResult = DialogResult.OK;
+            });
+            WhenShown<ModellingWizardDialog>(dialog =>
+            {
+                foreach (string answer in new[] { "Design", "Survey" })
+                {
+                    Find<ComboBox>(dialog).Text = answer;
+                    dialog.Controls.OfType<Button>().Single(button => button.Text == "Next >").PerformClick();
+                }
+                dialog.Controls.OfType<Button>().Single(button => button.Text == "Finish").PerformClick();
+            });
+            try
+            {
+                Click("mnuFileNewWizard_Click");
+            }
+            finally
+            {
+                File.Delete(wizardFile);
+            }
+
+            Assert.Equal(5, Editor.Project.Model.WbsTree.FindActivity(@"Design\Survey").Duration);
+        }
+
+        /// <summary>
+        /// Connect stops at the licence check, so the link is opened behind it as in WizardViewTests:
+        /// the plan holds Design\Survey and the model is read from it and linked to it, with the form
+        /// as the provider's progress handler. A change to the plan comes in; one to the model goes out.
+        /// </summary>
+        [Fact]
+        public void ALinkedModelIsSynchronisedInAndOutWithItsPlan()
+        {
+            XmlNode settings = new PsiPlanConnection { Url = Path.Combine(folder, "Plan.mpp"), ProjectName = "Plan", UseNativeWbs = false }.ToXml();
+            using (var provider = new PsiPlanProvider(new ProjectProviderConfig { Description = "Microsoft Project" }, form))
+            {
+                provider.ParseConnection(settings);
+                typeof(PsiPlanProvider).GetMethod("GetApplication", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(provider, null);
+                provider.Create("2026-01-05");
+                var plan = new ModelBuilder(provider.Load());
+                plan.Activity(plan.Heading("Design"), "Survey", 5);
+                Save(provider, plan);
+                Editor.Project = provider.Load();
+                Editor.Execute(new ModifyProjectSynchronizerCommand(Editor.Project, "MicrosoftProject", settings));
+                typeof(MainForm).GetField("provider", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, provider);
+                Call("DisplayModel");
+
+                plan = new ModelBuilder(provider.Load());
+                plan.Activity(plan.Project.Model.WbsTree.Find("Design"), "Drawings", 3);
+                Save(provider, plan);
+                Synchronise(dialog => dialog.SetInFromPlan());
+                Assert.Equal(3, Editor.Project.Model.WbsTree.FindActivity(@"Design\Drawings").Duration);
+                Assert.Equal(2, Field<WbsTreeView>("wbsTreeView").RootWbsTreeNode.Nodes[0].Nodes.Count);
+
+                Model.Activity(Editor.Project.Model.WbsTree.Find("Design"), "Report", 2);
+                Synchronise(dialog => dialog.SetOutToPlan());
+                Assert.Equal(2, provider.Load().Model.WbsTree.FindActivity(@"Design\Report").Duration);
+            }
+        }
+
+        /// <summary>
+        /// Presses the dialog's button twice, Compare then Apply.
+        /// </summary>
+        private void Synchronise(Action<SynchronizeDialog> direction)
+        {
+            WhenShown<SynchronizeDialog>(dialog =>
+            {
+                direction(dialog);
+                ((Button)dialog.AcceptButton).PerformClick();
+                ((Button)dialog.AcceptButton).PerformClick();
+            });
+            Call("Synchronize");
+            Assert.StartsWith("Last synchronized on", Field<C1.Win.C1Ribbon.RibbonLabel>("lblStatus").Text);
+        }
+
+        private static void Save(PsiPlanProvider provider, ModelBuilder plan)
+        {
+            provider.Save(plan.Editor.Transactions.SelectMany(t => t.Commands).ToList(), plan.Project.Model.WbsTree.WbsPathToLabelMap(), true, false);
+        }
+
+        private static Question Question(ModelBuilder model, string text, string action)
+        {
+            var add = new AddQuestionToWizardCommand(model.Project.Wizard, "Scope", "Stages", text);
+            model.Editor.Execute(add);
+            var document = new XmlDocument();
+            document.LoadXml(action);
+            model.Editor.Execute(new AddActionToResponseCommand(model.Project.Wizard, add.Question, add.Question.Responses[0], document.DocumentElement, -1));
+            return add.Question;
+        }
+
+        private object Call(string method, params object[] arguments)
+        {
+            return typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, arguments);
+        }
+
+        private void Click(string handler)
+        {
+            Call(handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Chooses the file in the form's file dialog and runs what its OK runs.
+        /// </summary>
+        private void FileOk(string dialog, string fileName)
+        {
+            Field<FileDialog>(dialog).FileName = fileName;
+            Call(dialog + "_FileOk", form, new CancelEventArgs());
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            return parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(found => found != null);
+        }
+
+        private static void Close(Form dialog, string text)
+        {
+            dialog.Controls.OfType<TextBox>().Single().Text = text;
+            dialog.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>
+        /// Acts on the next dialog of the type once it is shown, from the dialog's own message loop.
+        /// </summary>
+        private static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(shown => shown.Visible);
+                if (dialog != null)
+                {
+                    timer.Dispose();
+                    act(dialog);
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            Directory.Delete(folder, true);
+        }
+    }
+}
