@@ -15,6 +15,7 @@ using Velnotro.Modelling.Common.Projects;
 using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Common.Sequencing;
 using Velnotro.Windows.Forms.Provider;
+using Velnotro.Windows.Forms.Relationships;
 using Velnotro.Windows.Forms.Reports;
 using Velnotro.Windows.Forms.Tasks;
 using Xunit;
@@ -259,6 +260,82 @@ namespace Velnotro.Tests
             Click("mnuFilePrintView_Click");
             Assert.Equal(new[] { "Survey", "Report", "Drawings" }, Enumerable.Range(1, 3).Select(row => table.Cells[row, 1].Text).ToArray());
             Assert.Equal("100%", table.Cells[1, 6].Text);
+        }
+            /// <summary>
+        /// Answers the next message box with the result.
+        /// </summary>
+        private void WhenAsked(string caption, DialogResult result)
+        {
+            WhenShown<Form>(box => box.DialogResult = result, box => box.GetType().DeclaringType == typeof(MessageBox) && box.Text == caption);
+        }
+
+        [Fact]
+        public void ASecondWorkplanCarriesTheUnfinishedTasksOverAndRemovingItMakesTheFirstActiveAgain()
+        {
+            Manager.SaveChanges = ActionType.Never;
+            Call("BtnWorkflowClick", Field<RibbonButton>("btnCreateWorkplan"), EventArgs.Empty);
+            IWorkPlan first = Manager.ActiveWorkPlan;
+            new ProcessManager(model.Editor).UpdatePercentComplete(first.Tasks.Single(t => t.Activity == survey), 100);
+
+            WhenAsked("Analyse Progress", DialogResult.OK);
+            Click("BtnCreateWorkplanClick");
+            IWorkPlan second = Manager.ActiveWorkPlan;
+            Assert.Equal(new[] { 1, 2 }, Manager.WorkPlans.Select(plan => plan.Issue).ToArray());
+            Assert.Equal(new[] { "Report", "Drawings" }, second.Tasks.Select(t => t.Name).ToArray());
+            Assert.Empty(second.Tasks.Intersect(first.Tasks));
+            Assert.Equal("Survey output", second.Tasks.Single(t => t.Activity == report).Requirements.Single().Information.Name);
+
+            Call("RemoveWorkplan");
+            Assert.Same(first, Manager.ActiveWorkPlan);
+            Assert.Equal(new[] { "Survey", "Report", "Drawings" }, TaskNames("workPlanView"));
+        }
+
+        [Fact]
+        public void ATaskOfANewWorkplanRequiresItsActivitysInputsAndDeliversItsOutputsWhichTheOrganiserEdits()
+        {
+            Call("BtnWorkflowClick", Field<RibbonButton>("btnCreateWorkplan"), EventArgs.Empty);
+            ITask task = Manager.ActiveWorkPlan.Tasks.Single(t => t.Activity == report);
+            Assert.Equal(1, task.NumberOfRequirementsAwaiting());
+            Assert.Equal("Survey output", Manager.ActiveWorkPlan.Tasks.Single(t => t.Activity == survey).Deliverables.Single().Information.Name);
+
+            Call("workPlanViews_ShowTaskView", task);
+            Call("taskView_SelectedRequirementChanged", task.Requirements.Single());
+            WhenShown<InformationDialog>(dialog =>
+            {
+                dialog.Controls.Find("txtName", true)[0].Text = "Site survey";
+                dialog.DialogResult = DialogResult.OK;
+            });
+            Click("btnEditRequirement_Click");
+            Assert.Equal("Site survey", survey.Outputs.Single().Name);
+        }
+
+        [Fact]
+        public void ResetBaselineOnTheAnalyserRefreshesTheBaselineAnalysisBeforeItIsChosen()
+        {
+            Call("BtnWorkflowClick", Field<RibbonButton>("btnCreateWorkplan"), EventArgs.Empty);
+            Field<C1Ribbon>("rbnMain").SelectedTab = Field<RibbonTab>("rtbWorkplanAnalyser");
+            ITask task = Manager.ActiveWorkPlan.Tasks.Single(t => t.Activity == report);
+            new ProcessManager(model.Editor).UpdateExpectedDates(task, report.Reported.Start.AddDays(7), report.Reported.Finish.AddDays(7));
+            WhenShown<BaselineDialog>(dialog => dialog.DialogResult = DialogResult.OK);
+            Click("btnResetBaseline_Click");
+            Assert.Equal(report.Reported.Start, report.BaselineStart);
+        }
+
+        [Fact]
+        public void FailedTasksPrintWithTheirReasonsExplanations()
+        {
+            Call("BtnWorkflowClick", Field<RibbonButton>("btnCreateWorkplan"), EventArgs.Empty);
+            ITask task = Manager.ActiveWorkPlan.Tasks.Single(t => t.Activity == report);
+            new ProcessManager(model.Editor).UpdateReason(task, null, "Design Change", "Waited for the layout", "Chase the client");
+
+            RenderTable table = null;
+            WhenShown<DocumentPreviewDialog>(dialog =>
+            {
+                table = dialog.Document.Body.Children.OfType<RenderTable>().Single();
+                dialog.Close();
+            });
+            Click("mnuFilePrintFailedTasks_Click");
+            Assert.Equal("Design Change: Waited for the layout", table.Cells[1, 7].Text);
         }
     }
 }

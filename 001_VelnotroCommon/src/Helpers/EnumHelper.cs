@@ -136,7 +136,8 @@ namespace Velnotro.Common.Helpers
             EnumType enumType = enums[typeof(T).Name];
             EnumValue enumValue = enumType.GetValue<T>(item);
 
-            return enumValue.Display;
+            // A value that Enums.xml does not list, such as a report type's None, shows its name.
+            return enumValue == null ? item.ToString() : enumValue.Display;
         }
         #region Xml Loader Methods
         /// <summary>

@@ -102,7 +102,7 @@ namespace Velnotro.Modelling.Common.Manager
         public override void Execute()
         {
             clonedItem = (T)originalItem.Clone();
-            ((UniqueObjectCollection<T>)collection).Add(clonedItem);
+            collection.Add(clonedItem);
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Velnotro.Modelling.Common.Manager
         /// </summary>
         public override void Undo()
         {
-            ((UniqueObjectCollection<T>)collection).Remove(clonedItem);
+            collection.Remove(clonedItem);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace Velnotro.Modelling.Common.Manager
         /// </summary>
         public override void Redo()
         {
-            ((UniqueObjectCollection<T>)collection).Add(clonedItem);
+            collection.Add(clonedItem);
         }
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Defines a read-only, enumerable collection whose items can be fetched by Guid or by position,
+ * Defines an enumerable collection whose items can be fetched by Guid or by position, added, removed,
  * counted, tested and copied to an array.
  */
 using System;
@@ -14,6 +14,7 @@ namespace Velnotro.Modelling.Common.Manager
         int Count { get; }
         bool Contains(Guid id);
         void Add(T item);
+        void Remove(T item);
         T[] ToArray();
     }
 }

@@ -61,6 +61,11 @@ namespace Velnotro.Modelling.Common.Manager
             Add(task);
         }
 
+        void IUniqueObjectCollection<ITask>.Remove(ITask task)
+        {
+            Remove((Task)task);
+        }
+
         public bool Remove(Task task)
         {
             if (idToTaskMap.ContainsKey(task.Id))

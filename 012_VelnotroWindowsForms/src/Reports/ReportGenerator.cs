@@ -235,7 +235,7 @@ namespace Velnotro.Windows.Forms.Reports
             IWorkPlan workPlan = workPlanView.WorkPlan;
             Begin("Failed Tasks", true, workPlan.Name);
             AddTable(taskHeadings.Concat(new[] { "Reasons" }), workPlan.Tasks.Where(task => task.ReasonsForFailure.Count > 0).Select(task => TaskRow(task)
-                .Concat(new[] { string.Join("\n", task.ReasonsForFailure.Select(reason => reason.Type + ": " + reason.Name)) }).ToArray()));
+                .Concat(new[] { string.Join("\n", task.ReasonsForFailure.Select(reason => reason.Type + ": " + reason.Explanation)) }).ToArray()));
             Preview();
         }
 

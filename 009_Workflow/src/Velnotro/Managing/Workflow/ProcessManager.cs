@@ -4,6 +4,7 @@ using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Manager;
 using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Relationships;
 using Velnotro.Modelling.Common.Sequencing;
 
 namespace Velnotro.Managing.Workflow
@@ -85,6 +86,7 @@ namespace Velnotro.Managing.Workflow
                     editor.Execute(new ModifyTaskPropertyCommand(addTask.NewTask, "Activity", activity));
                     addTask.NewTask.Update(editor);
                     task = addTask.NewTask;
+                    AddRequirementsAndDeliverables(task);
                 }
                 AddTaskToActivityIdMap(task);
                 if (task.IsPlannedToStartBy(workPlan.Period.Finish))
@@ -97,6 +99,26 @@ namespace Velnotro.Managing.Workflow
             SetTasksActive(tasks, true);
             editor.Transaction.Description = string.Format("Created workplan '{0}'", workPlan.Name);
             editor.Commit();
+        }
+
+        /// <summary>
+        /// Gives a new task one requirement for each dependency of its activity and one deliverable for each output,
+        /// as a task carried over by Clone has them.
+        /// </summary>
+        private void AddRequirementsAndDeliverables(ITask task)
+        {
+            foreach (IDependency dependency in task.Activity.Dependencies)
+            {
+                var addRequirement = new AddUniqueObjectToCollectionCommand<IRequirement, Requirement>(task.Requirements, Guid.NewGuid(), task.Id);
+                editor.Execute(addRequirement);
+                editor.Execute(new ModifyRequirementPropertyCommand(addRequirement.Item, task.Id, "Information", dependency.Information));
+            }
+            foreach (IInformationFlow output in task.Activity.Outputs)
+            {
+                var addDeliverable = new AddUniqueObjectToCollectionCommand<IDeliverable, Deliverable>(task.Deliverables, Guid.NewGuid(), task.Id);
+                editor.Execute(addDeliverable);
+                editor.Execute(new ModifyDeliverablePropertyCommand(addDeliverable.Item, task.Id, "Information", output));
+            }
         }
 
         /// <summary>
