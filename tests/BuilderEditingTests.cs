@@ -164,6 +164,49 @@ namespace Velnotro.Tests
             Assert.Same(build, soil.WbsNode.Parent);
         }
 
+        /// <summary>
+        /// Each heading's tree node with its children's, as the tree shows them.
+        /// </summary>
+        private static string Shown(TreeNodeCollection nodes)
+        {
+            return string.Join(", ", nodes.Cast<TreeNode>().Select(node => node.Text + (node.Nodes.Count == 0 ? "" : " (" + Shown(node.Nodes) + ")")));
+        }
+
+        [Fact]
+        public void AnActivityCutAndPastedShowsOnceUnderItsHeadingAndBackAfterUndo()
+        {
+            IActivity drawings = model.Activity(design, "Drawings", 5);
+            IWbsNode build = model.Heading("Build");
+            var tree = View<WbsTreeView>("wbsTreeView");
+            tree.SelectedWbsNode = drawings.WbsNode;
+            Click("btnCut_Click");
+            tree.SelectedWbsNode = build;
+            Click("btnPaste_Click");
+            Assert.Equal("1 - Design, 2 - Build (2.1 - Drawings)", Shown(tree.RootWbsTreeNode.Nodes));
+
+            Click("btnUndo_Click");
+            Assert.Equal("1 - Design (1.1 - Drawings), 2 - Build", Shown(tree.RootWbsTreeNode.Nodes));
+        }
+
+        [Fact]
+        public void UndoOfARemovedCodeTypeShowsItWithItsValuesAndRedoRemovesIt()
+        {
+            var codes = View<CodeTreeView>("codeTreeView");
+            Name("Discipline");
+            Click("btnAddCodeType_Click");
+            codes.SelectedNode = codes.Nodes[0];
+            Name("Civil");
+            Click("btnAddCodeValue_Click");
+            codes.SelectedNode = codes.Nodes[0];
+            Click("btnRemoveCode_Click");
+            Assert.Empty(codes.Nodes);
+
+            Click("btnUndo_Click");
+            Assert.Equal("Discipline ([Missing], Civil)", Shown(codes.Nodes));
+            Click("btnRedo_Click");
+            Assert.Empty(codes.Nodes);
+        }
+
         [Fact]
         public void ResolveConflictsTearsTheBackwardDependencyOfALockedActivity()
         {

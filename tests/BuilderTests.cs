@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using C1.C1Preview;
+using Velnotro.Common.Logging;
 using Velnotro.Design.Builder;
 using Velnotro.Integration.Common;
 using Velnotro.Integration.Microsoft.Project.Psi;
@@ -172,6 +173,47 @@ namespace Velnotro.Tests
             }
 
             Assert.Equal(5, Editor.Project.Model.WbsTree.FindActivity(@"Design\Survey").Duration);
+        }
+
+        /// <summary>
+        /// Help opens the compiled help file that it finds beside each program, here in the folder that
+        /// the test host copies the program from (no viewer is started).
+        /// </summary>
+        [Fact]
+        public void EachProgramsHelpFileLiesBesideIt()
+        {
+            foreach (Type program in new[] { typeof(MainForm), typeof(Velnotro.Design.Manager.MainForm) })
+            {
+                string file = Path.Combine(Path.GetDirectoryName(new Uri(program.Assembly.CodeBase).LocalPath), program.Namespace + ".chm");
+                Assert.Equal("ITSF", new string(File.ReadAllBytes(file).Take(4).Select(b => (char)b).ToArray()));
+            }
+        }
+
+        /// <summary>
+        /// The disclaimer is read under the program's name, which the test host does not carry.
+        /// </summary>
+        [Fact]
+        public void TheWizardDisclaimerIsShownBeforeTheWizard()
+        {
+            FieldInfo exeName = typeof(Logger).GetField("exeName", BindingFlags.NonPublic | BindingFlags.Static);
+            object testName = exeName.GetValue(null);
+            exeName.SetValue(null, "Velnotro.Design.Builder");
+            string text = null;
+            WhenShown<EulaDialog>(dialog =>
+            {
+                text = dialog.Controls.OfType<TextBox>().Single().Text;
+                dialog.DialogResult = DialogResult.Cancel;
+            });
+            try
+            {
+                Click("mnuFileNewWizard_Click");
+            }
+            finally
+            {
+                exeName.SetValue(null, testName);
+            }
+
+            Assert.StartsWith("A model built by a project wizard is only a starting point.", text);
         }
 
         /// <summary>

@@ -321,6 +321,18 @@ namespace Velnotro.Tests
             Assert.Equal(report.Reported.Start, report.BaselineStart);
         }
 
+        /// <summary>
+        /// A step is named by its description, or by its command where it has none (the setup's).
+        /// </summary>
+        [Fact]
+        public void TheUndoListAndStatusLineNameEachStep()
+        {
+            Call("BtnWorkflowClick", Field<RibbonButton>("btnCreateWorkplan"), EventArgs.Empty);
+            var steps = Field<RibbonSplitButton>("btnUndo").Items.Select(item => item.Text).ToList();
+            Assert.Equal(new[] { "Created workplan 'Workplan 1 (05 Jan 2026 - 18 Jan 2026)'", "Add Heading 'Design' to Heading 'WBS'" }, new[] { steps[1], steps.Last() });
+            Assert.StartsWith("Action: Modified property 'WorkplanStage' to value 'Create'", Field<RibbonLabel>("lblStatus").Text);
+        }
+
         [Fact]
         public void FailedTasksPrintWithTheirReasonsExplanations()
         {

@@ -34,6 +34,14 @@ namespace Velnotro.Modelling.Common
         }
 
         /// <summary>
+        /// Names the transaction by its description or, where none was set, by what its commands did.
+        /// </summary>
+        public override string ToString()
+        {
+            return string.IsNullOrEmpty(Description) ? string.Join("; ", commands) : Description;
+        }
+
+        /// <summary>
         /// Writes the transaction as a Transaction element holding its commands' xml, as CommandLoader reads it back.
         /// </summary>
         public void Write(XmlWriter xmlWriter)

@@ -279,6 +279,7 @@ namespace Velnotro.Windows.Forms.UserDefinedCodes
             CodeTypeTreeNode node = codeTypeToCodeTypeTreeNodeMap[codeType];
             Nodes.Remove(node);
             codeTypeToCodeTypeTreeNodeMap.Remove(codeType);
+            codeValueToCodeValueTreeNodeMap.Remove(codeType.None);
         }
 
         private TreeNode FindParentNode(ICodeType codeType, ICodeValue parent)

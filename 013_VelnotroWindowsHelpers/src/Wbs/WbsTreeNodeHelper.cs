@@ -582,7 +582,7 @@ namespace Velnotro.Windows.Helpers.Wbs
 		{
 			suspendSelection = true;
 			WbsTreeNode wbsTreeNode = wbsNodeToWbsTreeNodeMap[wbsNode];
-			WbsTreeNode oldParent = wbsNodeToWbsTreeNodeMap[wbsNode.Parent];
+			WbsTreeNode oldParent = (WbsTreeNode)wbsTreeNode.Parent;
 			WbsTreeNode newParent = wbsNodeToWbsTreeNodeMap[toParent];
 
 			oldParent.Nodes.Remove(wbsTreeNode);
