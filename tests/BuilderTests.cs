@@ -3,8 +3,11 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Serialization;
 using C1.C1Preview;
 using Velnotro.Common.Logging;
 using Velnotro.Design.Builder;
@@ -219,12 +222,13 @@ namespace Velnotro.Tests
         /// <summary>
         /// Connect stops at the licence check, so the link is opened behind it as in WizardViewTests:
         /// the plan holds Design\Survey and the model is read from it and linked to it, with the form
-        /// as the provider's progress handler. A change to the plan comes in; one to the model goes out.
+        /// as the provider's progress handler and the connection's own WBS setting. A change to the plan
+        /// comes in; one to the model goes out, and in again leaves the model's WBS as it was.
         /// </summary>
         [Fact]
         public void ALinkedModelIsSynchronisedInAndOutWithItsPlan()
         {
-            XmlNode settings = new PsiPlanConnection { Url = Path.Combine(folder, "Plan.mpp"), ProjectName = "Plan", UseNativeWbs = false }.ToXml();
+            XmlNode settings = new PsiPlanConnection { Url = Path.Combine(folder, "Plan.mpp"), ProjectName = "Plan" }.ToXml();
             using (var provider = new PsiPlanProvider(new ProjectProviderConfig { Description = "Microsoft Project" }, form))
             {
                 provider.ParseConnection(settings);
@@ -245,10 +249,117 @@ namespace Velnotro.Tests
                 Assert.Equal(3, Editor.Project.Model.WbsTree.FindActivity(@"Design\Drawings").Duration);
                 Assert.Equal(2, Field<WbsTreeView>("wbsTreeView").RootWbsTreeNode.Nodes[0].Nodes.Count);
 
-                Model.Activity(Editor.Project.Model.WbsTree.Find("Design"), "Report", 2);
+                Model.Activity(Model.Heading("Build"), "Piling", 2);
                 Synchronise(dialog => dialog.SetOutToPlan());
-                Assert.Equal(2, provider.Load().Model.WbsTree.FindActivity(@"Design\Report").Duration);
+                Assert.Equal(2, provider.Load().Model.WbsTree.FindActivity(@"Build\Piling").Duration);
+                Synchronise(dialog => dialog.SetInFromPlan());
+                Assert.Equal(2, Editor.Project.Model.WbsTree.FindActivity(@"Build\Piling").Duration);
             }
+        }
+
+        /// <summary>
+        /// The new plan file is made from the default start date, then the link's Connect is refused; the
+        /// form keeps no provider, so the model synchronises through one of its own, as an unlinked model does.
+        /// </summary>
+        [Fact]
+        public void ANewLinkCreatesAMicrosoftProjectPlanAndAProviderRefusedIsNotKept()
+        {
+            string plan = Path.Combine(folder, "Bridge.mpp");
+            var error = Assert.Throws<TargetInvocationException>(() => Link("MicrosoftProjectProvider.xml", dialog =>
+            {
+                Part<TextBox>(dialog, "urlTextBox").Text = plan;
+                Part<CheckBox>(dialog, "createCheckBox").Checked = true;
+            }));
+            Assert.IsType<SecurityException>(error.InnerException);
+            Assert.Equal(DateTime.Today, (DateTime)XDocument.Load(plan).Root.Attribute("Start"));
+            Assert.Null(Field<IPlanProvider>("provider"));
+        }
+
+        /// <summary>
+        /// Create makes the plan file, then meets the licence check, which the dialog reports.
+        /// </summary>
+        [Fact]
+        public void ANewLinkCreatesAMirilioPlanUpToTheLicenceCheck()
+        {
+            string plan = Path.Combine(folder, "Bridge.pp");
+            string message = null;
+            Link("MirilioProvider.xml", dialog =>
+            {
+                Part<TextBox>(dialog, "filePath").Text = plan;
+                Part<CheckBox>(dialog, "create").Checked = true;
+                WhenShown<Form>(box =>
+                {
+                    message = box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }, box => box.GetType().DeclaringType == typeof(MessageBox));
+            });
+            Assert.Equal("Mirilio Plan: Mirilio Powerproject Integration is not licensed.", message);
+            Assert.True(File.Exists(plan));
+        }
+
+        /// <summary>
+        /// Drarotro connects in its dialog; the new project under the first EPS is then opened by the link.
+        /// </summary>
+        [Fact]
+        public void ANewLinkCreatesADrarotroProjectAndOpensIt()
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            IPlanProvider provider = Link("DrarotroProvider.xml", dialog =>
+            {
+                Part<ComboBox>(dialog, "cboAlias").Text = "Drarotro";
+                Part<TextBox>(dialog, "txtDriver").Text = "MariaDB";
+                Part<TextBox>(dialog, "txtServer").Text = "localhost";
+                Part<TextBox>(dialog, "txtDatabase").Text = "drarotro";
+                Part<TextBox>(dialog, "txtUsername").Text = "drarotro";
+                Part<TextBox>(dialog, "txtPassword").Text = "drarotro";
+                dialog.GetType().GetMethod("btnConnect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                TreeView eps = Part<TreeView>(dialog, "tvEps");
+                eps.SelectedNode = eps.Nodes[0].Nodes[0];
+                Part<ComboBox>(dialog, "cboProject").Text = name;
+                Part<CheckBox>(dialog, "chkCreate").Checked = true;
+            });
+            Assert.Same(provider, Field<IPlanProvider>("provider"));
+            Assert.Equal(name, Editor.Project.Name);
+            provider.Delete();
+        }
+
+        /// <summary>
+        /// Links the model as New Project Link's OK does, through the provider that the config file beside
+        /// the program names (the test host has no program whose folder holds them): the provider's
+        /// connection dialog is filled in and closed with OK, or cancelled where that leaves it open.
+        /// </summary>
+        private IPlanProvider Link(string configFile, Action<Form> connectionDialog)
+        {
+            string programFolder = AppDomain.CurrentDomain.BaseDirectory;
+            ProjectProviderConfig config;
+            using (var reader = File.OpenText(Path.Combine(programFolder, configFile)))
+            {
+                config = (ProjectProviderConfig)new XmlSerializer(typeof(ProjectProviderConfig)).Deserialize(reader);
+            }
+            config.AssemblyFolder = programFolder;
+            IPlanProvider provider = PlanProviderFactory.CreateProvider(config, form);
+            IProjectConnection connection = provider.ParseConnection(Editor.Project.Synchronizer.ConnectionSettings);
+            WhenShown<Form>(dialog =>
+            {
+                connectionDialog(dialog);
+                ((Button)dialog.AcceptButton).PerformClick();
+                if (dialog.DialogResult == DialogResult.None)
+                {
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
+            }, shown => shown.GetType().Name == "ConnectionDialog");
+            if (provider.Configure(connection, "Bridge", DateTime.Today))
+            {
+                Editor.Execute(new ModifyProjectSynchronizerCommand(Editor.Project, config.Name, connection.ToXml()));
+                typeof(MainForm).GetField("provider", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, provider);
+                Call("OpenProjectLink");
+            }
+            return provider;
+        }
+
+        private static T Part<T>(Form dialog, string field)
+        {
+            return (T)dialog.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
         }
 
         /// <summary>
@@ -319,12 +430,12 @@ namespace Velnotro.Tests
         /// <summary>
         /// Acts on the next dialog of the type once it is shown, from the dialog's own message loop.
         /// </summary>
-        private static void WhenShown<T>(Action<T> act) where T : Form
+        private static void WhenShown<T>(Action<T> act, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(shown => shown.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(shown => shown.Visible && (match == null || match(shown)));
                 if (dialog != null)
                 {
                     timer.Dispose();

@@ -1,11 +1,14 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security;
+using System.Windows.Forms;
 using Velnotro.Integration.Common;
 using Velnotro.Integration.Mirilio;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Projects;
+using Velnotro.Windows.Forms.Provider;
 using Xunit;
 
 namespace Velnotro.Tests
@@ -44,6 +47,43 @@ namespace Velnotro.Tests
 
             provider.Delete();
             Assert.False(File.Exists(connection.FilePath));
+        }
+            /// <summary>
+        /// Out to the plan, then in from it, through the dialog with the provider and the connection's own
+        /// WBS setting, behind the licence check as above.
+        /// </summary>
+        [Theory]
+        [InlineData(WbsSourceType.ActivityCode)]
+        [InlineData(WbsSourceType.RootChart)]
+        [InlineData(WbsSourceType.WbsHierarchy)]
+        public void OutToThePlanThenInLeavesTheModelsWbsWithEachWbsSource(WbsSourceType source)
+        {
+            string directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var connection = new MirilioPlanConnection { FilePath = Path.Combine(directory, "Plan.pp"), WbsSource = source };
+            var provider = new MirilioPlanProvider(new ProjectProviderConfig(), null);
+            provider.ParseConnection(connection.ToXml());
+            new Mirilio.ApplicationClass().Projects.NewProject(connection.FilePath, null, string.Empty, "2026-01-05");
+            var model = new ModelBuilder(provider.Load());
+            model.Editor.Execute(new ModifyProjectSynchronizerCommand(model.Project, "Mirilio", connection.ToXml()));
+            model.Activity(model.Heading("Design"), "Survey", 5);
+            model.Activity(model.Heading("Build"), "Piling", 2);
+
+            foreach (bool outToPlan in new[] { true, false })
+            {
+                using (var dialog = new SynchronizeDialog(model.Editor, provider))
+                {
+                    if (outToPlan)
+                    {
+                        dialog.SetOutToPlan();
+                    }
+                    MethodInfo click = typeof(SynchronizeDialog).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    click.Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                    click.Invoke(dialog, new object[] { dialog, EventArgs.Empty });
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                }
+            }
+            Assert.Equal(new[] { @"Design\Survey", @"Build\Piling" }, model.Project.ModelSequence.Activities.Select(activity => activity.WbsNode.Path).ToArray());
+            Directory.Delete(directory, true);
         }
     }
 }

@@ -187,13 +187,17 @@ namespace Velnotro.Design.Builder
         /// now, and that project is replaced by the provider's load only after connecting; the
         /// loaded project keeps the link's synchronizer, which Save writes back to the link file. The
         /// connection is kept in a field because Save later reads its UseNativeWbs flag. A provider
-        /// must already be set.
+        /// must already be set; the form keeps it only once it has connected, so a refused link
+        /// synchronises through a provider of its own, as an unlinked model does.
         /// </summary>
         private void OpenProjectLink()
         {
+            IPlanProvider linkProvider = provider;
+            provider = null;
             ProjectSynchronizer synchronizer = editor.Project.Synchronizer;
-            connection = provider.ParseConnection(synchronizer.ConnectionSettings);
-            provider.Connect(connection);
+            connection = linkProvider.ParseConnection(synchronizer.ConnectionSettings);
+            linkProvider.Connect(connection);
+            provider = linkProvider;
             editor.Project = provider.Load();
             ((Project)editor.Project).Synchronizer = synchronizer;
         }

@@ -293,8 +293,8 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
         public override void Save(IList<ICommand> changes, IDictionary<string, string> wbsPathToLabelMap, bool updateDisplayCodes, bool useNativeWbs)
         {
             // Model commands are turned into plan commands against the last plan read, so Read or
-            // Load must come first.
-            PlanCommandConverter converter = new PlanCommandConverter(plannedProject, changes, useNativeWbs);
+            // Load must come first. The plan keeps no native WBS, so the levelled WBS is used.
+            PlanCommandConverter converter = new PlanCommandConverter(plannedProject, changes, false);
             List<IPlannedProjectCommand> convertedPlanCommands = converter.Convert();
             Write(convertedPlanCommands);
 

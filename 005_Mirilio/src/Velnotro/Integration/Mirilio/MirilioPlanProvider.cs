@@ -512,8 +512,9 @@ namespace Velnotro.Integration.Mirilio
 		public override void Save(IList<ICommand> changes, IDictionary<string, string> wbsPathToLabelMap, bool updateDisplayCodes, bool useNativeWbs)
 		{
 			// Changes are converted against the last planned project read. When display codes are
-			// updated, the model is converted again from that planned project first.
-			PlanCommandConverter converter = new PlanCommandConverter(plannedProject, changes, useNativeWbs);
+			// updated, the model is converted again from that planned project first. Only a WBS read
+			// from the plan's WBS hierarchy is native; otherwise the levelled WBS coding is used.
+			PlanCommandConverter converter = new PlanCommandConverter(plannedProject, changes, useNativeWbs && connection.WbsSource == WbsSourceType.WbsHierarchy);
 			List<IPlannedProjectCommand> plannedChanges = converter.Convert();
 			Write(plannedChanges);
 

@@ -69,7 +69,8 @@ namespace Velnotro.Integration.Mirilio
             ReadActivities(cache.Project);
             ReadRelationships();
 
-            if (cache.Connection.WbsSource == WbsSourceType.ActivityCode)
+            // Under a root chart, the sub-charts' WBS, where there is one, stands before the WBS coding.
+            if (cache.Connection.WbsSource != WbsSourceType.WbsHierarchy)
             {
                 ReadActivityCodeWbs(cache.Project);
             }

@@ -5,18 +5,23 @@ namespace Velnotro.Integration.Mirilio.Forms
 {
     /// <summary>
     /// Edits the connection to a Mirilio plan: the plan file, project name, WBS source and start date.
-    /// OK writes the values into the connection; Cancel leaves it as it was.
+    /// OK writes the values into the connection and, where the user chose to create a new plan, creates it
+    /// from the start date (a plan that cannot be created is reported and leaves the dialog open); Cancel
+    /// leaves the connection as it was.
     /// </summary>
     public class ConnectionDialog : Form
     {
+        private readonly MirilioPlanProvider provider;
         private readonly MirilioPlanConnection connection;
         private readonly TextBox filePath = new TextBox { Width = 300 };
         private readonly TextBox projectName = new TextBox { Width = 300 };
         private readonly ComboBox wbsSource = new ComboBox { Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly DateTimePicker startDate = new DateTimePicker { Width = 300 };
+        private readonly CheckBox create = new CheckBox { Text = "Create a new plan", AutoSize = true };
 
         public ConnectionDialog(MirilioPlanProvider provider, MirilioPlanConnection connection, string defaultProjectName, DateTime defaultStartDate)
         {
+            this.provider = provider;
             this.connection = connection ?? new MirilioPlanConnection { ProjectName = defaultProjectName, StartDate = defaultStartDate };
             Text = "Mirilio Plan";
             FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -25,10 +30,10 @@ namespace Velnotro.Integration.Mirilio.Forms
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
             filePath.Text = this.connection.FilePath;
-            projectName.Text = this.connection.ProjectName;
+            projectName.Text = string.IsNullOrEmpty(this.connection.ProjectName) ? defaultProjectName : this.connection.ProjectName;
             wbsSource.DataSource = Enum.GetValues(typeof(WbsSourceType));
             wbsSource.SelectedItem = this.connection.WbsSource;
-            startDate.Value = this.connection.StartDate == DateTime.MinValue ? DateTime.Today : this.connection.StartDate;
+            startDate.Value = this.connection.StartDate == DateTime.MinValue ? defaultStartDate : this.connection.StartDate;
 
             Button browse = new Button { Text = "Browse...", AutoSize = true };
             browse.Click += delegate
@@ -57,6 +62,9 @@ namespace Velnotro.Integration.Mirilio.Forms
             layout.Controls.Add(new Label { Text = "Start date", AutoSize = true });
             layout.Controls.Add(startDate);
             layout.SetColumnSpan(startDate, 2);
+            layout.Controls.Add(new Label());
+            layout.Controls.Add(create);
+            layout.SetColumnSpan(create, 2);
             layout.Controls.Add(ok);
             layout.Controls.Add(cancel);
             Controls.Add(layout);
@@ -70,6 +78,19 @@ namespace Velnotro.Integration.Mirilio.Forms
                 connection.ProjectName = projectName.Text;
                 connection.WbsSource = (WbsSourceType)wbsSource.SelectedItem;
                 connection.StartDate = startDate.Value.Date;
+                if (create.Checked)
+                {
+                    try
+                    {
+                        provider.Create(connection.StartDate.ToString("yyyy-MM-dd"));
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        DialogResult = DialogResult.None;
+                        e.Cancel = true;
+                    }
+                }
             }
             base.OnFormClosing(e);
         }
