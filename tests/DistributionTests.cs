@@ -99,6 +99,8 @@ namespace Velnotro.Tests
                 var sheets = package.Workbook.Worksheets;
                 Assert.Equal(new DateTime(2026, 1, 18), sheets["Project"].Cells["B6"].Value);
                 Assert.Equal(new object[] { "Survey", "Report", "Pour" }, new[] { 2, 3, 4 }.Select(row => sheets["Workplan"].Cells[row, 4].Value));
+                Assert.Equal(new object[] { 3.0, 5.0, 4.0 }, new[] { 2, 3, 4 }.Select(row => sheets["Workplan"].Cells[row, 14].Value));
+                Assert.Equal(new object[] { new DateTime(2026, 1, 5), new DateTime(2026, 1, 7) }, new[] { 12, 13 }.Select(column => sheets["Workplan"].Cells[2, column].Value));
                 Assert.Equal(new object[] { new DateTime(2026, 1, 18), "Civil", 3.0 }, new[] { 1, 2, 5 }.Select(column => sheets["Tasks"].Cells[2, column].Value));
             }
         }

@@ -261,7 +261,8 @@ namespace Velnotro.Tests
             Assert.Equal(new[] { "Survey", "Report", "Drawings" }, Enumerable.Range(1, 3).Select(row => table.Cells[row, 1].Text).ToArray());
             Assert.Equal("100%", table.Cells[1, 6].Text);
         }
-            /// <summary>
+
+        /// <summary>
         /// Answers the next message box with the result.
         /// </summary>
         private void WhenAsked(string caption, DialogResult result)

@@ -48,7 +48,8 @@ namespace Velnotro.Tests
             provider.Delete();
             Assert.False(File.Exists(connection.FilePath));
         }
-            /// <summary>
+
+        /// <summary>
         /// Out to the plan, then in from it, through the dialog with the provider and the connection's own
         /// WBS setting, behind the licence check as above.
         /// </summary>

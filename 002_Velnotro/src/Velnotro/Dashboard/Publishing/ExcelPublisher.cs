@@ -243,7 +243,11 @@ namespace Velnotro.Dashboard.Publishing
 				case TaskListColumn.WorkplanCount:
 					return task.NumberOfWorkplans(project.ModelManager);
 				case TaskListColumn.BaselineStart:
+					return task.Activity.BaselineStart;
+				case TaskListColumn.BaselineFinish:
 					return task.Activity.BaselineFinish;
+				case TaskListColumn.BaselineDuration:
+					return task.Activity.BaselineDuration;
 				case TaskListColumn.FreeFloat:
 					return task.FreeFloat;
 				case TaskListColumn.TotalFloat:
