@@ -21,7 +21,7 @@ namespace Velnotro.Common.Compression
             {
                 compressor.Write( uncompressedData, 0, uncompressedData.Length );
                 compressor.Close();
-                return buffer.GetBuffer();
+                return buffer.ToArray();
             }
         }
 
