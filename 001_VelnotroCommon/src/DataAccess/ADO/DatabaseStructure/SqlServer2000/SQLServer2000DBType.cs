@@ -73,7 +73,7 @@ namespace Velnotro.Common.DataAccess.ADO.DatabaseStructure.SqlServer2000
 			//	this is the definition of the 23 field types for SqlServer2000
 			mTypeMatrix = new Object[,]{
 				{"bit", "System.Boolean", "System.Data.SqlDbType.Bit", "boolean", 1, false, false, CompareOperator.Equality},
-				{"tinyint", "System.SByte", "System.Data.SqlDbType.TinyInt", "unsignedByte", 1, false, false, CompareOperator.Equality},
+				{"tinyint", "System.Byte", "System.Data.SqlDbType.TinyInt", "unsignedByte", 1, false, false, CompareOperator.Equality},
 				{"smallint", "System.Int16", "System.Data.SqlDbType.SmallInt", "short", 1, false, false, CompareOperator.Equality},
 				{"int", "Integer", "System.Data.SqlDbType.Int", "int", 1, false, false, CompareOperator.Equality},
 				{"bigint", "System.Int64", "System.Data.SqlDbType.BigInt", "long", 1, false, false, CompareOperator.Equality},
@@ -92,7 +92,7 @@ namespace Velnotro.Common.DataAccess.ADO.DatabaseStructure.SqlServer2000
 				{"smalldatetime", "System.DateTime", "System.Data.SqlDbType.SmallDateTime", "dateTime", 1, false, false, CompareOperator.Equality},
 				{"datetime", "System.DateTime", "System.Data.SqlDbType.DateTime", "dateTime", 1, false, false, CompareOperator.Equality},
 				{"binary", "System.Byte()", "System.Data.SqlDbType.Binary", "base64Binary", 16777216, false, false, CompareOperator.NotComparable},
-				{"varbinary", "System.Byte()", "System.Data.SqlDbType.Binary", "base64Binary", 16777216, false, false, CompareOperator.NotComparable},
+				{"varbinary", "System.Byte()", "System.Data.SqlDbType.VarBinary", "base64Binary", 16777216, false, false, CompareOperator.NotComparable},
 				{"image", "System.Byte()", "System.Data.SqlDbType.Image", "base64Binary", 16777216, false, false, CompareOperator.NotComparable},
 				{"uniqueidentifier", "System.String", "System.Data.SqlDbType.UniqueIdentifier", "string", 1, true, false, CompareOperator.NotComparable}
 				};
