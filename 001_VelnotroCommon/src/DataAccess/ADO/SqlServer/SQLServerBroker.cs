@@ -537,9 +537,17 @@ namespace Velnotro.Common.DataAccess.ADO.SqlServer
 
 					DataSource.LocallyCommitTransaction();
 
-					string Key = TableStructure.PrimaryKey[ 0 ].Name;
+					int Identity = 0;
+					if( TableStructure.PrimaryKey.Count > 0 )
+					{
+						string Key = TableStructure.PrimaryKey[ 0 ].Name;
 
-					InsertedIdentity = Convert.ToInt32( DataAdapter.InsertCommand.Parameters[ "@" + Key ].Value );
+						if( DataAdapter.InsertCommand.Parameters.Contains( "@" + Key ) )
+						{
+							int.TryParse( Convert.ToString( DataAdapter.InsertCommand.Parameters[ "@" + Key ].Value ), out Identity );
+						}
+					}
+					InsertedIdentity = Identity;
 				}
 				catch( Exception Err )
 				{
@@ -599,7 +607,7 @@ namespace Velnotro.Common.DataAccess.ADO.SqlServer
 							// Check if this is identity column
 							if( Column.IsIdentity )
 							{
-								OtherCommands = ";SET @" + Column.Name + " = @@IDENTITY";
+								OtherCommands = ";SET @" + Column.Name + " = SCOPE_IDENTITY()";
 							}
 							else
 							{
