@@ -163,7 +163,7 @@ namespace Velnotro.Common.Info
 			else
 			{
 				// A null argument also lands here, because null is not a BaseInfo.
-				throw new ArgumentOutOfRangeException("The objects to compare must be inherited from BaseInfo class.");			
+				throw new ArgumentOutOfRangeException("obj", "The objects to compare must be inherited from BaseInfo class.");			
 			}
 		}
 
