@@ -53,7 +53,7 @@ namespace Velnotro.Common.Info
         {
             get 
             {
-                if(index > this.Count)
+                if(index >= this.Count)
                     throw new ArgumentException("Index is out of range");
                 if(this.diffGram[index].Equals(CollectionElementState.Deleted))
                     throw new ArgumentException("Cannot access deleted member");
@@ -193,6 +193,8 @@ namespace Velnotro.Common.Info
                 (this.List[i] as BaseInfo).SetCompareProperty(PropertyName);
                 arraylist.Add(this.List[i]);
             }
+            ArrayList original = new ArrayList(arraylist);
+            ArrayList states = new ArrayList(diffGram);
             arraylist.Sort();
             if(SortType == CollectionSortType.Descending)
                 arraylist.Reverse();
@@ -200,6 +202,9 @@ namespace Velnotro.Common.Info
             diffGram.Clear();
             for(int i=0; i < arraylist.Count; i++)
             {
+                int k = 0;
+                while(!Object.ReferenceEquals(original[k], arraylist[i])) k++;
+                diffGram.Add(states[k]);
                 this.List.Add(arraylist[i]);                
             }
         }
@@ -245,15 +250,19 @@ namespace Velnotro.Common.Info
                 }    
             }
             while(this.List.Count != rows.Length)
+            {
+                diffGram.RemoveAt(this.List.Count - 1);
                 this.List.RemoveAt(this.List.Count - 1);
+            }
             
         }
         
         /// <include file='BaseInfoCollection.xml' path='//Class[@name="BaseInfo"]/ExecuteSQL/*' />
         public void ExecuteSQL(string SqlStatement, BaseInfoCollection collection)
         {
-            collection = this.Clone() as BaseInfoCollection;
-            collection.ExecuteSQL(SqlStatement);
+            BaseInfoCollection result = this.Clone() as BaseInfoCollection;
+            result.ExecuteSQL(SqlStatement);
+            result.CopyInto(collection);
         }
 
         /// <include file='BaseInfoCollection.xml' path='//Class[@name="BaseInfo"]/ExtractData/*' />
@@ -262,16 +271,32 @@ namespace Velnotro.Common.Info
             int startPoint = (AbsolutePage - 1) * PageSize;
             
             for(int i = startPoint - 1; i >= 0; i--)
+            {
+                diffGram.RemoveAt(i);
                 this.List.RemoveAt(i);
+            }
             
             for(int i = this.List.Count - 1; i >= PageSize; i--)
+            {
+                diffGram.RemoveAt(i);
                 this.List.RemoveAt(i);
+            }
         }
 
         /// <include file='BaseInfoCollection.xml' path='//Class[@name="BaseInfo"]/ExtractData/*' />
         public void ExtractData(int AbsolutePage, int PageSize, BaseInfoCollection collection)
         {
-            collection = this.Extract(AbsolutePage, PageSize);
+            this.Extract(AbsolutePage, PageSize).CopyInto(collection);
+        }
+
+        private void CopyInto(BaseInfoCollection collection)
+        {
+            collection.InnerList.Clear();
+            collection.InnerList.AddRange(this.InnerList);
+            collection.diffGram = new ArrayList(this.diffGram);
+            foreach(BaseInfo info in collection.InnerList)
+                if(info.parentCollection != null)
+                    info.parentCollection = collection;
         }
 
         /// <include file='BaseInfoCollection.xml' path='//Class[@name="BaseInfo"]/Extract/*' />
@@ -295,7 +320,7 @@ namespace Velnotro.Common.Info
                 for(int i = 0; i < properties.Length; i++)
                 {
                     PropertyInfo property = properties[i];
-                    DataColumn dataColumn = new DataColumn(property.Name, property.PropertyType);
+                    DataColumn dataColumn = new DataColumn(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
                     dataTable.Columns.Add(dataColumn);
                 }
                 dataSet.Tables.Add(dataTable);
@@ -309,7 +334,7 @@ namespace Velnotro.Common.Info
                     {
                         PropertyInfo property = properties[j];
                         object val = property.GetValue(this.List[i], new object[] {});
-                        row[property.Name] = val;
+                        row[property.Name] = val ?? DBNull.Value;
                     }
                     dataTable.Rows.Add(row);
                 }
