@@ -143,7 +143,10 @@ namespace Velnotro.Design.Builder
             else
             {
                 SaveInExistingFile();
-                Open(fileHelper.FileName);
+                if (fileHelper.FileName != string.Empty)
+                {
+                    Open(fileHelper.FileName);
+                }
             }
         }
 
@@ -255,8 +258,10 @@ namespace Velnotro.Design.Builder
                 try
                 {
                     string resourcePath = string.Format("{0}.Resources.ProjectWizardDisclaimer.txt", Logger.ExeName);
-                    StreamReader reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourcePath));
-                    return reader.ReadToEnd();
+                    using (StreamReader reader = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(resourcePath)))
+                    {
+                        return reader.ReadToEnd();
+                    }
                 }
                 catch (Exception ex)
                 {
