@@ -457,6 +457,7 @@ namespace Velnotro.Design.Manager
             // show the settings dialog
             ManagerSettingsDialog dialog = new ManagerSettingsDialog(editor, isApplyButtonVisible);
             DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
 
             // if OK has been clicked, update the active workplan dates (if applicable)
             if (result == DialogResult.OK)
@@ -630,7 +631,11 @@ namespace Velnotro.Design.Manager
             dialog.Text = "Split Task Editor";
             dialog.LeftActivityText = "Original Task";
             dialog.RightActivityText = "New Task";
-            dialog.ShowDialog(this);
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                editor.Undo();
+                return;
+            }
 
             //// carry on using the task
             editor.Begin();
