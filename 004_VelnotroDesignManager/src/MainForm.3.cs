@@ -219,10 +219,10 @@ namespace Velnotro.Design.Manager
 
       workPlanListView.Initialise( navigator, project );
 
-      // The task view stays editable while the task and tool groups and create, remove and
+      // The task view is made read-only and the task and tool groups and create, remove and
       // synchronise are disabled; export stays enabled, and the import, publish and reschedule
       // buttons keep whatever state they had.
-      taskView.Editable = true;
+      taskView.Editable = false;
 
       taskView.Refresh();
 
@@ -695,7 +695,7 @@ namespace Velnotro.Design.Manager
     {
       saveAnalysisAsFileDialog.Title = "Save Table";
 
-      saveAnalysisAsFileDialog.Filter = "Excel Tab Delimited File (*.xlsx)|*.xlsx|All files (*.*)|*.*";
+      saveAnalysisAsFileDialog.Filter = "Excel Tab Delimited File (*.xls)|*.xls|All files (*.*)|*.*";
 
       saveAnalysisAsFileDialog.DefaultExt = "xls";
 
