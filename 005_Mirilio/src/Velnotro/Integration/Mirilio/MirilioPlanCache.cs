@@ -222,7 +222,8 @@ namespace Velnotro.Integration.Mirilio
             {
                 return string.Empty;
             }
-            return valuePath.Replace("Root" + WbsTree.PathSeperator, string.Empty);
+            string rootPrefix = "Root" + WbsTree.PathSeperator;
+            return valuePath.StartsWith(rootPrefix, StringComparison.Ordinal) ? valuePath.Substring(rootPrefix.Length) : valuePath;
         }
 
         public ICodeLibraryEntry GetCodeValue(string name, String valuePath)
