@@ -108,9 +108,6 @@ namespace Velnotro.Integration.Common
                 if (command is ModifyPlannedProjectPropertyCommand)
                     Write((ModifyPlannedProjectPropertyCommand)command);
 
-                if (command is ModifyPlannedActivityPropertyCommand)
-                    Write((ModifyPlannedActivityPropertyCommand)command);
-
                 if (command is ModifyPlannedActivityCodeCommand)
                     Write((ModifyPlannedActivityCodeCommand)command);                    
                 
