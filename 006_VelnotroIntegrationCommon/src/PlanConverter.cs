@@ -434,7 +434,11 @@ namespace Velnotro.Integration.Common
                 var sorted = SortActivitiesByWbsLabel(codeValue.Activities);
                 foreach (var convertableActivity in sorted)
                 {
-                    var activity = convertableActivityToActivityMap[convertableActivity];
+                    Activity activity;
+                    if (convertableActivityToActivityMap.TryGetValue(convertableActivity, out activity) == false)
+                    {
+                        continue;
+                    }
                     var path = codeValue.Path();
                     WbsNode parent;
                     if (path == "Root")
@@ -454,7 +458,11 @@ namespace Velnotro.Integration.Common
             }
             foreach (var plannedActivity in convertableActivities)
             {
-                var activity = convertableActivityToActivityMap[plannedActivity];
+                Activity activity;
+                if (convertableActivityToActivityMap.TryGetValue(plannedActivity, out activity) == false)
+                {
+                    continue;
+                }
                 if (plannedActivity.ActivityCodeMap.Types.Contains(activityCodeType) == false)
                 {
                     var node = new WbsNode(activity);
