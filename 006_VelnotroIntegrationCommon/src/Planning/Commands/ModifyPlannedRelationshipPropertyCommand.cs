@@ -74,8 +74,8 @@ namespace Velnotro.Integration.Common.Planning.Commands
             "Unable to modify property='{0}' to value='{1}' as a relationship between predecessor '{2}' and successor '{3}' does not exist",
             name,
             value,
-            predecessor.Name,
-            successor.Name));
+            predecessor != null ? predecessor.Name : predecessorGuid.ToString(),
+            successor != null ? successor.Name : successorGuid.ToString()));
          }
 
          PlannedRelationship plannedRelationship = project.Relationships[predecessor, successor];
