@@ -265,7 +265,14 @@ namespace Velnotro.Integration.Common.Planning
 		public string this[PlannedUdfType type]
 		{
 			get { return this.typeToValueMap[type]; }
-			set { this.typeToValueMap[type] = value; }
+			set
+			{
+				if (!this.typeToValueMap.ContainsKey(type))
+				{
+					this.types.Add(type);
+				}
+				this.typeToValueMap[type] = value;
+			}
 		}
 
 		public List<string> Split(PlannedUdfTypes udfTypes)
