@@ -184,9 +184,9 @@ namespace Velnotro.Integration.Common.Planning
 
         public string GetUdf(PlannedResource resource, string type)
         {
-            if (this.udfTypes.Contains(type))
+            if (this.resourceUdfTypes.Contains(type))
             {
-                PlannedUdfType udfType = this.udfTypes[type];
+                PlannedUdfType udfType = this.resourceUdfTypes[type];
                 if (resource.UdfValueMap.Types.Contains(udfType))
                 {
                     return resource.UdfValueMap[udfType];
