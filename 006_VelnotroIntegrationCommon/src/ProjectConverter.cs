@@ -70,7 +70,7 @@ namespace Velnotro.Integration.Common
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "Description", activityInfo.Description));
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "PercentComplete", activityInfo.PercentComplete));
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "EstimatedEffort", activityInfo.EstimatedEffort));
-				Apply(new ModifyPlannedActivityPropertyCommand(guid, "Description", activityInfo.Stage));
+				Apply(new ModifyPlannedActivityPropertyCommand(guid, "Stage", activityInfo.Stage));
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "ExternalId", activityInfo.ExternalId));
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "Actual", activityInfo.Actual));
 				Apply(new ModifyPlannedActivityPropertyCommand(guid, "Scheduled", activityInfo.Scheduled));
