@@ -90,7 +90,10 @@ namespace Velnotro.Integration.Common
 						Add(info);
 					}
 				}
-				catch (Exception) {}
+				catch (Exception ex)
+				{
+					log.Info("Failed to load provider config {0}: {1}", configFile, ex);
+				}
 			}
 		}
 		
