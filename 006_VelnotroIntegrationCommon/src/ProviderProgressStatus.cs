@@ -134,7 +134,7 @@ namespace Velnotro.Integration.Common
 				return string.Empty;
 			}
 			
-			int finishedSteps = runningStageStepIndex + 1;
+			int finishedSteps = runningStageStepIndex;
 			int remainingSteps = runningStageSteps - runningStageStepIndex;
 			long averageElapsedMilliseconds = 10;
 			if (finishedSteps > 0)
