@@ -425,7 +425,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             {
                 string wbs = task.WBS;
                 string[] codes = wbs.Split('.');
-                if (codes.Length > 1)
+                if (codes.Length > 1 && this.wbsToCodeValueMap != null)
                 {
                     string codeValue = string.Join(".", codes, 0, codes.Length - 1);
                     PlannedActivityCodeValue value = this.wbsToCodeValueMap[codeValue];
