@@ -539,8 +539,8 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             // Lag is now set usind LinkTasksEdit because that is
             // the only way to modify the lag on an existing link.
             cache.Application.LinkTasksEdit(
-                dependency.From.UniqueID,
-                dependency.To.UniqueID,
+                dependency.From.ID,
+                dependency.To.ID,
                 Type.Missing,
                 dependency.Type,
                 lagValue,
