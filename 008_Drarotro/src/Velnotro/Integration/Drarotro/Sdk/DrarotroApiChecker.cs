@@ -48,14 +48,16 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			get
 			{
 				const string subKeyString = @"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources";
-				RegistryKey key = Registry.LocalMachine.OpenSubKey(subKeyString);
-				if (key == null)
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(subKeyString))
 				{
-					log.Warn("Drarotro is not installed, unable to find registry key '{0}'", subKeyString);
-					return new string[0];
+					if (key == null)
+					{
+						log.Warn("Drarotro is not installed, unable to find registry key '{0}'", subKeyString);
+						return new string[0];
+					}
+					log.Debug("Drarotro connection aliases found '{0}'", string.Join(", ", key.GetValueNames()));
+					return key.GetValueNames();
 				}
-				log.Debug("Drarotro connection aliases found '{0}'", string.Join(", ", key.GetValueNames()));
-				return key.GetValueNames();
 			}
 		}
 
@@ -68,21 +70,23 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			get
 			{
 				const string subKeyString = @"Software\Drarotro\Databases\PM\CurrentAlias";
-				RegistryKey key = Registry.CurrentUser.OpenSubKey(subKeyString);
-				if (key == null)
+				using (RegistryKey key = Registry.CurrentUser.OpenSubKey(subKeyString))
 				{
-					log.Debug("Drarotro CurrentAlias not found.");
-					return null;
+					if (key == null)
+					{
+						log.Debug("Drarotro CurrentAlias not found.");
+						return null;
+					}
+					const string valueName = "AliasName";
+					object value = key.GetValue(valueName);
+					if (value == null)
+					{
+						log.Debug("Drarotro CurrentAlias not found.");
+						return null;
+					}
+					log.Debug("Drarotro CurrentAlias found '{0}'", value.ToString());
+					return value.ToString();
 				}
-				const string valueName = "AliasName";
-				object value = key.GetValue(valueName);
-				if (value == null)
-				{
-					log.Debug("Drarotro CurrentAlias not found.");
-					return null;
-				}
-				log.Debug("Drarotro CurrentAlias found '{0}'", value.ToString());
-				return value.ToString();
 			}
 		}
 
@@ -111,8 +115,10 @@ namespace Velnotro.Integration.Drarotro.Sdk
 		/// </summary>
 		public static string BreBootStrapFolder(string version)
 		{
-			RegistryKey subKey = GetIntegrationApiKey(version);
-			return CheckRegistryForValue(subKey, breBootStrapName, defaultBreBootStrapFolder);
+			using (RegistryKey subKey = GetIntegrationApiKey(version))
+			{
+				return CheckRegistryForValue(subKey, breBootStrapName, defaultBreBootStrapFolder);
+			}
 		}
 
 		private bool IsLocalDatabase
@@ -219,23 +225,25 @@ namespace Velnotro.Integration.Drarotro.Sdk
 				// ...Microsoft SQL Server\SQLEXPRESS\MSSQLServer\..., while a default instance
 				// reads ...Microsoft SQL Server\MSSQLServer\....
 				string subKeyString = string.Format(@"SOFTWARE\Microsoft\Microsoft SQL Server{0}\MSSQLServer\SuperSocketNetLib\Tcp", InstanceName);
-				RegistryKey key = Registry.LocalMachine.OpenSubKey(subKeyString);
-				if (key == null)
+				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(subKeyString))
 				{
-					defaultPort = true;
-				}
-				else
-				{
-					log.Debug("Microsoft SQL Server database for Drarotro is installed, found registry key '{0}'", subKeyString);
-					object value = key.GetValue(tcpPortName);
-					if (value == null || value.ToString() == string.Empty)
+					if (key == null)
 					{
 						defaultPort = true;
 					}
 					else
 					{
-						tcpPort = value.ToString();
-						log.Debug("TcpPort in registry key '{0}' has value of '{1}'.", tcpPortName, tcpPort);
+						log.Debug("Microsoft SQL Server database for Drarotro is installed, found registry key '{0}'", subKeyString);
+						object value = key.GetValue(tcpPortName);
+						if (value == null || value.ToString() == string.Empty)
+						{
+							defaultPort = true;
+						}
+						else
+						{
+							tcpPort = value.ToString();
+							log.Debug("TcpPort in registry key '{0}' has value of '{1}'.", tcpPortName, tcpPort);
+						}
 					}
 				}
 			}
