@@ -42,14 +42,16 @@ namespace Velnotro.Integration.Drarotro.Sdk
         public override bool Configure(IProjectConnection connection, string defaultProjectName,
             DateTime defaultStartDate)
         {
-            var dialog = new ConnectionDialog(this, (DrarotroPlanConnection)connection, defaultProjectName,
-                defaultStartDate);
-            DialogResult result = dialog.ShowDialog();
-            if (result == DialogResult.OK)
+            using (var dialog = new ConnectionDialog(this, (DrarotroPlanConnection)connection, defaultProjectName,
+                defaultStartDate))
             {
-                return true;
+                DialogResult result = dialog.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         public override IProjectConnection ParseConnection(XmlNode connectionSettings)
@@ -78,7 +80,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 
                 using (OdbcDataReader data = command.ExecuteReader())
                 {
-                    return data.RecordsAffected != 0;
+                    return data.HasRows;
                 }
             }
         }
