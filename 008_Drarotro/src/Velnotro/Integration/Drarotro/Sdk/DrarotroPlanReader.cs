@@ -75,9 +75,9 @@ namespace Velnotro.Integration.Drarotro.Sdk
 							// Resolve duplicates in a sorted collection.
 							if (sentinel == currentActivityId)
 							{
-								currentActivityId = Guid.NewGuid();
+								var newActivityId = Guid.NewGuid();
 
-								string updateStatement = string.Format("UPDATE TASK SET {0} = '{1}' WHERE task_id = {2}", idColumnName, currentActivityId, drarotroId);
+								string updateStatement = string.Format("UPDATE TASK SET {0} = '{1}' WHERE task_id = {2}", idColumnName, newActivityId, drarotroId);
 								commands.Add(new CustomCommand(updateStatement));
 							}
 
@@ -171,7 +171,11 @@ namespace Velnotro.Integration.Drarotro.Sdk
 				}
 			}
 
-			if (plannedProject == null) log.Debug("plannedProject is null!");
+			if (plannedProject == null)
+			{
+				log.Debug("plannedProject is null!");
+				throw new ProviderException(string.Format("Unable to find a project named '{0}'", planConnection.ProjectName));
+			}
 
 			#region Work-around for Pro-5034: Progress by changing all previously saved "SP" scheduled projects to "ET" scheduled projects.
 			using (var command = dbConnection.CreateCommand())
@@ -269,7 +273,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 					{
 						var resourceId = reader.GetInt32(0).ToString();
 						var resourceName = reader.GetString(1);
-						var velnotroId = resourceObjectIdToGuidMap[reader.GetInt32(0)];
+						var velnotroId = GetOrAddGuid(resourceObjectIdToGuidMap, reader.GetInt32(0));
 						var plannedResource = new PlannedResource(resourceId, resourceName, velnotroId);
 						plannedProject.Resources.Add(plannedResource);
 
@@ -351,6 +355,17 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			return idToGuidMap;
 		}
 
+		private static Guid GetOrAddGuid(Dictionary<int, Guid> idToGuidMap, int id)
+		{
+			Guid guid;
+			if (!idToGuidMap.TryGetValue(id, out guid))
+			{
+				guid = Guid.NewGuid();
+				idToGuidMap.Add(id, guid);
+			}
+			return guid;
+		}
+
 		private string FindIdColumnName(string table)
 		{
 			// Get VelnoTro Id column name
@@ -392,7 +407,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 					while (reader.Read())
 					{
 						var taskId = reader.GetInt32(0).ToString();
-						var velnotroId = taskObjectIdToGuidMap[reader.GetInt32(0)];
+						var velnotroId = GetOrAddGuid(taskObjectIdToGuidMap, reader.GetInt32(0));
 						var currentName = reader.GetString(1);
 						var type = reader.GetString(2);
 						var currentType = ConvertActivityType(type);
@@ -790,6 +805,8 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			// Are there any Notebook Topics? 
 			if (plannedProject.UdfTypes.Count == 0)
 			{
+				progressStatus.StepCompleted();
+				progressStatus.StageCompleted();
 				return;
 			}
 
@@ -886,6 +903,8 @@ namespace Velnotro.Integration.Drarotro.Sdk
 
 			if (plannedProject.UdfTypes.Count == 0)
 			{
+				progressStatus.StepCompleted();
+				progressStatus.StageCompleted();
 				return;
 			}
 
@@ -945,7 +964,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 
 			using (var command = dbConnection.CreateCommand())
 			{
-				command.CommandText = "SELECT udf_type_name, udf_type_label FROM UDFTYPE WHERE table_name = '" + table + "'";
+				command.CommandText = "SELECT udf_type_name, udf_type_label FROM UDFTYPE WHERE table_name = '" + table + "' AND logical_data_type = 'FT_TEXT'";
 				command.CommandType = CommandType.Text;
 
 				using (var reader = command.ExecuteReader())
