@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Odbc;
+using System.Globalization;
 using Velnotro.Integration.Common;
 using Velnotro.Integration.Common.Planning;
 using Velnotro.Modelling.Common;
@@ -150,7 +151,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 
 		public void SetActivityPercentComplete(Guid guid, decimal value)
 		{
-			UpdateTaskProperty(guid, "drtn_complete_pct", value.ToString());
+			UpdateTaskProperty(guid, "drtn_complete_pct", value.ToString(CultureInfo.InvariantCulture));
 		}
 
 		public void SetActivityType(Guid guid, ActivityType type)
@@ -612,7 +613,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 
 			const string sql2 = "INSERT INTO RSRCRATE (rsrc_rate_id, rsrc_id, start_date, cost_per_qty) VALUES (0, {0}, '{1}', {2})";
 
-			Execute(sql2, resource.Id, date, hourRate);
+			Execute(sql2, resource.Id, date, hourRate.ToString(CultureInfo.InvariantCulture));
 		}
 
 		public void DeleteWbs(string wbsPath)
@@ -628,11 +629,23 @@ namespace Velnotro.Integration.Drarotro.Sdk
         {
             var node = _plannedProject.WbsNodes[wbsPath];
 
-            var sequence = CalculateSequenceAt(node.ParentId, position);
+            var parentId = String.IsNullOrEmpty(parentWbs) ? _projectWbsId : _plannedProject.WbsNodes[parentWbs].Id;
+
+            var sequence = CalculateSequenceAt(parentId, position);
 
             const string sql = "UPDATE PROJWBS SET seq_num = {0} WHERE proj_id = {1} AND wbs_id = {2}";
 
             Execute(sql, sequence, _plannedProject.Id, node.Id);
+
+            using (var cmd = _dbConnection.CreateCommand())
+            {
+                cmd.CommandText = "UPDATE PROJWBS SET parent_wbs_id = ? WHERE proj_id = ? AND wbs_id = ?";
+                cmd.CommandType = CommandType.Text;
+                cmd.Parameters.AddWithValue("?", parentId);
+                cmd.Parameters.AddWithValue("?", _plannedProject.Id);
+                cmd.Parameters.AddWithValue("?", node.Id);
+                cmd.ExecuteNonQuery();
+            }
         }
 
 		public void CreateWbs(string parentPath, string name, int position)
@@ -694,6 +707,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			else
 			{
 				newSequence = (int)Math.Floor((sequences[position] + sequences[position - 1]) / 2.0d);
+				if (newSequence == sequences[position - 1]) newSequence = sequences[position];
 			}
 
 			// If the newSequence already exists, all children need to be shifted up to make room
