@@ -80,6 +80,7 @@ namespace Velnotro.Integration.Drarotro.Six.Forms
                // SQLEXPRESS on PC1 gives PC1\SQLEXPRESS; without the subkey only the machine name
                // is used.
                string instanceName = rk != null ? System.Environment.MachineName + @"\" + instance : System.Environment.MachineName;
+               if (rk != null) rk.Close();
                var node = new TreeNode(instanceName);
                node.Tag = instanceName;
                this.tvLocal.Nodes[0].Nodes.Add(node);
