@@ -66,8 +66,17 @@ namespace Velnotro.Managing.Workflow
         {
             editor.Begin();
             editor.Transaction.Description = "Synchronization";
-            SyncProject();            
-            List<ICommand> changes = new List<ICommand>(editor.Transaction.Commands);
+            List<ICommand> changes;
+            try
+            {
+                SyncProject();
+                changes = new List<ICommand>(editor.Transaction.Commands);
+            }
+            catch
+            {
+                editor.Rollback();
+                throw;
+            }
             if (commitChanges)
             {
                 editor.Commit();
@@ -478,11 +487,26 @@ namespace Velnotro.Managing.Workflow
                     constraint = oldTask.Constraints[newConstraint.Id];
                 }
 
-                editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "IsRemoved", newConstraint.IsRemoved));
-                editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "WhenToBeRemoved", newConstraint.WhenToBeRemoved));
-                editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "WhenRemoved", newConstraint.WhenRemoved));
-                editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "HowRemoved", newConstraint.HowRemoved));
-                editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "RemoveAutomatically", newConstraint.RemoveAutomatically));
+                if (constraint.IsRemoved != newConstraint.IsRemoved)
+                {
+                    editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "IsRemoved", newConstraint.IsRemoved));
+                }
+                if (constraint.WhenToBeRemoved != newConstraint.WhenToBeRemoved)
+                {
+                    editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "WhenToBeRemoved", newConstraint.WhenToBeRemoved));
+                }
+                if (constraint.WhenRemoved != newConstraint.WhenRemoved)
+                {
+                    editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "WhenRemoved", newConstraint.WhenRemoved));
+                }
+                if (constraint.HowRemoved != newConstraint.HowRemoved)
+                {
+                    editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "HowRemoved", newConstraint.HowRemoved));
+                }
+                if (constraint.RemoveAutomatically != newConstraint.RemoveAutomatically)
+                {
+                    editor.Execute(new ModifyConstraintPropertyCommand(constraint, oldTask.Id, "RemoveAutomatically", newConstraint.RemoveAutomatically));
+                }
             }
         }
 
