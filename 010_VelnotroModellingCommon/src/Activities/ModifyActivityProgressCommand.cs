@@ -226,7 +226,8 @@ namespace Velnotro.Modelling.Common.Activities
 
         private void ApplyPercentComplete(Task task, decimal value)
         {
-            previousTaskPercentComplete = task.PercentComplete;            
+            if (previousTaskPercentComplete == double.MaxValue)
+                previousTaskPercentComplete = task.PercentComplete;            
             task.PercentComplete = decimal.ToDouble(value);
         }
 
@@ -242,6 +243,7 @@ namespace Velnotro.Modelling.Common.Activities
         public override void Execute()
         {
             activeTask = FindActiveTask(activity);
+            previousTaskPercentComplete = double.MaxValue;
 
             previousActivityActual = activity.Actual;
             previousPercentComplete = activity.PercentComplete;
