@@ -58,7 +58,8 @@ namespace Velnotro.Modelling.Common.Calendars
 
         public override string ToString()
         {
-            return string.Format("Remove Calendar name=\"{0}\"", calendar.Name);
+            Calendar target = calendar ?? (Calendar) model.Calendars[calendarId];
+            return string.Format("Remove Calendar name=\"{0}\"", target != null ? target.Name : calendarId);
         }
 
     }
