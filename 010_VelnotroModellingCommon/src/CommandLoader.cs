@@ -54,10 +54,10 @@ namespace Velnotro.Modelling.Common
 				var node = doc.DocumentElement;
 				return Command(node);
 			}
-			catch (XmlException)
+			catch (XmlException ex)
 			{
 				log.Error("Unable to parse command xml: {0}", xml);
-				return new NoCommand();
+				return new NoCommand {Exception = ex};
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace Velnotro.Modelling.Common
 			var activity = model.WbsTree.FindActivity(activityPath);
 			var entity = model.ResponsibleEntities[resourceId];
 			var allocation = activity.ResourceAllocations[entity];
-			return new AddResourceToActivityCommand(activity, allocation);
+			return new RemoveResourceFromActivityCommand(activity, allocation);
 		}
 		private ICommand LoadModifyResourcePropertyCommand(XmlNode xmlNode)
 		{
@@ -1554,7 +1554,7 @@ namespace Velnotro.Modelling.Common
                     typedValue = model.People[value];
                     break;
                 case "DayRate":
-                    typedValue = int.Parse(value);
+                    typedValue = double.Parse(value);
                     break;
             	case "Calendar":
 					typedValue = project.Model.Calendars[typedValue.ToString()];
