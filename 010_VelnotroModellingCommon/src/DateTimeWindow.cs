@@ -71,7 +71,7 @@ namespace Velnotro.Modelling.Common
         /// </summary>
         static public DateTimeWindow None
         {
-            get { return none; }
+            get { return none.Clone(); }
         }
 
         /// <summary>
