@@ -27,7 +27,7 @@ namespace Velnotro.Modelling.Common.Manager
                 writer.WriteAttributeString("id", constraint.Id.ToString());
                 writer.WriteAttributeString("taskId", taskId.ToString());
                 writer.WriteAttributeString("property", this.name);
-                writer.WriteAttributeString("value", value.ToString());
+                writer.WriteAttributeString("value", value != null ? value.ToString() : null);
                 writer.WriteEndElement();
             }
             this.xml = sw.ToString();
