@@ -75,7 +75,7 @@ namespace Velnotro.Modelling.Common.Manager
                 return "[BLANK]";
             }
 
-            string[] lines = text.Split(new char[] { '\r', '\n' });
+            string[] lines = text.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
             return string.Join(" ", lines); 
         }
     }
