@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using Velnotro.Modelling.Common.Projects;
 
 namespace Velnotro.Modelling.Common.Manager
@@ -11,19 +12,21 @@ namespace Velnotro.Modelling.Common.Manager
 
         public void LoadFromString(string noteString)
         {
-            string[] notes = noteString.Split(new string[] {noteDelimiter}, StringSplitOptions.RemoveEmptyEntries);
+            string[] notes = Regex.Split(noteString, Regex.Escape(noteDelimiter) + @"(?=\[)");
 
             foreach (string note in notes)
             {
+                if (note.Trim().Length == 0) continue;
                 string name = "";
                 string date = "";
                 string text = "";
 
                 int positionSquareP = note.IndexOf(']');
 
-                if (note.Contains(","))
+                int positionComma = note.IndexOf(',');
+
+                if (positionComma >= 0 && positionComma < positionSquareP)
                 {
-                    int positionComma = note.IndexOf(',');
 
                     name = note.Substring(1, positionComma - 1).Trim();
                     date = note.Substring(positionComma + 1, positionSquareP - positionComma - 1).Trim();
