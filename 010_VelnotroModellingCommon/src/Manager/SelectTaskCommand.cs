@@ -85,7 +85,7 @@ namespace Velnotro.Modelling.Common.Manager
         /// <returns>A string representation of the command</returns>
         public override string ToString()
         {
-            return string.Format("Select task '{0}' of workplan '{1}'", task.Name, workPlan.Name);
+            return string.Format("Select task '{0}' of workplan '{1}'", (task == null ? string.Empty : task.Name), workPlan.Name);
         }
 
         /// <summary>
