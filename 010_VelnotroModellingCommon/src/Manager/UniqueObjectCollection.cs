@@ -79,6 +79,16 @@ namespace Velnotro.Modelling.Common.Manager
             }
             set 
             {
+                T existing;
+                int index = this.idToInstanceMap.TryGetValue(id, out existing) ? this.instanceList.IndexOf(existing) : -1;
+                if (index >= 0)
+                {
+                    this.instanceList[index] = value;
+                }
+                else
+                {
+                    this.instanceList.Add(value);
+                }
                 this.idToInstanceMap[id] = value;
             }
         }
