@@ -13,10 +13,10 @@ namespace Velnotro.Modelling.Common.Models
                 var calendar = (ICalendar) value;
                 value = calendar.Id;
             }
-            xml = BuildXml();
+            xml = BuildXml(value);
         }
 
-        private string BuildXml()
+        private string BuildXml(object value)
         {
             var builder = new StringBuilder();
             using (var writer = CreateWriter(builder))
