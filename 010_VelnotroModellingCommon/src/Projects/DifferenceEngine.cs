@@ -76,8 +76,17 @@ namespace Velnotro.Modelling.Common.Projects
             // Build changes, retaining commands
             editor.Begin();
             editor.Transaction.Description = "Synchronization";
-            SyncProject();
-            var changes = new List<ICommand>(editor.Transaction.Commands);
+            List<ICommand> changes;
+            try
+            {
+                SyncProject();
+                changes = new List<ICommand>(editor.Transaction.Commands);
+            }
+            catch
+            {
+                editor.Rollback();
+                throw;
+            }
             if (commitChanges)
             {
                 // Commit changes
@@ -216,7 +225,17 @@ namespace Velnotro.Modelling.Common.Projects
                 editor.Execute(new AddValueToCodeTypeCommand(oldModel, oldCodeType.Name, newValue.Path()));
                 foreach (var newActivity in newValue.Activities)
                 {
-                    editor.Execute(new AddActivityToCodeValueCommand(oldModel, newActivity, oldCodeType.Name, newValue.Path()));
+                    IActivity oldActivity;
+                    try
+                    {
+                        oldActivity = oldModel.WbsTree.FindActivity(newActivity.WbsNode.Path);
+                    }
+                    catch (Exception)
+                    {
+                        log.Warn("Unable to find activity [{0}] in oldModel.", newActivity.WbsNode.Path);
+                        continue;
+                    }
+                    editor.Execute(new AddActivityToCodeValueCommand(oldModel, oldActivity, oldCodeType.Name, newValue.Path()));
                 }
             }
         }
