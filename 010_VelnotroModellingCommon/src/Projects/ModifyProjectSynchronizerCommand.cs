@@ -30,7 +30,7 @@ namespace Velnotro.Modelling.Common.Projects
         public ModifyProjectSynchronizerCommand(IProject project, string provider, XmlNode connectionSettings)
         {
             this.project = (Project)project;
-            this.previousSynchronizer = synchronizer;
+            this.previousSynchronizer = this.project.Synchronizer;
 
             if (!string.IsNullOrEmpty(provider))
             {
