@@ -86,7 +86,15 @@ namespace Velnotro.Modelling.Common.Projects
                 if (transaction == null)
                 {
                     Begin();
-                    command.Execute();
+                    try
+                    {
+                        command.Execute();
+                    }
+                    catch
+                    {
+                        Rollback();
+                        throw;
+                    }
                     transaction.Commands.Add(command);
                     Commit();
                 }
