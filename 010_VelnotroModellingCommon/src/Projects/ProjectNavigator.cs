@@ -15,6 +15,10 @@ namespace Velnotro.Modelling.Common.Projects
 		/// The current command in the history.
 		/// </summary>
         private ICommand current;
+		/// <summary>
+		/// The history node holding the current command.
+		/// </summary>
+        private LinkedListNode<ICommand> currentNode;
 
 		/// <summary>
 		/// Constructor.
@@ -43,7 +47,7 @@ namespace Velnotro.Modelling.Common.Projects
         {
             get
             {
-                var node = this.history.Find(current);
+                var node = this.currentNode;
                 return (node != null &&
                         node.Previous != null);
             }
@@ -56,7 +60,7 @@ namespace Velnotro.Modelling.Common.Projects
         {
             get
             {
-                var node = this.history.Find(current);
+                var node = this.currentNode;
                 return (node != null &&
                         node.Next != null);
             }
@@ -70,7 +74,11 @@ namespace Velnotro.Modelling.Common.Projects
         public void Execute(ICommand command)
         {
             command.Execute();
-            this.history.AddLast(command);
+            while (this.currentNode != null && this.currentNode.Next != null)
+            {
+                this.history.Remove(this.currentNode.Next);
+            }
+            this.currentNode = this.history.AddLast(command);
             this.current = command;
             RaiseAfterCommit(command);
         }
@@ -80,10 +88,11 @@ namespace Velnotro.Modelling.Common.Projects
 		/// </summary>
         public void Back()
         {
-            var node = this.history.Find(current);
+            var node = this.currentNode;
             if (node != null &&
                 node.Previous != null)
             {
+                this.currentNode = node.Previous;
                 current = node.Previous.Value;
                 current.Execute();
                 RaiseAfterCommit(current);
@@ -96,10 +105,11 @@ namespace Velnotro.Modelling.Common.Projects
 		/// </summary>
         public void Forward()
         {
-            var node = this.history.Find(current);
+            var node = this.currentNode;
             if (node != null &&
                 node.Next != null)
             {
+                this.currentNode = node.Next;
                 current = node.Next.Value;
                 current.Execute();
                 RaiseAfterCommit(current);
