@@ -58,6 +58,19 @@ namespace Velnotro.Modelling.Common.Projects
 
         public void MergeActiveWorkplan(XmlNode xmlNode, ref IProject project)
         {
+            if (this.idToActivityMap == null)
+            {
+                this.project = (Project)project;
+                this.idToActivityMap = new Dictionary<string, IActivity>();
+
+                foreach (IActivity activity in this.project.Model.WbsTree.Root.DescendantActivities())
+                {
+                    this.idToActivityMap.Add(activity.Id, activity);
+                }
+            }
+
+            this.activityIds = new List<string>();
+            this.activityIdToTasksMap = new Dictionary<string, IList<ITask>>();
             ITasks newTasks = this.ReadActiveTasks(xmlNode.SelectNodes("Tasks/Task"));
 
             foreach (ITask newTask in newTasks)
@@ -259,14 +272,14 @@ namespace Velnotro.Modelling.Common.Projects
             model.ResponsibleEntities = this.ReadResponsibleEntities(xmlNode.SelectNodes("ResponsibleEntities/ResponsibleEntity"));
             model.Documents = this.ReadDocuments(xmlNode.SelectNodes("Documents/Document"));
             model.Information = this.ReadInformationFlows(xmlNode.SelectNodes("InformationFlows/InformationFlow"));
+            string defaultCalendarId = TryReadingAttribute(xmlNode, "defaultCalendar");
+            model.DefaultCalendar = this.ReadDefaultCalendar(model, defaultCalendarId);
 
             this.ReadWbsTree(xmlNode.SelectSingleNode("WbsTree"));
             this.DeduplicateResponsibleEntities();
 
             model.ExternalInputs = this.ReadInformationReferences(xmlNode.SelectNodes("ExternalInputs/InformationReference"));
             model.ExternalOutputs = this.ReadInformationReferences(xmlNode.SelectNodes("ExternalOutputs/InformationReference"));
-            string defaultCalendarId = TryReadingAttribute(xmlNode, "defaultCalendar");
-            model.DefaultCalendar = this.ReadDefaultCalendar(model, defaultCalendarId);
             model.CodeTypes = this.ReadCodeTypes(xmlNode.SelectNodes("CodeTypes/CodeType"));
         }
 
