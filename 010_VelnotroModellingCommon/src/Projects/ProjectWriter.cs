@@ -787,7 +787,7 @@ namespace Velnotro.Modelling.Common.Projects
 
         private void WriteTask(IWorkPlan workPlan, ITask task)
         {
-            if (task.Activity == null && ((Task)task).ActivityPath == string.Empty)
+            if (task.Activity == null && (writeForWeb || ((Task)task).ActivityPath == string.Empty))
                 return;
 
             writer.WriteStartElement("Task");
