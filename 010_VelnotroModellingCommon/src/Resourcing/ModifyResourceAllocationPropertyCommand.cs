@@ -25,10 +25,10 @@ namespace Velnotro.Modelling.Common.Resourcing
                 IResponsibleEntity responsibleEntity = (IResponsibleEntity)value;
                 value = responsibleEntity.Id;
             }
-            xml = BuildXml();
+            xml = BuildXml(value);
         }
 
-        private string BuildXml()
+        private string BuildXml(object value)
         {
             StringBuilder sb = new StringBuilder();
             using (XmlWriter writer = CreateWriter(sb))
