@@ -16,6 +16,9 @@ namespace Velnotro.Modelling.Common.Responsibilities
         private readonly double dayRate;
 
         private ResponsibleEntity responsibleEntity;
+        private Discipline addedDiscipline;
+        private Company addedCompany;
+        private Person addedPerson;
 
         public AddResponsibleEntityToModelCommand(IModel model, string discipline, string company, string person, double dayRate) :
             this(model, Guid.NewGuid().ToString(), discipline, company, person, dayRate)
@@ -94,17 +97,20 @@ namespace Velnotro.Modelling.Common.Responsibilities
         {
             if (!model.Disciplines.Contains(discipline))
             {
-                model.Disciplines.Add(new Discipline(discipline));
+                addedDiscipline = new Discipline(discipline);
+                model.Disciplines.Add(addedDiscipline);
             }
 
             if (!model.Companies.Contains(company))
             {
-                model.Companies.Add(new Company(company));
+                addedCompany = new Company(company);
+                model.Companies.Add(addedCompany);
             }
 
             if (!model.People.Contains(person))
             {
-                model.People.Add(new Person(person));
+                addedPerson = new Person(person);
+                model.People.Add(addedPerson);
             }
 
             var disciplineType = model.Disciplines[discipline] ?? NamedType.None;
@@ -118,10 +124,34 @@ namespace Velnotro.Modelling.Common.Responsibilities
         public override void Undo()
         {
             model.ResponsibleEntities.Remove(responsibleEntity);
+            if (addedDiscipline != null)
+            {
+                model.Disciplines.Remove(addedDiscipline);
+            }
+            if (addedCompany != null)
+            {
+                model.Companies.Remove(addedCompany);
+            }
+            if (addedPerson != null)
+            {
+                model.People.Remove(addedPerson);
+            }
         }
 
         public override void Redo()
         {
+            if (addedDiscipline != null)
+            {
+                model.Disciplines.Add(addedDiscipline);
+            }
+            if (addedCompany != null)
+            {
+                model.Companies.Add(addedCompany);
+            }
+            if (addedPerson != null)
+            {
+                model.People.Add(addedPerson);
+            }
             model.ResponsibleEntities.Add(responsibleEntity);
         }
     }
