@@ -30,7 +30,7 @@ namespace Velnotro.Modelling.Common.Responsibilities
                 xmlwriter.WriteStartElement(GetType().Name);
                 xmlwriter.WriteAttributeString("id", responsibleEntity.Id);
                 xmlwriter.WriteAttributeString("property", name);
-                xmlwriter.WriteAttributeString("value", value.ToString());
+                xmlwriter.WriteAttributeString("value", value is Calendar ? ((ICalendar)value).Id.ToString() : value.ToString());
                 xmlwriter.WriteEndElement();
             }
 
