@@ -268,7 +268,7 @@ namespace Velnotro.Modelling.Common.Sequencing
          if( dependency == null )
          {
             ICalendar calendar = FindCalendar( activity );
-            return calendar.MoveForwardToBusinessDay( project.Finish );
+            return calendar.MoveBackToBusinessDay( project.Finish );
          }
          return FindUnconstrainedLatestFinish( dependency );
       }
@@ -356,7 +356,7 @@ namespace Velnotro.Modelling.Common.Sequencing
             var constrainingFinish = calendar.MoveBackToBusinessDay( constrainingDate );
             return calendar.AddBusinessDays( constrainingFinish, remainingDuration - isUnCompleteTask );
          }
-         return unconstrainedStart;
+         return unconstrainedFinish;
       }
 
       private static DateTime ApplyFinishOnOrAfter( DateTime unconstrainedFinish )
