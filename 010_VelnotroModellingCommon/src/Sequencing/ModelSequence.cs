@@ -49,11 +49,11 @@ namespace Velnotro.Modelling.Common.Sequencing
                 commandList.Add(new RemoveAnchorFromModelSequenceCommand(this, anchor.Activity));
             }
 
-            SortedDictionary<string, IActivity> pathToActivityMap = new SortedDictionary<string, IActivity>();
+            List<IActivity> sequencedActivities = new List<IActivity>();
 
             foreach (IActivity activity in editor.Project.ModelSequence.Activities)
             {
-                pathToActivityMap.Add(activity.WbsNode.Label, activity);
+                sequencedActivities.Add(activity);
 
                 if (DateTimeWindow.Compare(activity.Scheduled, DateTimeWindow.None) != 0)
                 {
@@ -62,8 +62,8 @@ namespace Velnotro.Modelling.Common.Sequencing
                 }
             }
 
-            IActivity[] activities = new IActivity[pathToActivityMap.Count];
-            pathToActivityMap.Values.CopyTo(activities, 0);
+            IList<IActivity> treeActivities = tree.Root.DescendantActivities();
+            IActivity[] activities = sequencedActivities.OrderBy(a => treeActivities.IndexOf(a)).ToArray();
 
             SortedDictionary<int, IActivity> activityMap = new SortedDictionary<int, IActivity>();
 
