@@ -154,7 +154,7 @@ namespace Velnotro.Modelling.Common.Sequencing
             return false;
         }
 
-        public string ToString()
+        public override string ToString()
         {
             return activity.ToString();
         }
