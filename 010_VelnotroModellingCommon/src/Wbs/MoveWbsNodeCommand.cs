@@ -94,9 +94,9 @@ namespace Velnotro.Modelling.Common.Wbs
 							foreach (ActionProperty property in properties)
 							{
 								XmlNode node = actionNode.SelectSingleNode(property.Location);
-								if (node != null && node.Value.StartsWith(fromWbsPath) && fromWbsPath != toWbsPath)
+								if (node != null && (node.Value == fromWbsPath || node.Value.StartsWith(fromWbsPath + WbsTree.PathSeperator)) && fromWbsPath != toWbsPath)
 								{
-									node.Value = node.Value.Replace(fromWbsPath, toWbsPath);
+									node.Value = toWbsPath + node.Value.Substring(fromWbsPath.Length);
 								}
 							}
 						}
