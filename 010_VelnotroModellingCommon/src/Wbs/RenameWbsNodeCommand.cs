@@ -73,13 +73,17 @@ namespace Velnotro.Modelling.Common.Wbs
 							foreach (ActionProperty property in properties)
 							{
 								XmlNode node = actionNode.SelectSingleNode(property.Location);
-								if (node != null && node.Value.StartsWith(fromWbsPath) && fromWbsPath != toWbsPath)
+								if (node != null && (fromWbsPath == "" || node.Value == fromWbsPath || node.Value.StartsWith(fromWbsPath + WbsTree.PathSeperator.ToString(), System.StringComparison.Ordinal)) && fromWbsPath != toWbsPath)
 								{
 									if (fromWbsPath == "")
 									{
 										node.Value = toWbsPath + WbsTree.PathSeperator + node.Value;
 									} else
-										node.Value = node.Value.Replace(fromWbsPath + (toWbsPath == "" ? WbsTree.PathSeperator.ToString() : ""), toWbsPath);
+									{
+										string prefix = fromWbsPath + (toWbsPath == "" ? WbsTree.PathSeperator.ToString() : "");
+										if (node.Value.StartsWith(prefix, System.StringComparison.Ordinal))
+											node.Value = toWbsPath + node.Value.Substring(prefix.Length);
+									}
 									
 								}
 							}
