@@ -91,6 +91,7 @@ namespace Velnotro.Modelling.Common.Wbs
 
             copiedWbsNodes.Clear();
             activityToItsCopyMap.Clear();
+            dependencyToItsCopyMap.Clear();
             informationToItsCopyMap.Clear();
             responsibleEntityToItsCopyMap.Clear();
             stageToItsCopyMap.Clear();
@@ -150,10 +151,11 @@ namespace Velnotro.Modelling.Common.Wbs
 
                 project.Model.Information.Add(information);
 
-                if (information.Producer != null)
+                if (pair.Key.Producer != null)
                 {
-                    Activity activity = activityToItsCopyMap[information.Producer];
-                    activity.AddOutput(information);
+                    Activity activity;
+                    if (activityToItsCopyMap.TryGetValue(pair.Key.Producer, out activity))
+                        activity.AddOutput(information);
                 }
             }
 
