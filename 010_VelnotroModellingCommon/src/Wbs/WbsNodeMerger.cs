@@ -75,7 +75,6 @@ namespace Velnotro.Modelling.Common.Wbs
                     if (block.Activities.Contains(descendantActivity))
                     {
                         block.Activities.Remove(descendantActivity);
-                        break;
                     }
                 }
 
