@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Manager;
 using Velnotro.Modelling.Common.Projects;
@@ -204,7 +205,7 @@ namespace Velnotro.Modelling.Common.Wbs
 			{
 				project.ModelSequence.Blocks.Add(removedBlock);
 			}
-			foreach (var keyValuePair in removedActivityToPositionInBlocksMap)
+			foreach (var keyValuePair in removedActivityToPositionInBlocksMap.Reverse())
 			{
 				var activity = keyValuePair.Key;
 				var positionInBlocks = keyValuePair.Value;
@@ -222,7 +223,7 @@ namespace Velnotro.Modelling.Common.Wbs
 					}
 				}
 			}
-			foreach (var keyValuePair in removedActivityToPositionMap)
+			foreach (var keyValuePair in removedActivityToPositionMap.Reverse())
 			{
 				int position = keyValuePair.Value;
 				var activity = keyValuePair.Key;
