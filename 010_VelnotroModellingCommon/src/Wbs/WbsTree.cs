@@ -73,6 +73,7 @@ namespace Velnotro.Modelling.Common.Wbs
 
                 tmpRoot = tmpRoot.Children[part];
             }
+            nodes.Add(tmpRoot);
             return nodes;
         }
 
