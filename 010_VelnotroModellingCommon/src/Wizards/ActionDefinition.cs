@@ -22,7 +22,7 @@ namespace Velnotro.Modelling.Common.Wizards
             string xml = Template;
             foreach (ActionProperty prop in PropertyList)
             {
-                xml = xml.Replace("{{" + prop.Name + "}}", prop.Value);
+                xml = xml.Replace("{{" + prop.Name + "}}", System.Security.SecurityElement.Escape(prop.Value));
             }
             return xml;
         }
