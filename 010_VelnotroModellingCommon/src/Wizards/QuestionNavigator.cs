@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Security;
 using System.Text.RegularExpressions;
 using System.Xml;
 using Velnotro.Modelling.Common.Projects;
@@ -46,6 +47,10 @@ namespace Velnotro.Modelling.Common.Wizards {
 		}
 
 		public string ReplaceAnswerTokens(string source) {
+			return ReplaceAnswerTokens(source, false);
+		}
+
+		private string ReplaceAnswerTokens(string source, bool escapeXml) {
 			string target = source;
 			Regex outerRegex = new Regex(@"\$answer\[(.*?)\]\$", RegexOptions.IgnoreCase);
 			Regex innerRegex = new Regex(@"\[(.*?)\]", RegexOptions.IgnoreCase);
@@ -53,10 +58,13 @@ namespace Velnotro.Modelling.Common.Wizards {
 				if (item.Success) {
 					string questionId = innerRegex.Split(item.Value)[1];
 					string answer = FindAnswer(questionId);
+					if (escapeXml)
+						answer = SecurityElement.Escape(answer);
 					target = target.Replace(item.Value, answer);
 				}
 			}
-			target = target.Replace(@"$answer$", current.MostRecentAnswer);
+			target = target.Replace(@"$answer$",
+				escapeXml ? SecurityElement.Escape(current.MostRecentAnswer) : current.MostRecentAnswer);
 			return target;
 		}
 
@@ -196,7 +204,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 				new AnsweredQuestion(current, response, ReplaceAnswerTokens(current.Text), answer);
 			answeredQuestions.AddLast(answeredQuestion);
 			foreach (XmlNode actionNode in response.ActionNodes) {
-				string functionalElement = ReplaceAnswerTokens(actionNode.OuterXml);
+				string functionalElement = ReplaceAnswerTokens(actionNode.OuterXml, true);
 				ICommand command = commandLoader.Command(functionalElement);
 				editor.Execute(command);
 				answeredQuestion.ExecutedActions.Add(new ExecutedAction(actionNode, command));
