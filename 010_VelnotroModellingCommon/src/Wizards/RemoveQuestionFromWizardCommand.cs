@@ -7,6 +7,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 	public class RemoveQuestionFromWizardCommand : Command, IQuestionCommand, IWizardCommand {
 		private int questionIndex;
 		private Dictionary<Rule, Question> rulesRemovedFromQuestions;
+		private Dictionary<Rule, int> ruleIndexes;
 
 		public RemoveQuestionFromWizardCommand(Wizard wizard, Question question) {
 			Wizard = wizard;
@@ -31,10 +32,15 @@ namespace Velnotro.Modelling.Common.Wizards {
 			questionIndex = Wizard.FindIndexOfQuestionWithId(Question.Id);
 
 			rulesRemovedFromQuestions = new Dictionary<Rule, Question>();
+			ruleIndexes = new Dictionary<Rule, int>();
 			foreach (Question possiblyRelatedQuestion in Wizard.Questions) {
+				int ruleIndex = 0;
 				foreach (Rule rule in possiblyRelatedQuestion.Rules) {
-					if (rule.QuestionId == Question.Id)
+					if (rule.QuestionId == Question.Id) {
 						rulesRemovedFromQuestions.Add(rule, possiblyRelatedQuestion);
+						ruleIndexes.Add(rule, ruleIndex);
+					}
+					ruleIndex++;
 				}
 			}
 	
@@ -51,7 +57,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 			foreach (KeyValuePair<Rule, Question> item in rulesRemovedFromQuestions) {
 				Question q = item.Value;
 				Rule r = item.Key;
-				q.Rules.Add(r);
+				q.Rules.Insert(ruleIndexes[r], r);
 			}
 		}
 
