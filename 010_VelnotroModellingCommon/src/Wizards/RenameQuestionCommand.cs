@@ -91,6 +91,9 @@ namespace Velnotro.Modelling.Common.Wizards {
 			foreach (TestAnswer answer in renamedTestAnswers) {
 				answer.QuestionId = toId;
 			}
+			foreach (Response response in renamedResponses) {
+				response.NextQuestionId = toId;
+			}
 			foreach (Question question in Wizard.Questions) {
 				string fromString = @"$answer[" + fromId + @"]$";
 				string toString = @"$answer[" + toId + @"]$";
