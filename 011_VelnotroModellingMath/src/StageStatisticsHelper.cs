@@ -605,6 +605,8 @@ namespace Velnotro.Modelling.Math
             foreach (WorkPlan workPlan in project.ModelManager.WorkPlans)
             {
                 DateTime dateTime = workPlan.FocusPeriod.Finish.Date;
+                if (workPlan.ActiveTasks == null)
+                    continue;
                 foreach (Task task in workPlan.ActiveTasks)
                     if (task.IsCompleted)
                     {
@@ -638,7 +640,7 @@ namespace Velnotro.Modelling.Math
               {
                   statistic = GetStageTaskCellCount(taskCell, taskReportType, taskReportRowType, statistic);                    
               }
-            periodEndToStatistic.Add( workPlan.FocusPeriod.Finish.Date , statistic );
+            AddPeriodEndStatistic(periodEndToStatistic, workPlan, statistic);
           }
         }
 
@@ -768,7 +770,7 @@ namespace Velnotro.Modelling.Math
             int statistic = 0;
             foreach (IWorkPlan workPlan in project.ModelManager.WorkPlans)
             {
-                statistic = GetStatistic(taskReportType, workPlan, stage, numerator, denominator, statistic, isTarget);
+                statistic = GetStatistic(taskReportType, workPlan, stage, ref numerator, ref denominator, statistic, isTarget);
                 AddPeriodEndStatistic(periodEndToStatistic, workPlan, statistic);
             }
         }
@@ -780,14 +782,14 @@ namespace Velnotro.Modelling.Math
             int statistic = 0;
             foreach (IWorkPlan workPlan in project.ModelManager.WorkPlans)
             {
-                statistic = GetStatistic(taskReportType, workPlan, stage, numerator, denominator, statistic, false);
+                statistic = GetStatistic(taskReportType, workPlan, stage, ref numerator, ref denominator, statistic, false);
                 if (statistic < 0)
                     return true;
             }
             return false;
         }
 
-        private int GetStatistic(TaskReportType taskReportType, IWorkPlan workPlan, IStage stage, int numerator, int denominator, int statistic, bool isTarget)
+        private int GetStatistic(TaskReportType taskReportType, IWorkPlan workPlan, IStage stage, ref int numerator, ref int denominator, int statistic, bool isTarget)
         {
             if (!IsCumulative(taskReportType))
             {
