@@ -749,6 +749,8 @@ namespace Velnotro.Modelling.Math
 			{
 				//Find all of the tasks that are completed for that workplan
 				var completionDateTime = workPlan.FocusPeriod.Finish.Date;
+				if (workPlan.ActiveTasks == null)
+					continue;
 				foreach (Task task in workPlan.ActiveTasks)
 				{
 					if (task.IsCompleted)
@@ -800,7 +802,7 @@ namespace Velnotro.Modelling.Math
 					}
 				}
 
-				periodEndToStatistic.Add(workPlan.FocusPeriod.Finish.Date, count);
+				AddPeriodEndStatistic(periodEndToStatistic, workPlan, count);
 			}
 		}
 
@@ -953,7 +955,7 @@ namespace Velnotro.Modelling.Math
 			int statistic = 0;
 			foreach (WorkPlan workPlan in project.ModelManager.WorkPlans)
 			{
-				statistic = GetStatistic(taskReportType, workPlan, responsibleEntity, numerator, denominator, statistic, isTarget);
+				statistic = GetStatistic(taskReportType, workPlan, responsibleEntity, ref numerator, ref denominator, statistic, isTarget);
 				AddPeriodEndStatistic(periodEndToStatistic, workPlan, statistic);
 			}
 		}
@@ -965,7 +967,7 @@ namespace Velnotro.Modelling.Math
 			int statistic = 0;
 			foreach (WorkPlan workPlan in project.ModelManager.WorkPlans)
 			{
-				statistic = GetStatistic(taskReportType, workPlan, responsibleEntity, numerator, denominator, statistic, false);
+				statistic = GetStatistic(taskReportType, workPlan, responsibleEntity, ref numerator, ref denominator, statistic, false);
 
 				if (statistic < 0)
 					return true;
@@ -974,7 +976,7 @@ namespace Velnotro.Modelling.Math
 			return false;
 		}
 
-		private int GetStatistic(TaskReportType taskReportType, WorkPlan workPlan, ResponsibleEntity responsibleEntity, int numerator, int denominator, int statistic, bool isTarget)
+		private int GetStatistic(TaskReportType taskReportType, WorkPlan workPlan, ResponsibleEntity responsibleEntity, ref int numerator, ref int denominator, int statistic, bool isTarget)
 		{
 			if (!IsCumulative(taskReportType))
 			{
@@ -1142,6 +1144,8 @@ namespace Velnotro.Modelling.Math
 
 		private void GetActivityStatisticsListForFilteredResponsibilities(ResponsibleEntity responsibleEntity, ActivityReportType activityReportType, bool baseline, IDictionary<DateTime, int> dateToStatistic)
 		{
+			if (progressByWeekCells.Count == 0)
+				return;
 			DateTime dateToCompare = progressByWeekCells[0].DateTime.Date;
 			DateTime finalDate;
 			if (project != null
