@@ -246,7 +246,7 @@ namespace Velnotro.Windows.Forms.Activities
         private void OnPredecessorDragDrop(object sender, DragEventArgs e)
         {
             IActivity producingActivity = GetDroppedActivity(e);
-            if (producingActivity != null && producingActivity != this.activity)
+            if (producingActivity != null && this.activity != null && producingActivity != this.activity)
             {
                 var dependencyDialog = new DependencyDialog(
                     this.editor, producingActivity, this.activity);
@@ -264,7 +264,7 @@ namespace Velnotro.Windows.Forms.Activities
         private void OnSuccessorDragDrop(object sender, DragEventArgs e)
         {
             IActivity consumingActivity = GetDroppedActivity(e);
-            if (consumingActivity != null && consumingActivity != this.activity)
+            if (consumingActivity != null && this.activity != null && consumingActivity != this.activity)
             {
                 var dependencyDialog = new DependencyDialog(
                     this.editor, this.activity, consumingActivity);
