@@ -124,13 +124,15 @@ namespace Velnotro.Windows.Forms.Activities
 		/// </summary>
 		public void Add()
 		{
-			var dialog = new RenameDialog("Add Stage", "New Stage");
-			DialogResult result = dialog.ShowDialog(FindForm());
-
-			if (result == DialogResult.OK)
+			using (var dialog = new RenameDialog("Add Stage", "New Stage"))
 			{
-				// The row for the new stage is added by the editor event handlers, not here.
-				editor.Execute(new AddNamedTypeToCollectionCommand<Stage>(stages, dialog.Rename));
+				DialogResult result = dialog.ShowDialog(FindForm());
+
+				if (result == DialogResult.OK)
+				{
+					// The row for the new stage is added by the editor event handlers, not here.
+					editor.Execute(new AddNamedTypeToCollectionCommand<Stage>(stages, dialog.Rename));
+				}
 			}
 		}
 
@@ -150,14 +152,16 @@ namespace Velnotro.Windows.Forms.Activities
 			}
 
 			var listViewItem = (StageListViewItem)SelectedItems[0];
-			var dialog = new RenameDialog("Rename Stage", listViewItem.Stage.Name);
-			DialogResult result = dialog.ShowDialog(FindForm());
-
-			if (result == DialogResult.OK)
+			using (var dialog = new RenameDialog("Rename Stage", listViewItem.Stage.Name))
 			{
-				// The command is given the old and the new name; the row's text is refreshed later
-				// from the stage itself.
-				editor.Execute(new RenameNamedTypeInCollectionCommand<Stage>(stages, listViewItem.Stage.Name, dialog.Rename));
+				DialogResult result = dialog.ShowDialog(FindForm());
+
+				if (result == DialogResult.OK)
+				{
+					// The command is given the old and the new name; the row's text is refreshed later
+					// from the stage itself.
+					editor.Execute(new RenameNamedTypeInCollectionCommand<Stage>(stages, listViewItem.Stage.Name, dialog.Rename));
+				}
 			}
 		}
 
