@@ -195,7 +195,7 @@ namespace Velnotro.Windows.Forms.Blocks
 		{
 			this.editor = editor;
 			this.block = block;
-			InitializeComponent();
+			this.UpdateView();
 		}
 
 		public IProjectEditor IProjectEditor
@@ -303,6 +303,7 @@ namespace Velnotro.Windows.Forms.Blocks
 					this.Cursor=Cursors.Default;
 				}
 			}
+			dialog.Dispose();
 	
 		}
 
