@@ -112,8 +112,10 @@ namespace Velnotro.Windows.Forms.Calendars
         {
             // A null calendar asks the dialog for a new one; the row appears only when the
             // resulting commit reaches editor_AfterCommitOrRedo.
-            var dialog = new CalendarDialog(editor, null);
-            dialog.ShowDialog(this);
+            using (var dialog = new CalendarDialog(editor, null))
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         private void mnuEdit_Click(object sender, System.EventArgs e)
@@ -129,8 +131,10 @@ namespace Velnotro.Windows.Forms.Calendars
                 return;
             }
             var item1 = (CalendarListViewItem)SelectedItems[0];
-            var dialog = new CalendarDialog(editor, item1.Calendar);
-            dialog.ShowDialog(this);
+            using (var dialog = new CalendarDialog(editor, item1.Calendar))
+            {
+                dialog.ShowDialog(this);
+            }
         }
 
         /// <summary>
