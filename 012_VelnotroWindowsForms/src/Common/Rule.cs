@@ -43,7 +43,7 @@ namespace Velnotro.Windows.Forms.Common
         public Rules Rules
         {
             get { return rules; }
-            set { rules = value; }
+            set { rules = value; Invalidate(); }
         }
 
 
@@ -81,6 +81,8 @@ namespace Velnotro.Windows.Forms.Common
 
             blackPen.Dispose();
             whitePen.Dispose();
+
+            base.OnPaint(e);
         }
 
     }
