@@ -534,7 +534,10 @@ namespace Velnotro.Windows.Forms.Matrix
         private void DrawShadedRectangle(Color dark, Color light, Rectangle rectangle, Graphics graphics)
         {
             var scaledRectangle = InsideOf(rectangle);
-            graphics.FillRectangle(new LinearGradientBrush(scaledRectangle, light, dark, 225), scaledRectangle);
+            using (var brush = new LinearGradientBrush(scaledRectangle, light, dark, 225))
+            {
+                graphics.FillRectangle(brush, scaledRectangle);
+            }
         }
 
         private void DrawFilledRectangle(Brush brush, Rectangle rectangle, Graphics graphics)
