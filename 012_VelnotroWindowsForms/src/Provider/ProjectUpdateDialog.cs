@@ -208,6 +208,7 @@ namespace Velnotro.Windows.Forms.Provider
         {
             // Raised by the provider on the worker thread; ReportProgress hands it to
             // ProgressChanged on the UI thread.
+            e.Cancelled = cancelled;
             processThread.ReportProgress(0, e);
         }
 
