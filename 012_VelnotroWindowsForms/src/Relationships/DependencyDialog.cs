@@ -196,6 +196,7 @@ namespace Velnotro.Windows.Forms.Relationships
             var information = this.AddOutput();
             var dialog = new InformationDialog(this.editor, information);
             var result = dialog.ShowDialog(this);
+            dialog.Dispose();
             if (result == DialogResult.OK)
             {
                 this.cboInformation.Items.Add(information);
