@@ -50,6 +50,15 @@ namespace Velnotro.Windows.Forms.Relationships
       InitialiseControls();
     }
 
+    protected override void OnFormClosing(FormClosingEventArgs e)
+    {
+      base.OnFormClosing(e);
+      if (!e.Cancel && DialogResult != DialogResult.OK && editor.Checkpoint != cancelCheckpoint)
+      {
+        editor.Revert(cancelCheckpoint);
+      }
+    }
+
     #endregion
 
     #region Implementation
