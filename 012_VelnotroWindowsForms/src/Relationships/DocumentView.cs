@@ -674,6 +674,16 @@ namespace Velnotro.Windows.Forms.Relationships
                     Visible = true;
             }
 
+            if (reverse is AddInformationToModelCommand)
+            {
+                UpdateRelatedInformationView();
+            }
+
+            if (reverse is RemoveInformationFromModelCommand)
+            {
+                UpdateRelatedInformationView();
+            }
+
             if (reverse is AddOutputToActivityCommand)
             {
                 var addCommand = reverse as AddOutputToActivityCommand;
