@@ -172,10 +172,13 @@ namespace Velnotro.Windows.Forms.Reports
 
         public void PreviewChart()
         {
-            ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog();
-            // The dialog gets a snapshot of the chart as it is at the time of the call.
-            chartPreviewDialog.Image = c1ChartProgress.GetImage();
-            chartPreviewDialog.ShowDialog(this);
+            using (ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog())
+            using (Image chartImage = c1ChartProgress.GetImage())
+            {
+                // The dialog gets a snapshot of the chart as it is at the time of the call.
+                chartPreviewDialog.Image = chartImage;
+                chartPreviewDialog.ShowDialog(this);
+            }
         }
         
         public void PrintChart()
