@@ -201,14 +201,18 @@ namespace Velnotro.Windows.Forms.Reports
         /// </summary>
         public void PreviewChart()
         {
-            ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog();
-            if (c1ChartProgress.Visible)
-                chartPreviewDialog.Image = c1ChartProgress.GetImage();
-            else if (c1ChartProgress2.Visible)
-                chartPreviewDialog.Image = c1ChartProgress2.GetImage();
-            else if (c1ChartProgress3.Visible)
-                chartPreviewDialog.Image = c1ChartProgress3.GetImage();
-            chartPreviewDialog.ShowDialog(this);
+            using (ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog())
+            {
+                if (c1ChartProgress.Visible)
+                    chartPreviewDialog.Image = c1ChartProgress.GetImage();
+                else if (c1ChartProgress2.Visible)
+                    chartPreviewDialog.Image = c1ChartProgress2.GetImage();
+                else if (c1ChartProgress3.Visible)
+                    chartPreviewDialog.Image = c1ChartProgress3.GetImage();
+                chartPreviewDialog.ShowDialog(this);
+                if (chartPreviewDialog.Image != null)
+                    chartPreviewDialog.Image.Dispose();
+            }
         }
 
         /// <summary>
