@@ -41,11 +41,12 @@ namespace Velnotro.Windows.Forms.Reports
 			{
 				return printDocument;
 			}
-			// Assigning here changes only the field that Load checks; the preview control keeps
-			// the document bound in the constructor.
+			// Assigning here changes the field that Load checks and binds the document to the
+			// preview control.
 			set
 			{
 				printDocument = value;
+				c1PrintPreview.Document = printDocument;
 			}
 		}
 
