@@ -207,17 +207,21 @@ namespace Velnotro.Windows.Forms.Reports
 
         public void PreviewChart()
         {
-            ChartPreviewDialog dlg = new ChartPreviewDialog();
-            // The dialog is still shown when no chart is visible, and its Image is then left
-            // unset.
-            if (c1ChartProgress.Visible)
-                dlg.Image = c1ChartProgress.GetImage();
-            else if (c1ChartProgress2.Visible)
-                dlg.Image = c1ChartProgress2.GetImage();
-            else if (c1ChartProgress3.Visible)
-                dlg.Image = c1ChartProgress3.GetImage();
+            using (ChartPreviewDialog dlg = new ChartPreviewDialog())
+            {
+                // The dialog is still shown when no chart is visible, and its Image is then left
+                // unset.
+                if (c1ChartProgress.Visible)
+                    dlg.Image = c1ChartProgress.GetImage();
+                else if (c1ChartProgress2.Visible)
+                    dlg.Image = c1ChartProgress2.GetImage();
+                else if (c1ChartProgress3.Visible)
+                    dlg.Image = c1ChartProgress3.GetImage();
 
-            dlg.ShowDialog(this);
+                dlg.ShowDialog(this);
+                if (dlg.Image != null)
+                    dlg.Image.Dispose();
+            }
         }
 
         public void PrintChart()
@@ -233,14 +237,14 @@ namespace Velnotro.Windows.Forms.Reports
         public Metafile RenderImage()
         {
             // Returns an EMF rendering cast to Metafile. ProjectLength always uses chart three;
-            // otherwise no responsibility selects chart one; with a responsibility, OverdueDays
-            // uses chart three and every other type chart two. For example, WIP for one
-            // responsibility yields chart two's image.
+            // otherwise OverdueDays uses chart three and OverallProgress chart two; for the other
+            // types no responsibility selects chart one and a single one chart two. For example,
+            // WIP for one responsibility yields chart two's image.
             if (taskReportType == TaskReportType.ProjectedProjectLength)
             {
                 return (Metafile)c1ChartProgress3.GetImage(ImageFormat.Emf);
             }
-            else if (responsibleEntity == ResponsibleEntity.None)
+            else if (responsibleEntity == ResponsibleEntity.None && taskReportType != TaskReportType.OverdueDays && taskReportType != TaskReportType.OverallProgress)
             {
                 return (Metafile)c1ChartProgress.GetImage(ImageFormat.Emf);
             }
