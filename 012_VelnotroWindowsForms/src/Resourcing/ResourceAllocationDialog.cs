@@ -148,7 +148,7 @@ namespace Velnotro.Windows.Forms.Resourcing
 
             if (this.DialogResult == DialogResult.OK)
             {
-                if (ResourceAllocation == null || ResourceAllocation.Resource == ResponsibleEntity.None)
+                if (ResourceAllocation == null)
                 {
                     if (ResourceIsUnique(responsible))
                     {
@@ -240,6 +240,7 @@ namespace Velnotro.Windows.Forms.Resourcing
                 new Windows.Forms.Responsibilities.ResponsibleEntityDialog(this.editor, null); 
 
             DialogResult dr = rd.ShowDialog(this);
+            rd.Dispose();
 
             if (dr == DialogResult.OK)
             {
