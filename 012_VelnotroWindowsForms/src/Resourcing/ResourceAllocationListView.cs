@@ -255,7 +255,9 @@ namespace Velnotro.Windows.Forms.Resourcing
             ListViewColumnSorter.SortType sortType;
             switch (columnIndex)
             {
-                case 4:
+                case 1:
+                case 2:
+                case 3:
                     sortType = ListViewColumnSorter.SortType.Number;
                     break;
                 default:
