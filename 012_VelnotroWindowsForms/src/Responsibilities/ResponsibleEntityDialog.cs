@@ -63,6 +63,12 @@ namespace Velnotro.Windows.Forms.Responsibilities
                 return;
             }
 
+            if (string.IsNullOrEmpty(comboBox.Text))
+            {
+                comboBox.SelectedItem = NamedType.None;
+                return;
+            }
+
             switch (comboBox.Name)
             {
                 case "cboDiscipline":
@@ -295,7 +301,7 @@ namespace Velnotro.Windows.Forms.Responsibilities
                     }
                 }
 
-                if (this.responsibleEntity.Calendar != calendar)
+                if (duplicateEntity == null && this.responsibleEntity.Calendar != calendar)
                 {
                     this.editor.Execute(new ModifyResponsibleEntityPropertyCommand(
                         this.responsibleEntity, "Calendar", calendar));
@@ -483,7 +489,7 @@ namespace Velnotro.Windows.Forms.Responsibilities
             this.tlpResponsibleEntity.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 61F));
             this.tlpResponsibleEntity.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpResponsibleEntity.Controls.Add(this.nudDayRate, 1, 3);
-            this.tlpResponsibleEntity.Controls.Add(this.cboCalendar, 0, 4);
+            this.tlpResponsibleEntity.Controls.Add(this.cboCalendar, 1, 4);
             this.tlpResponsibleEntity.Controls.Add(this.lblDiscipline, 0, 0);
             this.tlpResponsibleEntity.Controls.Add(this.lblCompany, 0, 1);
             this.tlpResponsibleEntity.Controls.Add(this.cboPerson, 1, 2);
