@@ -404,8 +404,7 @@ namespace Velnotro.Windows.Forms.Sequencing
 
             switch (columnIndex)
             {
-                case 1:
-                case 2:
+                case 5:
                     type = ListViewColumnSorter.SortType.Number;
                     break;
                 default:
