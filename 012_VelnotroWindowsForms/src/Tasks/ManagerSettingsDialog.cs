@@ -72,6 +72,12 @@ namespace Velnotro.Windows.Forms.Tasks
 	        {
 	            if( components != null )
 	                components.Dispose();
+	            if( editor != null )
+	            {
+	                editor.AfterCommit -= EditorAfterCommitOrRedo;
+	                editor.AfterUndo -= EditorAfterUndo;
+	                editor.AfterRedo -= EditorAfterCommitOrRedo;
+	            }
 	        }
 	        base.Dispose( disposing );
 	    }
