@@ -56,6 +56,10 @@ namespace Velnotro.Windows.Forms.Tasks {
 		/// project and its ModelManager.
 		/// </summary>
 		IProject project;
+		/// <summary>
+		/// True while UpdateViewOfProcesses copies model values into the radio buttons.
+		/// </summary>
+		bool updatingProcesses;
         /// <summary>
         /// Pairs each tool-strip button with the panel it reveals; BtnPanelClick relies on every
         /// button wired to it being a key here.
@@ -333,15 +337,16 @@ namespace Velnotro.Windows.Forms.Tasks {
 
 		private void UpdateViewOfProcesses()
 		{
-			// Only the Yes button is set here; when it becomes checked, its CheckedChanged path
-			// through ModifyProperty clears No.
+			// CheckedChanged is ignored while updatingProcesses is set, so both buttons of the
+			// pair are set here directly.
+			updatingProcesses = true;
 			rdbFixedYes.Checked = project.ModelManager.IsFixedCycle;
+			rdbFixedNo.Checked = !project.ModelManager.IsFixedCycle;
 			ActionType action;
 			// Review
 			action = project.ModelManager.Review;
-			// Each trio mirrors one ActionType. Checking a button raises CheckedChanged, so
-			// ModifyProperty clears its siblings and executes a command writing the value just
-			// read back to the model.
+			// Each trio mirrors one ActionType. Every button is set directly, and no command is
+			// executed while the view is being updated.
 			rdbReviewAlways.Checked = action == ActionType.Always;
 			rdbReviewNever.Checked = action == ActionType.Never;
 			rdbReviewAsk.Checked = action == ActionType.Ask;
@@ -360,6 +365,7 @@ namespace Velnotro.Windows.Forms.Tasks {
 			rdbSaveChangesAlways.Checked = action == ActionType.Always;
 			rdbSaveChangesNever.Checked = action == ActionType.Never;
 			rdbSaveChangesAsk.Checked = action == ActionType.Ask;
+			updatingProcesses = false;
 		}
 
 
@@ -389,6 +395,7 @@ namespace Velnotro.Windows.Forms.Tasks {
 		{
 			// Fires for both checking and unchecking. ModifyProperty acts only on the button that
 			// ends up checked.
+			if (updatingProcesses) return;
 			ModifyProperty(sender as Control);
 		}
 
@@ -396,7 +403,7 @@ namespace Velnotro.Windows.Forms.Tasks {
 			object sender,
 			System.EventArgs e)
 		{
-			// Most of the radio buttons have AutoCheck off, so a click does not check them by
+			// The radio buttons have AutoCheck off, so a click does not check them by
 			// itself; this handler checks the button, and the resulting CheckedChanged does the
 			// rest.
 			ModifyPropertyOnClick(sender as RadioButton);
@@ -1456,6 +1463,7 @@ namespace Velnotro.Windows.Forms.Tasks {
             // 
             // rdbReviewAsk
             // 
+            this.rdbReviewAsk.AutoCheck = false;
             this.rdbReviewAsk.AutoSize = true;
             this.rdbReviewAsk.Location = new System.Drawing.Point(253, 72);
             this.rdbReviewAsk.Name = "rdbReviewAsk";
@@ -1541,6 +1549,7 @@ namespace Velnotro.Windows.Forms.Tasks {
             // 
             // rdbSynchronizeAlways
             // 
+            this.rdbSynchronizeAlways.AutoCheck = false;
             this.rdbSynchronizeAlways.AutoSize = true;
             this.rdbSynchronizeAlways.Location = new System.Drawing.Point(3, 180);
             this.rdbSynchronizeAlways.Name = "rdbSynchronizeAlways";
