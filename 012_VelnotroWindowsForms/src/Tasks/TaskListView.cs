@@ -110,9 +110,9 @@ namespace Velnotro.Windows.Forms.Tasks
         {
             if (this.editor != null)
             {
-                editor.AfterCommit -= new TransactionHandler(editor_AfterCommitOrRedo);
-                editor.AfterUndo -= new TransactionHandler(editor_AfterUndo);
-                editor.AfterRedo -= new TransactionHandler(editor_AfterCommitOrRedo);
+                this.editor.AfterCommit -= new TransactionHandler(editor_AfterCommitOrRedo);
+                this.editor.AfterUndo -= new TransactionHandler(editor_AfterUndo);
+                this.editor.AfterRedo -= new TransactionHandler(editor_AfterCommitOrRedo);
             }
 
             this.editor = editor;
@@ -122,7 +122,7 @@ namespace Velnotro.Windows.Forms.Tasks
             
             if (this.navigator != null)
             {
-                navigator.AfterCommit -= new CommandHandler(navigator_AfterCommit);
+                this.navigator.AfterCommit -= new CommandHandler(navigator_AfterCommit);
             }
 
             this.navigator = navigator;
@@ -373,6 +373,11 @@ namespace Velnotro.Windows.Forms.Tasks
             {
                 ModifyRequirementPropertyCommand modifyRequirementPropertyCommand = change as ModifyRequirementPropertyCommand;
                 UpdateTaskListViewItem(modifyRequirementPropertyCommand.Requirement);
+            }
+            else if (change is RemoveUniqueObjectFromCollectionCommand<IConstraint>)
+            {
+                RemoveUniqueObjectFromCollectionCommand<IConstraint> removeConstraintFromTaskCommand = change as RemoveUniqueObjectFromCollectionCommand<IConstraint>;
+                UpdateTaskListViewItem(removeConstraintFromTaskCommand.Item);
             }
         }
 
