@@ -111,8 +111,8 @@ namespace Velnotro.Windows.Forms.Tasks
    }
    else
    {
-    this.selectedWorkPlanItem = null;
-    this.selectedWorkPlan = null;
+    this.selectedWorkPlanItem = this.SelectedItems.Count > 0 ? (WorkPlanListViewItem)this.SelectedItems[0] : null;
+    this.selectedWorkPlan = this.selectedWorkPlanItem != null ? this.selectedWorkPlanItem.WorkPlan : null;
    }
   }
 
@@ -194,6 +194,11 @@ namespace Velnotro.Windows.Forms.Tasks
    if (disposing && (this.components != null))
    {
     this.components.Dispose();
+   }
+   if (disposing && (this.navigator != null))
+   {
+    this.navigator.AfterCommit -= this.navigator_AfterCommit;
+    this.navigator = null;
    }
    base.Dispose(disposing);
   }
