@@ -240,7 +240,7 @@ namespace Velnotro.Windows.Forms.UserDefinedCodes
 
         private void TrySendingSelectCodeValueCommand(ICodeValue codeValue)
         {
-            if(codeValue == null) { return; }
+            if(codeValue == null || navigator == null) { return; }
 
             ICodeType codeType = codeValue.CodeType;
 
@@ -487,7 +487,7 @@ namespace Velnotro.Windows.Forms.UserDefinedCodes
 
             editor.Commit();
 
-            navigator.Execute(new SelectCodeValueCommand(this, codeValue));
+            if(navigator != null) { navigator.Execute(new SelectCodeValueCommand(this, codeValue)); }
         }        
 
         public void AddActivities(IList<IActivity> activities, ICodeValue codeValue)
@@ -505,7 +505,7 @@ namespace Velnotro.Windows.Forms.UserDefinedCodes
             }
             editor.Commit();
 
-            navigator.Execute(new SelectCodeValueCommand(this, codeValue));
+            if(navigator != null) { navigator.Execute(new SelectCodeValueCommand(this, codeValue)); }
         }
 
         public void AddActivities()
