@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -125,7 +126,7 @@ namespace Velnotro.Windows.Forms.Wizards
         {
             get 
             { 
-                return rtbAction.Text.Replace("&amp;", "&").Replace("&", "&amp;"); 
+                return Regex.Replace(rtbAction.Text, "&(?!(amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);)", "&amp;"); 
             }
         }
 
@@ -310,6 +311,7 @@ namespace Velnotro.Windows.Forms.Wizards
                 if (tpgViewForm.Enabled == false)
                 {
                     tabAction.SelectedTab = tpgViewScript;
+                    return;
                 }
                 UpdateFormViewFromScriptView();
             }
