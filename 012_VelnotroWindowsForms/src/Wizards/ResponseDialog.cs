@@ -80,7 +80,7 @@ namespace Velnotro.Windows.Forms.Wizards
 
         private void ResponseDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (txtAnswer.Text != Response.Answer)
+            if (DialogResult == DialogResult.OK && txtAnswer.Text != Response.Answer)
             {
                 editor.Execute(new ModifyResponsePropertyCommand(wizard, Question, Response, "Answer", txtAnswer.Text));
             }
@@ -95,8 +95,10 @@ namespace Velnotro.Windows.Forms.Wizards
                 return;
             }
             var selectedQuestion = dialog.Question;
+            string answer = txtAnswer.Text;
             editor.Execute(new ModifyResponsePropertyCommand(wizard, Question, Response, "NextQuestionId", selectedQuestion.Id));
             DisplayResponse();
+            txtAnswer.Text = answer;
             txtAnswer.Focus();
         }
 
@@ -189,7 +191,6 @@ namespace Velnotro.Windows.Forms.Wizards
 
         private void txtAnswer_TextChanged(object sender, EventArgs e)
         {
-            Response.Answer = txtAnswer.Text;
             SetOkButtonState();
         }
 
