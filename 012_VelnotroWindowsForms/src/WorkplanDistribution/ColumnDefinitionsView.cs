@@ -75,6 +75,7 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution {
 			ColumnDefinitionListViewItem item = (ColumnDefinitionListViewItem)SelectedItems[0];
 			ColumnDefinitionDialog dialog = new ColumnDefinitionDialog(project, item.Definition);
 			DialogResult result = dialog.ShowDialog(this);
+			dialog.Dispose();
 
 			if(result == DialogResult.OK) {
 				item.Refresh();
