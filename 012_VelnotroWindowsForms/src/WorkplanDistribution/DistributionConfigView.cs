@@ -68,8 +68,8 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 			// assignment also raises ValueChanged, which writes the value back.
 			nudSkipRows.Value = config.SkipRows;
 
-			// Without the template file the column list is not redrawn and keeps its previous
-			// contents.
+			// Without the template file the column list shows the stored columns without
+			// re-reading the template.
 			if (File.Exists(config.ExcelTemplate))
 			{
 				ProcessColumns();
@@ -82,6 +82,7 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 					"File Not Found",
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
+				columnDefinitionsView.Show(editor.Project, config.Columns);
 			}
 			txtOutgoingFolder.Text = config.OutgoingFolder;
 			txtIncomingFolder.Text = config.IncomingFolder;
@@ -170,6 +171,11 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 		private void ProcessColumns()
 		{
 			ExcelReader reader = new ExcelReader(config, editor.Project);
+			List<string> columnNames = reader.ReadColumnNames();
+			if (columnNames.Count == 0)
+			{
+				return;
+			}
 			// Keyed by name so mappings survive a template change; with duplicate names the last
 			// one wins.
 			Dictionary<string, ColumnDefinition> columnMappers = new Dictionary<string, ColumnDefinition>();
@@ -180,7 +186,6 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 			config.Columns.Clear();
 			// Order follows the template: mappings A and B with template columns B, C give B with
 			// its old direction and property, C unmapped with DataFlow.None, and A dropped.
-			List<string> columnNames = reader.ReadColumnNames();
 			foreach (string name in columnNames)
 			{
 				ColumnDefinition colDef;
@@ -220,6 +225,7 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 
 			// Config is only reassigned after FromXmlNode returns, so a read or parse failure is
 			// reported and the old config kept; the cursor is reset either way.
+			WorkplanDistributionConfig previousConfig = config;
 			try
 			{
 				XmlNode node = ReadConfig(openConfigFileDialog.FileName);
@@ -229,6 +235,11 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
 			catch (Exception ex)
 			{
 				MessageBox.Show(FindForm(), "Unable to import configuration: " + ex.Message, "Import Configuration");
+				if (config != previousConfig)
+				{
+					config = previousConfig;
+					UpdateView();
+				}
 			}
 
 			Cursor = Cursors.Default;
