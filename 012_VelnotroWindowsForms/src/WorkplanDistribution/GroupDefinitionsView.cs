@@ -135,6 +135,7 @@ namespace Velnotro.Windows.Forms.WorkplanDistribution
             GroupDefinitionListViewItem item = ((GroupDefinitionListViewItem)this.SelectedItems[0]);
             GroupDefinitionDialog groupDefinitionDialog = new GroupDefinitionDialog(this.project, item.Definition, this.workplanDistributionConfig);
             DialogResult result = groupDefinitionDialog.ShowDialog(this);
+            groupDefinitionDialog.Dispose();
             if (result == DialogResult.OK)
             {
                 // Only this row is redrawn, from the same definition object passed to the dialog;
