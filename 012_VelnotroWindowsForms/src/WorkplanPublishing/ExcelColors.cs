@@ -120,7 +120,10 @@ namespace Velnotro.Windows.Forms.WorkplanPublishing
             Bitmap bitmap = new Bitmap(size, size);
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
-                graphics.FillRectangle(new SolidBrush(colorIndexToColorMap[colorIndex]), 0, 0, size, size);
+                using (SolidBrush brush = new SolidBrush(colorIndexToColorMap[colorIndex]))
+                {
+                    graphics.FillRectangle(brush, 0, 0, size, size);
+                }
                 // DrawRectangle covers width plus one pixels, so size - 1 keeps the outline inside
                 // the bitmap: for size 16 the border runs over pixels 0 to 15.
                 graphics.DrawRectangle(Pens.Black, 0, 0, size-1, size-1);
