@@ -321,7 +321,7 @@ namespace Velnotro.Windows.Helpers.Export
                 string txt = rowFormat.Replace("{objectId}", id);
                 txt = txt.Replace("{resourceObjectId}", resourceId);
                 txt = txt.Replace("{resourceName}", plannedResource.Name);
-                txt = txt.Replace("{hourlyRate}", ((double)plannedResource.DayRate / hoursInWorkingDay).ToString());   // convert daily rate to per hour rate
+                txt = txt.Replace("{hourlyRate}", ((double)plannedResource.DayRate / hoursInWorkingDay).ToString(CultureInfo.InvariantCulture));   // convert daily rate to per hour rate
                 txt = txt.Replace("{hourlyRateStart}", Convert(plannedProject.Start));
    
                 // write rate
@@ -876,10 +876,12 @@ namespace Velnotro.Windows.Helpers.Export
 
         private static string GetTextFromResource(string fileName)
         {
-            Stream xerRowStream = GetStreamFromResource("Velnotro.Windows.Helpers.Export", fileName);
-            StreamReader reader = new StreamReader(xerRowStream);
-            string xerText = reader.ReadToEnd();
-            return xerText;
+            using (Stream xerRowStream = GetStreamFromResource("Velnotro.Windows.Helpers.Export", fileName))
+            using (StreamReader reader = new StreamReader(xerRowStream))
+            {
+                string xerText = reader.ReadToEnd();
+                return xerText;
+            }
         }
 
         private static Stream GetStreamFromResource(string @namespace, string fileName)
