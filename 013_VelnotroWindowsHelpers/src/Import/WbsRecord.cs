@@ -43,7 +43,7 @@ namespace Velnotro.Windows.Helpers.Import
         public static bool IsDependencyRecord(string[] cols)
         {
             return String.IsNullOrEmpty(cols[0]) &&
-                !string.IsNullOrEmpty(cols[11]);
+                cols.Length > 11 && !string.IsNullOrEmpty(cols[11]);
         }
 
 
@@ -80,8 +80,8 @@ namespace Velnotro.Windows.Helpers.Import
                 record.Company = cols[6];
                 record.Person = cols[7];
 
-                var activityType = (ActivityType)Enum.Parse(typeof(ActivityType), cols[8]);
-                if (Enum.IsDefined(typeof(ActivityType), activityType))
+                ActivityType activityType;
+                if (Enum.TryParse(cols[8], out activityType) && Enum.IsDefined(typeof(ActivityType), activityType))
                     record.ActivityType = activityType;
 
                 record.Stage = cols[9];
