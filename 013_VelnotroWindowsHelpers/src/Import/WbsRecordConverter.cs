@@ -49,7 +49,7 @@ namespace Velnotro.Windows.Helpers.Import
 
                 string parentLabel = ParentLabel(record.WbsLabel);
 
-                bool isHeading = (next != null && next.WbsLabel.StartsWith(record.WbsLabel));
+                bool isHeading = (next != null && next.WbsLabel.StartsWith(record.WbsLabel + "."));
                 WbsNode wbsNode = isHeading ?
                     ConvertRecordToHeading(record) : ConvertRecordToActivity(record);
 
@@ -202,6 +202,9 @@ namespace Velnotro.Windows.Helpers.Import
                 var producerRecord = new WbsRecord {WbsLabel = dependencyRecord.ProducerWbsLabel};
                 producerRecord.WbsName = string.Format("Auto-generated producer of {0}", dependencyRecord.Information);
                 log.Warn("Auto-generated producer '{0}' implied by consumer '{1}'", dependencyRecord.ProducerWbsLabel, dependencyRecord.Consumer);
+                WbsNode producerWbsNode = ConvertRecordToActivity(producerRecord);
+                model.WbsTree.Root.Children.Add(producerWbsNode);
+                wbsLabelToWbsNodeMap.Add(producerRecord.WbsLabel, producerWbsNode);
             }
 
             return (Activity) (wbsLabelToWbsNodeMap[dependencyRecord.ProducerWbsLabel].Value);
