@@ -167,6 +167,8 @@ namespace Velnotro.Windows.Helpers.Wbs
 
     	public WbsTreeNode Copy(WbsTreeNode wbsTreeNode)
         {
+            if (cutNode != null)
+                UnGhostNode(cutNode);
             cutNode = null;
             copyNode = wbsTreeNode;
             return copyNode;
@@ -633,7 +635,7 @@ namespace Velnotro.Windows.Helpers.Wbs
             RemoveWbsNode(command.ParentNode, command.HeadingNode);
 			AddWbsNode(command.ActivityNode, true);
             MoveWbsNode(command.ActivityNode, command.ParentNode, command.Position);
-			WbsTreeNode activityWbsTreeNode = wbsNodeToWbsTreeNodeMap[command.ParentNode];
+			WbsTreeNode activityWbsTreeNode = wbsNodeToWbsTreeNodeMap[command.ActivityNode];
             activityWbsTreeNode.Expand ();
 			RaiseSelectNode (activityWbsTreeNode);
         }
