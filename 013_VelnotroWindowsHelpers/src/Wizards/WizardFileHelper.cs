@@ -47,10 +47,12 @@ namespace Velnotro.Windows.Helpers.Wizards
 
                 writer.Write(project);
                 var bytes = XmlEncoding.Encoding.GetBytes(textWriter.GetStringBuilder().ToString());
-                var fileStream = new FileStream(path, FileMode.Create);
-                var deflateStream = new System.IO.Compression.DeflateStream(fileStream, System.IO.Compression.CompressionMode.Compress, false);
-                deflateStream.Write(bytes, 0, bytes.Length);
-                deflateStream.Close();
+                using (var fileStream = new FileStream(path, FileMode.Create))
+                using (var deflateStream = new System.IO.Compression.DeflateStream(fileStream, System.IO.Compression.CompressionMode.Compress, false))
+                {
+                    deflateStream.Write(bytes, 0, bytes.Length);
+                    deflateStream.Close();
+                }
                 xmlTextWriter.Close();
             }
         }
