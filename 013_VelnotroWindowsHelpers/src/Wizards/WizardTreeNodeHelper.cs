@@ -327,6 +327,7 @@ namespace Velnotro.Windows.Helpers.Wizards
         public void DoDragDrop(QuestionTreeNode draggedTreeNode, QuestionTreeNode droppedOnTreeNode)
         {
             cutNode = draggedTreeNode;
+            copyNode = null;
             Paste(droppedOnTreeNode);
         }
 
@@ -379,7 +380,7 @@ namespace Velnotro.Windows.Helpers.Wizards
         {
             HeadingTreeNode hn = FindHeadingNode(question, previousQuestion, nextQuestion);
 
-            if (previousQuestion != null && question.SubHeading == previousQuestion.SubHeading)
+            if (previousQuestion != null && question.SubHeading == previousQuestion.SubHeading && Find(previousQuestion).HeadingNode == hn)
             {
                 return (Find(previousQuestion)).SubHeadingNode;
             }
@@ -415,7 +416,9 @@ namespace Velnotro.Windows.Helpers.Wizards
             SubHeadingTreeNode sn = FindSubHeadingNode(question, previousQuestion, nextQuestion);
 
             QuestionTreeNode node = new QuestionTreeNode(question);
-            sn.Nodes.Add(node);
+            QuestionTreeNode previousNode = Find(previousQuestion);
+            int nodeIndex = previousNode != null && previousNode.SubHeadingNode == sn ? sn.Nodes.IndexOf(previousNode) + 1 : 0;
+            sn.Nodes.Insert(nodeIndex, node);
             questionToQuestionTreeNodeMap[question] = node;
             
             node.EnsureVisible();
