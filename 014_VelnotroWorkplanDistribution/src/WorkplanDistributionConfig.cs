@@ -101,14 +101,14 @@ namespace Velnotro.Workplan.Distribution {
         
         public string Validate() {
             // does the folder exist?
-            if (outgoingFolder.Length == 0) {
+            if (string.IsNullOrEmpty(outgoingFolder)) {
                 return "You must specify an Outgoing Folder";
             }
             if (!Directory.Exists(outgoingFolder)) {
                 return string.Format("Could not find outgoing Folder [{0}]", outgoingFolder);
             }
             // if we're going to import, does the import folder exist?
-            if (incomingFolder.Length > 0 && !Directory.Exists(incomingFolder)) {
+            if (!string.IsNullOrEmpty(incomingFolder) && !Directory.Exists(incomingFolder)) {
                 return string.Format("Could not find Incoming Folder [{0}]", incomingFolder);
             }
             if (groups.Count == 0) {
