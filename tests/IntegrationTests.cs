@@ -97,6 +97,11 @@ namespace Velnotro.Tests
             Assert.Equal("Survey", convertedDrawings.Dependencies.Single().Information.Producer.Name);
             Assert.Equal("North", converted.Model.CodeTypes["Zone"]["North"].Value);
             Assert.Contains(converted.Model.WbsTree.FindActivity(@"Design\Survey"), converted.Model.CodeTypes["Zone"]["North"].Activities);
+
+            new ModifyPlannedActivityCodeCommand(new Guid(survey.Id), ReservedCodeType.BlockMilestone, "Yes").Execute(planned);
+            IProject withMilestone = new PlanConverter(planned).Convert();
+            Assert.Null(withMilestone.Model.WbsTree.Find(@"Design\Survey"));
+            Assert.Equal(3, withMilestone.Model.WbsTree.FindActivity(@"Design\Drawings").Duration);
         }
 
         [Fact]

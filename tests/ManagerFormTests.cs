@@ -169,6 +169,14 @@ namespace Velnotro.Tests
             Assert.Empty(task.Constraints);
             Assert.Equal(0, task.PercentComplete);
 
+            int activities = model.Project.ModelSequence.Activities.Count();
+            Field<WorkPlanView>("workPlanView").Controls.OfType<TaskListView>().Single().Items[1].Selected = true;
+            WhenShown<DualActivityEditorDialog>(dialog => dialog.DialogResult = DialogResult.Cancel);
+            Click("btnSplit_Click");
+            Assert.Equal(3, Manager.ActiveWorkPlan.Tasks.Count);
+            Assert.Equal(activities, model.Project.ModelSequence.Activities.Count());
+            Assert.Equal(0, report.PercentComplete);
+
             // Past the two questions of ShowDialogAboutWorkplanRemoval.
             Call("RemoveWorkplan");
             Assert.Null(Manager.ActiveWorkPlan);
