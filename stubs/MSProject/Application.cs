@@ -115,13 +115,13 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         /// <summary>
-        /// Edits the link between two tasks of the active project, given by unique ID: deletes it,
+        /// Edits the link between two tasks of the active project, given by ID (row): deletes it,
         /// or sets its type and its lag ("3d" for three days; a bare number is minutes).
         /// </summary>
         public bool LinkTasksEdit(object from, object to, object delete, object type, object lag,
             object predecessorProject, object successorProject)
         {
-            TaskDependency link = ActiveProject.Links.First(l => l.From.UniqueID == (int)from && l.To.UniqueID == (int)to);
+            TaskDependency link = ActiveProject.Links.First(l => l.From.ID == (int)from && l.To.ID == (int)to);
             if (delete is bool && (bool)delete)
             {
                 link.Delete();
