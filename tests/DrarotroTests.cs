@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Odbc;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml.Serialization;
 using Velnotro.Common.Srm;
 using Velnotro.Integration.Common;
@@ -66,7 +68,7 @@ namespace Velnotro.Tests
             provider.Load();
 
             var model = new ModelBuilder();
-            var engineer = new AddResponsibleEntityToModelCommand(model.Project.Model, "Civil", "Acme", "Ann", 400);
+            var engineer = new AddResponsibleEntityToModelCommand(model.Project.Model, "Civil", "Acme", "Ann", 420);
             model.Editor.Execute(engineer);
             var design = model.Heading("Design");
             var survey = model.Activity(design, "Survey", 5);
@@ -76,7 +78,16 @@ namespace Velnotro.Tests
             model.Editor.Execute(new AddValueToCodeTypeCommand(model.Project.Model, "Zone", "North"));
             model.Editor.Execute(new AddActivityToCodeValueCommand(model.Project.Model, survey, "Zone", "North"));
             model.Editor.Execute(new ModifyActivityPropertyCommand(survey, "Responsibility", engineer.ResponsibleEntity));
-            provider.Save(model.Editor.Transactions.SelectMany(t => t.Commands).ToList(), new Dictionary<string, string>(), false, false);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB") { NumberFormat = { NumberDecimalSeparator = "," } };
+            try
+            {
+                provider.Save(model.Editor.Transactions.SelectMany(t => t.Commands).ToList(), new Dictionary<string, string>(), false, false);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             IProject read = provider.Load();
             IActivity readDrawings = read.Model.WbsTree.FindActivity(@"Design\Drawings");

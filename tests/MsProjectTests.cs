@@ -9,6 +9,7 @@ using Velnotro.Integration.Microsoft.Project.Psi;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Relationships;
 using Xunit;
 
 namespace Velnotro.Tests
@@ -50,6 +51,9 @@ namespace Velnotro.Tests
             var drawings = model.Activity(design, "Drawings", 3);
             model.Link(survey, drawings);
             provider.Save(model.Editor.Transactions.SelectMany(t => t.Commands).ToList(), model.Project.Model.WbsTree.WbsPathToLabelMap(), true, true);
+            var plan = ((PsiPlanCache)typeof(PsiPlanProvider).GetField("cache", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(provider)).Project;
+            plan.Tasks.Add("Site visit").WBS = "1.3";
+            plan.SaveAs(Path.Combine(folder, "Plan.mpp"));
             provider.Dispose();
 
             provider = Provider("Plan.mpp");
@@ -59,6 +63,15 @@ namespace Velnotro.Tests
             IActivity readDrawings = project.ModelSequence.Activities.Single(a => a.Name == "Drawings");
             Assert.Equal(3, readDrawings.Duration);
             Assert.Equal("Survey", readDrawings.Dependencies.Single().Information.Producer.Name);
+            Assert.Contains(project.ModelSequence.Activities, a => a.Name == "Site visit");
+            var editor = new ProjectEditor(project);
+            editor.Execute(new ModifyDependencyPropertyCommand(readDrawings.Dependencies.Single(), "Lag", 2));
+            provider.Save(editor.Transactions.SelectMany(t => t.Commands).ToList(), project.Model.WbsTree.WbsPathToLabelMap(), true, true);
+            provider.Dispose();
+
+            provider = Provider("Plan.mpp");
+            Assert.Equal(2, provider.Load().ModelSequence.Activities.Single(a => a.Name == "Drawings").Dependencies.Single().Lag);
+            Assert.Empty(errors);
             provider.Dispose();
             provider.Delete();
             Assert.False(File.Exists(Path.Combine(folder, "Plan.mpp")));
