@@ -82,7 +82,8 @@ namespace Velnotro.Modelling.Common
         public override string ToString()
         {
             // Trim the value to less than 20 characters
-            string trimmedValue = value.ToString().Length < 20 ? value.ToString() : value.ToString().Substring(0, 20);
+            string text = Convert.ToString(value);
+            string trimmedValue = text.Length < 20 ? text : text.Substring(0, 20);
             return string.Format("Modified property '{0}' to value '{1}' on {2} '{3}'",
                                  name, trimmedValue, propertyInfo.ReflectedType.Name, obj);
         }
