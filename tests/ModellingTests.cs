@@ -4,7 +4,11 @@ using System.Text;
 using System.Xml;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
+using Velnotro.Modelling.Common.Calendars;
+using Velnotro.Modelling.Common.Models;
 using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Resourcing;
+using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Common.Wbs;
 using Xunit;
 
@@ -60,7 +64,16 @@ namespace Velnotro.Tests
         public void CommandLoaderReplaysARecordedTransaction()
         {
             var recorded = new ModelBuilder();
-            recorded.Activity(recorded.Heading("Design"), "Survey", 4);
+            var recordedSurvey = recorded.Activity(recorded.Heading("Design"), "Survey", 4);
+            var site = new AddCalendarToModelCommand(recorded.Project.Model, "Site");
+            recorded.Editor.Execute(site);
+            recorded.Editor.Execute(new ModifyModelPropertyCommand(recorded.Project.Model, "DefaultCalendar", site.Calendar));
+            var entity = new AddResponsibleEntityToModelCommand(recorded.Project.Model, "Civil", "Acme", "Ann", 400);
+            recorded.Editor.Execute(entity);
+            recorded.Editor.Execute(new ModifyResponsibleEntityPropertyCommand(entity.ResponsibleEntity, "DayRate", 412.5));
+            var allocation = new ResourceAllocation { Resource = entity.ResponsibleEntity };
+            recorded.Editor.Execute(new AddResourceToActivityCommand(recordedSurvey, allocation));
+            recorded.Editor.Execute(new RemoveResourceFromActivityCommand(recordedSurvey, allocation));
             var builder = new StringBuilder();
             using (XmlWriter writer = Command.CreateWriter(builder))
             {
@@ -85,6 +98,9 @@ namespace Velnotro.Tests
             Assert.Equal("Survey", survey.Name);
             Assert.Equal(4, survey.Duration);
             Assert.Equal("Design", survey.WbsNode.Parent.Value.Name);
+            Assert.Equal("Site", replay.Project.Model.DefaultCalendar.Name);
+            Assert.Equal(412.5, replay.Project.Model.ResponsibleEntities[entity.ResponsibleEntity.Id].DayRate);
+            Assert.Equal(0, survey.ResourceAllocations.Count);
         }
 
         [Fact]
