@@ -61,6 +61,25 @@ namespace Velnotro.Tests
         }
 
         [Fact]
+        public void UndoOfARemovedHeadingKeepsTheSequenceAndRedoOfACopyKeepsItsOutputs()
+        {
+            var model = new ModelBuilder();
+            var design = model.Heading("Design");
+            var survey = model.Activity(design, "Survey", 5);
+            model.Link(survey, model.Activity(design, "Drawings", 3));
+            model.Activity(design, "Report", 2);
+
+            model.Editor.Execute(new RemoveWbsNodeCommand(model.Project, design));
+            model.Editor.Undo();
+            Assert.Equal(new[] { "Survey", "Drawings", "Report" }, model.Project.ModelSequence.Activities.Select(a => a.Name).ToArray());
+
+            model.Editor.Execute(new CopyWbsNodeCommand(model.Project, model.Project.Model.WbsTree.Root, design));
+            model.Editor.Undo();
+            model.Editor.Redo();
+            Assert.Single(model.Project.ModelSequence.Activities.Single(a => a.Name == "Survey" && a != survey).Outputs);
+        }
+
+        [Fact]
         public void CommandLoaderReplaysARecordedTransaction()
         {
             var recorded = new ModelBuilder();

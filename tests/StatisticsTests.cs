@@ -47,6 +47,11 @@ namespace Velnotro.Tests
             Assert.Equal(3, cell.PlannedWip);
             Assert.Equal(2, cell.PlannedCompleted);
             Assert.Equal(1, cell.ActualCompleted);
+
+            var reissued = new WorkPlan(Guid.NewGuid(), "Week 1 reissued", workPlan.Period) { FocusPeriod = workPlan.Period };
+            model.Project.ModelManager.WorkPlans.Add(reissued);
+            helper.Initialise(model.Project);
+            Assert.Single(helper.GetTaskStatisticsList((ResponsibleEntity)ResponsibleEntity.None, TaskReportType.PercentPlannedCompleteInPeriod, TaskReportRowType.Actual));
         }
     }
 }
