@@ -129,9 +129,9 @@ namespace Velnotro.Windows.Forms
                 }
                 else if (sortType == SortType.Number)
                 {
-                    if (SafeToInt32(listViewX.SubItems[columnToSort].Text) > SafeToInt32(listViewY.SubItems[columnToSort].Text))
+                    if (SafeToDouble(listViewX.SubItems[columnToSort].Text) > SafeToDouble(listViewY.SubItems[columnToSort].Text))
                         result = 1;
-                    else if (SafeToInt32(listViewX.SubItems[columnToSort].Text) < SafeToInt32(listViewY.SubItems[columnToSort].Text))
+                    else if (SafeToDouble(listViewX.SubItems[columnToSort].Text) < SafeToDouble(listViewY.SubItems[columnToSort].Text))
                         result = -1;
                     else
                         result = 0;                    
@@ -159,11 +159,11 @@ namespace Velnotro.Windows.Forms
                 return 0;
         }
 
-        private int SafeToInt32(string text)
+        private double SafeToDouble(string text)
         {
             try
             {
-                return Convert.ToInt32(text);
+                return Convert.ToDouble(text);
             }
             catch
             {
