@@ -120,9 +120,12 @@ namespace Velnotro.Windows.Forms.Reports
 
         public void PreviewChart()
         {
-            ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog();
-            chartPreviewDialog.Image = c1ChartReasons.GetImage();
-            chartPreviewDialog.ShowDialog(this);
+            using (ChartPreviewDialog chartPreviewDialog = new ChartPreviewDialog())
+            using (Image chartImage = c1ChartReasons.GetImage())
+            {
+                chartPreviewDialog.Image = chartImage;
+                chartPreviewDialog.ShowDialog(this);
+            }
         }
 
         public void PrintChart()
