@@ -272,6 +272,7 @@ namespace Velnotro.Windows.Forms.Reports
             {
                 dialog.Image = reportView.RenderChart().GetImage();
                 dialog.ShowDialog();
+                dialog.Image.Dispose();
             }
         }
 
