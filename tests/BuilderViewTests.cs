@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using Velnotro.Modelling.Common.Sequencing;
 using Velnotro.Windows.Forms.Activities;
 using Velnotro.Windows.Forms.Blocks;
 using Velnotro.Windows.Forms.Matrix;
+using Velnotro.Windows.Forms.Relationships;
 using Velnotro.Windows.Forms.Wbs;
 using Velnotro.Windows.Helpers;
 using Velnotro.Windows.Helpers.Wbs;
@@ -89,6 +91,21 @@ namespace Velnotro.Tests
             Assert.Empty(c.Dependencies);
             Assert.Empty(successors.Items);
             Assert.Single(predecessors.Items);
+
+            // The wizard gives C, which has no output, one to offer; closing its window takes it away.
+            var wizard = new DependencyWizard(model.Editor, b);
+            int offered = 0;
+            wizard.Shown += (sender, e) => wizard.BeginInvoke(new Action(() =>
+            {
+                var tree = (WbsTreeView)wizard.Controls.Find("predecessorsView", true)[0];
+                tree.RootWbsTreeNode.Descendants().Single(node => node.WbsNode.Value == c).Checked = true;
+                ((Button)wizard.Controls.Find("btnNext", true)[0]).PerformClick();
+                offered = c.Outputs.Count;
+                wizard.Close();
+            }));
+            wizard.ShowDialog();
+            Assert.Equal(1, offered);
+            Assert.Empty(c.Outputs);
         }
 
         [Fact]
