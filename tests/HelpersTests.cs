@@ -1,12 +1,16 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization.Json;
+using System.Threading;
 using System.Xml;
 using System.Xml.Linq;
 using Velnotro.Modelling.Common;
 using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Projects;
+using Velnotro.Modelling.Common.Responsibilities;
+using Velnotro.Modelling.Common.Wbs;
 using Velnotro.Windows.Helpers.Export;
 using Velnotro.Windows.Helpers.Import;
 using Velnotro.Windows.Helpers.Models;
@@ -138,6 +142,27 @@ namespace Velnotro.Tests
         }
 
         [Fact]
+        public void NumberedSiblingsStayActivitiesAndAMissingProducerIsAddedToTheWbs()
+        {
+            var file = Path.Combine(folder, "Plan.txt");
+            File.WriteAllLines(file, new[]
+            {
+                "Activity WBS Number\tActivity Name\tActivity Duration\tActivity Effort\tPercent Complete\tActivity Discipline\tActivity Company\tActivity Role\tIs Milestone?\tActivity Stage\tActivity Category\tInformation\tProducer WBS Number\tClassification",
+                "1\tSurvey\t5\t0\t0\tCivil\tAcme\tEngineer\tActivity\tStage 1\tDesign",
+                "10\tDrawings\t3\t0\t0\tCivil\tAcme\tEngineer\tActivity\tStage 1\tDesign\tSite data\t9\tCritical",
+            });
+
+            var editor = new ProjectEditor();
+            using (var importer = new TextImporter(editor, file))
+            {
+                importer.Import();
+            }
+            const string producer = "Auto-generated producer of Site data";
+            Assert.Equal(new[] { producer + " 0: ", "Drawings 3: " + producer, "Survey 5: " }, Activities(editor.Project));
+            Assert.Equal(new[] { "Survey", "Drawings", producer }, editor.Project.Model.WbsTree.Root.Children.Cast<IWbsNode>().Select(node => node.Value.Name));
+        }
+
+        [Fact]
         public void ExcelExportImportsIntoANewModel()
         {
             var model = SmallModel(new ProjectEditor());
@@ -156,10 +181,20 @@ namespace Velnotro.Tests
         public void XerExportHoldsTheActivitiesAndTheirRelationship()
         {
             var model = SmallModel(new ProjectEditor());
+            model.Editor.Execute(new AddResponsibleEntityToModelCommand(model.Project.Model, "Civil", "", "", 100));
             var file = Path.Combine(folder, "Plan.xer");
-            using (var exporter = new XerExporter(file))
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
             {
-                exporter.Export(model.Editor, false);
+                using (var exporter = new XerExporter(file))
+                {
+                    exporter.Export(model.Editor, false);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
 
             var tables = File.ReadAllText(file).Split(new[] { "%T\t" }, StringSplitOptions.None);
@@ -169,6 +204,7 @@ namespace Velnotro.Tests
             var relationship = rows("TASKPRED").Single();
             Assert.Equal(new[] { "Drawings", "Survey" }, tasks.Keys.OrderBy(name => name));
             Assert.Equal(new[] { tasks["Drawings"], tasks["Survey"], "PR_FS" }, new[] { relationship[2], relationship[3], relationship[6] });
+            Assert.Contains(rows("RSRCRATE"), row => row[3] == "12.5");
         }
 
         [Fact]
