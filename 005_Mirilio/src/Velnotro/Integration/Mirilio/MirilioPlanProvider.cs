@@ -282,7 +282,7 @@ namespace Velnotro.Integration.Mirilio
 					guidToTaskNameMap.Add(id, task.Name);
 				}
 
-				else if (task.ObjectType == Renbevo.ppObjectType.ppExpandedTask || (int)task.ObjectType == 15000)
+				else if (task.ObjectType == Renbevo.ppObjectType.ppExpandedTask || task.ObjectType == Renbevo.ppObjectType.ppSummaryTask)
 				{
 					// Recursing with the same lists means duplicates are found across nested bars
 					// as well as within one bar.

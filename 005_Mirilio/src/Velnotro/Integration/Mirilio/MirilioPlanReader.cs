@@ -261,7 +261,7 @@ namespace Velnotro.Integration.Mirilio
                     }
                     ReadActivity(guid, taskBase, parentExpandedTask);
                 }
-                else if (taskBase.ObjectType == ppObjectType.ppExpandedTask || (int)taskBase.ObjectType == 15000)
+                else if (taskBase.ObjectType == ppObjectType.ppExpandedTask || taskBase.ObjectType == ppObjectType.ppSummaryTask)
                 {
                     var expandedTask = (ExpandedTask)taskBase;
                     foreach (IBar childBar in expandedTask.ChildBars)
