@@ -35,7 +35,7 @@ namespace Velnotro.Workplan.Distribution {
             excelTemplate = Logger.ExeFolder + "\\Workplan Template.xlsx";
             groups = new List<GroupDefinition>();
             columns = new List<ColumnDefinition>();
-            skipRows = 7;
+            skipRows = DefaultSkipRows;
         }
 
         public WorkplanDistributionConfig(string projectPath, string outgoingFolder, string incomingFolder, int skipRows) : this() {
