@@ -336,7 +336,7 @@ namespace Velnotro.Integration.Common
 
         private void AddConnectedInput(PlannedActivity plannedConsumer, IInformationFlow input, DependencyType type, int lag)
         {
-            var consumer = (Activity)convertableActivityToActivityMap[plannedConsumer];
+            var consumer = convertableActivityToActivityMap[plannedConsumer];
             var existingDependency = consumer.Predecessors.Contains(input.Producer);
             var dependency = (Dependency)consumer.AddDependency(input, ClassificationType.Unclassified, type);
             dependency.Lag = existingDependency ? DifferenceEngine.UnknownInteger : lag;
@@ -376,7 +376,7 @@ namespace Velnotro.Integration.Common
 
         private void ConvertOutput(PlannedActivity plannedProducer, string outputId)
         {
-            var producer = (Activity)convertableActivityToActivityMap[plannedProducer];
+            var producer = convertableActivityToActivityMap[plannedProducer];
             if (project.Model.Information.Contains(outputId) == false)
             {
                 ConvertOutput(producer, outputId);

@@ -101,7 +101,7 @@ namespace Velnotro.Modelling.Common.Manager
         /// </summary>
         public override void Execute()
         {
-            clonedItem = (T)originalItem.Clone();
+            clonedItem = originalItem.Clone();
             collection.Add(clonedItem);
         }
 

@@ -772,7 +772,7 @@ namespace Velnotro.Modelling.Common.Projects
 
             if (DifferenceEngine.AreDifferent(oldActivity.ExternalId, newActivity.ExternalId))
             {
-                editor.Execute(new ModifyActivityPropertyCommand(oldActivity, "ExternalId", (string)newActivity.ExternalId));
+                editor.Execute(new ModifyActivityPropertyCommand(oldActivity, "ExternalId", newActivity.ExternalId));
             }
 
             if (DifferenceEngine.AreDifferent(oldActivity.Scheduled, newActivity.Scheduled))

@@ -297,7 +297,7 @@ namespace Velnotro.Integration.Mirilio
             {
                 if (project.TimeUnits.Item(i + 1).Name == "Day")
                 {
-                    return (Renbevo.TimeUnit)project.TimeUnits.Item(i + 1);
+                    return project.TimeUnits.Item(i + 1);
                 }
             }
             return null;
