@@ -384,7 +384,7 @@ namespace Velnotro.Integration.Common.Planning
                     // Child
                     sortedPath = wbsNodeIdToSortedPathMap[kvp.Value.ParentId] + WbsTree.PathSeperator + kvp.Value.Position.ToString("000000000000000000");
 
-                    // REQ - 446: There is an issue whereby the VelnoTro client sends two ammendments with the same position of 1 for different parents resulting in the node being overwritten.
+                    // There is an issue whereby the VelnoTro client sends two ammendments with the same position of 1 for different parents resulting in the node being overwritten.
                     //            Increase the path by an increment and try again
                     while (sorted.ContainsKey(sortedPath))
                     {
