@@ -177,7 +177,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 				throw new ProviderException(string.Format("Unable to find a project named '{0}'", planConnection.ProjectName));
 			}
 
-			#region Work-around for Pro-5034: Progress by changing all previously saved "SP" scheduled projects to "ET" scheduled projects.
+			#region Work-around: Progress by changing all previously saved "SP" scheduled projects to "ET" scheduled projects.
 			using (var command = dbConnection.CreateCommand())
 			{
 				command.CommandType = CommandType.Text;
@@ -193,7 +193,7 @@ namespace Velnotro.Integration.Drarotro.Sdk
 			}
 			#endregion
 
-			#region Work-around for Pro-5182: Progress and Drarotro both read "hidden" projects (e.g. deleted projects). 
+			#region Work-around: Progress and Drarotro both read "hidden" projects (e.g. deleted projects). 
 			using (var command = dbConnection.CreateCommand())
 			{
 				command.CommandType = CommandType.Text;
