@@ -647,19 +647,19 @@ namespace Velnotro.Windows.Forms.Tasks {
         /// </summary>
         private String SummaryText {
 			get {
-				int count1 = project.ModelSequence.Count;
-				int count2 = project.Model.Information.Count;
-				int count3 = project.ModelManager.WorkPlans.Count;
-				int count4 = project.Model.ResponsibleEntities.Count;
-				int count5 = project.Model.Disciplines.Count;
-				int count6 = project.Model.Companies.Count;
-				int count7 = project.Model.People.Count;
-				int count8 = project.Model.Documents.Count;
+				int activityCount = project.ModelSequence.Count;
+				int informationFlowCount = project.Model.Information.Count;
+				int workPlanCount = project.ModelManager.WorkPlans.Count;
+				int responsibleEntityCount = project.Model.ResponsibleEntities.Count;
+				int disciplineCount = project.Model.Disciplines.Count;
+				int companyCount = project.Model.Companies.Count;
+				int roleCount = project.Model.People.Count;
+				int documentCount = project.Model.Documents.Count;
 				// Dependencies are totalled over all activities in the sequence; activities with
 				// 2, 0 and 1 dependencies give 3.
-				int count9 = 0;
+				int dependencyCount = 0;
 				foreach (IActivity a in project.ModelSequence.Activities) {
-					count9 += a.Dependencies.Count;
+					dependencyCount += a.Dependencies.Count;
 				}
 				return String.Format(
 					"{0} Workplans" + Environment.NewLine +
@@ -671,9 +671,9 @@ namespace Velnotro.Windows.Forms.Tasks {
 					"{6} Disciplines" + Environment.NewLine +
 					"{7} Companies" + Environment.NewLine +
 					"{8} Roles" + Environment.NewLine,
-					count3, count1, count9,
-					count2, count8, count4,
-					count5, count6, count7);
+					workPlanCount, activityCount, dependencyCount,
+					informationFlowCount, documentCount, responsibleEntityCount,
+					disciplineCount, companyCount, roleCount);
 			}
 		}
 
