@@ -276,7 +276,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             ReadTimeConstraint(plannedActivity, task);
             ReadActual(plannedActivity, task);
             ReadScheduled(plannedActivity, task);
-            ReadEarliset(plannedActivity, task);
+            ReadEarliest(plannedActivity, task);
             ReadLatest(plannedActivity, task);
             this.ReadActivityCodeMap(task, plannedActivity);
             this.ReadUdfValues(plannedActivity, task);
@@ -285,7 +285,7 @@ namespace Velnotro.Integration.Microsoft.Project.Psi
             this.cache.AddTask(plannedActivity.Guid, task);
         }
 
-        private static void ReadEarliset(PlannedActivity plannedActivity, Task task)
+        private static void ReadEarliest(PlannedActivity plannedActivity, Task task)
         {
             DateTime start = (DateTime)task.EarlyStart;
             DateTime finish = (DateTime)task.EarlyFinish;

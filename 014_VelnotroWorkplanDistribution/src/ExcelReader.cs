@@ -219,13 +219,13 @@ namespace Velnotro.Workplan.Distribution
             bool hasActualEffort = decimal.TryParse(actualEffortCell, out actualEffort);
 
             decimal remainingEffort;
-            bool hasRainingEffort = decimal.TryParse(remainingEffortCell, out remainingEffort);
+            bool hasRemainingEffort = decimal.TryParse(remainingEffortCell, out remainingEffort);
 
             if (hasBudgetedEffort)
                 commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "BudgetedEffort ", budgetedEffort));
             if(hasActualEffort)
                 commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "ActualEffort ", actualEffort));
-            if (hasRainingEffort)
+            if (hasRemainingEffort)
                 commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "RemainingEffort ", remainingEffort));
         }
 

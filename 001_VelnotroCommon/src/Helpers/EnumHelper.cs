@@ -416,23 +416,23 @@ namespace Velnotro.Common.Helpers
         /// <param name="xmlNode">An instance of <see cref="XmlNode"/> to read information from.</param>
         private void Load(XmlNode xmlNode)
         {
-            XmlNodeList foo;
-            foo = xmlNode.SelectNodes("acronyms");
+            XmlNodeList nodes;
+            nodes = xmlNode.SelectNodes("acronyms");
 
-            foreach (XmlNode node in foo)
+            foreach (XmlNode node in nodes)
             {
                 LoadList(node, acronyms);
             }
 
-            foo = xmlNode.SelectNodes("lower");
+            nodes = xmlNode.SelectNodes("lower");
 
-            foreach (XmlNode node in foo)
+            foreach (XmlNode node in nodes)
             {
                 LoadList(node, lowered);
             }
 
-            foo = xmlNode.SelectNodes("descriptions");
-            foreach (XmlNode node in foo)
+            nodes = xmlNode.SelectNodes("descriptions");
+            foreach (XmlNode node in nodes)
             {
                 LoadList(node, descriptions);
             }

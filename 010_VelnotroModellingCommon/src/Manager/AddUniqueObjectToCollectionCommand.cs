@@ -124,8 +124,8 @@ namespace Velnotro.Modelling.Common.Manager
         {
             if (item == null)
             {
-                Type syfMscType = typeof(C);
-                ConstructorInfo ci = syfMscType.GetConstructor(new Type[] { typeof(Guid) });
+                Type concreteType = typeof(C);
+                ConstructorInfo ci = concreteType.GetConstructor(new Type[] { typeof(Guid) });
                 item = (I)ci.Invoke(new object[] { id });
             }
 

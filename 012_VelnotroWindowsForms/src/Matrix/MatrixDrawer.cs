@@ -272,9 +272,9 @@ namespace Velnotro.Windows.Forms.Matrix
 
             Rectangle leftColumn = CellBounds(columnNumber, 0);
             Rectangle rightColumn = CellBounds(columnNumber, matrix.Size - 1);
-            Pen blehp = Pens.LightBlue;
-            graphics.DrawLine(blehp, leftColumn.Left, leftColumn.Top, rightColumn.Right, leftColumn.Top);
-            graphics.DrawLine(blehp, leftColumn.Left, leftColumn.Bottom, rightColumn.Right, leftColumn.Bottom);
+            Pen rowPen = Pens.LightBlue;
+            graphics.DrawLine(rowPen, leftColumn.Left, leftColumn.Top, rightColumn.Right, leftColumn.Top);
+            graphics.DrawLine(rowPen, leftColumn.Left, leftColumn.Bottom, rightColumn.Right, leftColumn.Bottom);
         }
 
         public void SelectCell(IActivity successor, IActivity predecessor)

@@ -168,9 +168,9 @@ namespace Velnotro.Windows.Helpers.Export
                     actuals.Add(scheduleJson.ToString());
                 }
 
-                var planJon = new StringBuilder();
-                planJon.AppendFormat("{{ \"id\": \"{0}\",  \"start\": \"{1:yyyy-MM-dd}\", \"finish\": \"{2:yyyy-MM-dd}\", \"look_ahead\": \"{3:yyyy-MM-dd}\" }}", plan.Id, plan.FocusPeriod.Start, plan.FocusPeriod.Finish, plan.Period.Finish);
-                periods.Add(planJon.ToString());
+                var planJson = new StringBuilder();
+                planJson.AppendFormat("{{ \"id\": \"{0}\",  \"start\": \"{1:yyyy-MM-dd}\", \"finish\": \"{2:yyyy-MM-dd}\", \"look_ahead\": \"{3:yyyy-MM-dd}\" }}", plan.Id, plan.FocusPeriod.Start, plan.FocusPeriod.Finish, plan.Period.Finish);
+                periods.Add(planJson.ToString());
             }
 
             var plans = new List<string>();

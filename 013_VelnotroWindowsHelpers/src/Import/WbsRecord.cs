@@ -72,7 +72,7 @@ namespace Velnotro.Windows.Helpers.Import
 
                 int estimatedEffort;
                 if (int.TryParse(cols[3], out estimatedEffort))
-                    record.EsimtatedEffort = estimatedEffort;
+                    record.EstimatedEffort = estimatedEffort;
 
                 record.PercentComplete = decimal.Parse(cols[4]);
 
@@ -118,7 +118,7 @@ namespace Velnotro.Windows.Helpers.Import
 
         // Activity only fields
         public int Duration;
-        public int EsimtatedEffort;
+        public int EstimatedEffort;
 
         public ActivityType ActivityType;
         public decimal PercentComplete;

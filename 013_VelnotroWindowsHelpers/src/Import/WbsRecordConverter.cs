@@ -136,7 +136,7 @@ namespace Velnotro.Windows.Helpers.Import
             {
                 Name = wbsRecord.WbsName,
                 Duration = wbsRecord.Duration,
-                EstimatedEffort = wbsRecord.EsimtatedEffort,
+                EstimatedEffort = wbsRecord.EstimatedEffort,
                 Type = wbsRecord.ActivityType,
                 Category = activityCategory,
                 Stage = stage,
