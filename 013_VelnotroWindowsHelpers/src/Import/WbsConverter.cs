@@ -88,8 +88,7 @@ namespace Velnotro.Windows.Helpers.Import
             }
             records.Insert(0, root);
             var exporter = new XerExporter("C:\\apps\\Velnotro\\Sample Project\\dummy.xer");
-            var readmeLevel = exporter.ExportWbs(records);
-            return readmeLevel;
+            return exporter.ExportWbs(records);
         }
 
     }
