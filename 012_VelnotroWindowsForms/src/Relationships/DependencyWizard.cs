@@ -53,7 +53,7 @@ namespace Velnotro.Windows.Forms.Relationships
     protected override void OnFormClosing(FormClosingEventArgs e)
     {
       base.OnFormClosing(e);
-      if (!e.Cancel && DialogResult != DialogResult.OK && editor.Checkpoint != cancelCheckpoint)
+      if (!e.Cancel && DialogResult != DialogResult.OK)
       {
         editor.Revert(cancelCheckpoint);
       }
