@@ -111,7 +111,8 @@ namespace Velnotro.Tests
         }
 
         /// <summary>
-        /// The second question is added after the first, being selected, and is moved above it.
+        /// The second question is added after the first, being selected, and is moved above it. A copy
+        /// action opened in the action dialog and closed with OK keeps its source and destination.
         /// </summary>
         [Fact]
         public void QuestionsAddedMovedRenamedAndRemovedInTheWizardEditorChangeTheWizard()
@@ -132,6 +133,15 @@ namespace Velnotro.Tests
 
             Click("btnWqsRemove_Click");
             Assert.Equal("What is the first stage?", wizard.Questions.Single().Text);
+
+            var copy = new XmlDocument();
+            copy.LoadXml("<CopyWbsNodeCommand parent='Build' wbsNode='Design' />");
+            using (var dialog = new ActionDialog(Editor, copy.DocumentElement))
+            {
+                WhenShown<ActionDialog>(shown => shown.DialogResult = DialogResult.OK);
+                dialog.ShowDialog(form);
+                Assert.Equal(new[] { "Build", "Design" }, new[] { "parent", "wbsNode" }.Select(name => dialog.Action.Attributes[name].Value));
+            }
         }
 
         /// <summary>

@@ -3,7 +3,10 @@ using System.IO;
 using System.Linq;
 using OfficeOpenXml;
 using Velnotro.Managing.Workflow;
+using Velnotro.Modelling.Common;
+using Velnotro.Modelling.Common.Activities;
 using Velnotro.Modelling.Common.Manager;
+using Velnotro.Modelling.Common.Resourcing;
 using Velnotro.Modelling.Common.Responsibilities;
 using Velnotro.Modelling.Common.Sequencing;
 using Velnotro.Workplan.Distribution;
@@ -66,11 +69,22 @@ namespace Velnotro.Tests
         [Fact]
         public void ImportReadsTheProgressFilledInToAReturnedWorkbook()
         {
+            config.Columns.Add(new ColumnDefinition("Deadline", DataFlow.WriteOutAndReadIn, "Deadline"));
+            config.Columns.Add(new ColumnDefinition("BudgetedEffort", DataFlow.WriteOutAndReadIn, "BudgetedEffort"));
+            IActivity survey = model.Project.Model.WbsTree.FindActivity(@"Design\Survey");
+            model.Editor.Execute(new ModifyActivityPropertyCommand(survey, "TimeConstraint", new TimeConstraint(TimeConstraintType.FinishOnOrBefore, new DateTime(2026, 2, 2))));
+            var civil = new AddResponsibleEntityToModelCommand(model.Project.Model, "Civil", "", "", 0);
+            model.Editor.Execute(civil);
+            var allocation = new ResourceAllocation { Resource = civil.ResponsibleEntity };
+            model.Editor.Execute(new AddResourceToActivityCommand(model.Project.Model.WbsTree.FindActivity(@"Design\Report"), allocation));
             new ExcelPublisher(config, model.Project).Publish(folder, config.ExcelTemplate);
             using (var package = new ExcelPackage(new FileInfo(Path.Combine(folder, "18 Jan 2026_1 - Design.xlsx"))))
             {
                 package.Workbook.Worksheets[1].Cells["F8"].Value = 50;
+                package.Workbook.Worksheets[1].Cells["J8"].Value = null;
                 package.Workbook.Worksheets[1].Cells["H9"].Value = "Access";
+                package.Workbook.Worksheets[1].Cells["J9"].Value = "soon";
+                package.Workbook.Worksheets[1].Cells["K10"].Value = "2.5";
                 package.SaveAs(new FileInfo(Path.Combine(config.IncomingFolder, "returned.xlsx")));
             }
 
@@ -85,6 +99,8 @@ namespace Velnotro.Tests
             var tasks = model.Project.ModelManager.ActiveWorkPlan.ActiveTasks;
             Assert.Equal(new[] { "Survey 50", "Report 0", "Pour 0" }, tasks.Select(t => t.Name + " " + t.PercentComplete).ToArray());
             Assert.Equal("Access", tasks.Single(t => t.Name == "Report").ReasonsForFailure.Single().Type.Name);
+            Assert.Equal(TimeConstraintType.AsSoonAsPossible, survey.TimeConstraint.Type);
+            Assert.Equal(2.5, allocation.BudgetedEffort);
         }
 
         [Fact]
@@ -97,11 +113,22 @@ namespace Velnotro.Tests
             using (var package = new ExcelPackage(new FileInfo(Path.Combine(folder, "Dashboard_18 Jan 2026.xlsx"))))
             {
                 var sheets = package.Workbook.Worksheets;
-                Assert.Equal(new DateTime(2026, 1, 18), sheets["Project"].Cells["B6"].Value);
+                Assert.Equal(new object[] { new DateTime(2026, 1, 18), new DateTime(2026, 1, 19) }, new[] { "B6", "B7" }.Select(cell => sheets["Project"].Cells[cell].Value));
                 Assert.Equal(new object[] { "Survey", "Report", "Pour" }, new[] { 2, 3, 4 }.Select(row => sheets["Workplan"].Cells[row, 4].Value));
                 Assert.Equal(new object[] { 3.0, 5.0, 4.0 }, new[] { 2, 3, 4 }.Select(row => sheets["Workplan"].Cells[row, 14].Value));
                 Assert.Equal(new object[] { new DateTime(2026, 1, 5), new DateTime(2026, 1, 7) }, new[] { 12, 13 }.Select(column => sheets["Workplan"].Cells[2, column].Value));
                 Assert.Equal(new object[] { new DateTime(2026, 1, 18), "Civil", 3.0 }, new[] { 1, 2, 5 }.Select(column => sheets["Tasks"].Cells[2, column].Value));
+            }
+
+            var manager = new ProcessManager(model.Editor);
+            manager.UpdateReason(model.Project.ModelManager.ActiveWorkPlan.ActiveTasks.Single(t => t.Name == "Report"), null, "Access", "Waited", "Chase");
+            manager.AddNewActiveWorkplan();
+            new DashboardPublisher(model.Project).Publish(folder, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dashboard Template.xlsx"));
+            using (var package = new ExcelPackage(new FileInfo(Directory.GetFiles(folder, "Dashboard_*.xlsx").Single(file => !file.EndsWith("18 Jan 2026.xlsx")))))
+            {
+                var sheet = package.Workbook.Worksheets["Workplan"];
+                int newReasons = Enumerable.Range(1, sheet.Dimension.End.Column).Single(column => (string)sheet.Cells[1, column].Value == "New Reasons");
+                Assert.Equal(0.0, sheet.Cells[3, newReasons].Value);
             }
         }
     }

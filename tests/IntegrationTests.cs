@@ -102,6 +102,10 @@ namespace Velnotro.Tests
             IProject withMilestone = new PlanConverter(planned).Convert();
             Assert.Null(withMilestone.Model.WbsTree.Find(@"Design\Survey"));
             Assert.Equal(3, withMilestone.Model.WbsTree.FindActivity(@"Design\Drawings").Duration);
+
+            new ModifyPlannedActivityCodeCommand(new Guid(drawings.Id), ReservedCodeType.BlockFinish, "Loop").Execute(planned);
+            new ModifyPlannedActivityCodeCommand(new Guid(drawings.Id), ReservedCodeType.Block, "Loop").Execute(planned);
+            Assert.Throws<ArgumentOutOfRangeException>(() => new PlanConverter(planned).Convert());
         }
 
         [Fact]

@@ -62,6 +62,7 @@ namespace Velnotro.Integration.Common
             catch (Exception e)
             {
                 log.Error("An unhandled exception occured in the Convert process: {0}", e, e.Message);
+                throw;
             }
             return project;
         }

@@ -171,7 +171,7 @@ namespace Velnotro.Workplan.Distribution
                 if (actualStartCell != string.Empty)
                     ImportActuals(task, actualStartCell, actualFinishCell);
 
-                if (deadlineCell != string.Empty)
+                if (config.ColumnIndex("Deadline") != -1)
                     ImportDeadline(task, deadlineCell);
 
                 if(!string.IsNullOrEmpty(noteCell))
@@ -197,8 +197,9 @@ namespace Velnotro.Workplan.Distribution
             if(task.Activity.TimeConstraint.Type == TimeConstraintType.FinishOnOrBefore && string.IsNullOrEmpty(deadlineCell))
                 commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.AsSoonAsPossible, DateTime.MinValue)));
 
-            if (!string.IsNullOrEmpty(deadlineCell))
-                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.FinishOnOrBefore, DateTime.Parse(deadlineCell))));
+            DateTime deadline;
+            if (DateTime.TryParse(deadlineCell, out deadline))
+                commands.Add(new ModifyActivityPropertyCommand(task.Activity, "TimeConstraint", new TimeConstraint(TimeConstraintType.FinishOnOrBefore, deadline)));
         }
 
         private void ImportActuals(ITask task, string actualStartCell, string actualFinishCell)
@@ -222,11 +223,11 @@ namespace Velnotro.Workplan.Distribution
             bool hasRemainingEffort = decimal.TryParse(remainingEffortCell, out remainingEffort);
 
             if (hasBudgetedEffort)
-                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "BudgetedEffort ", budgetedEffort));
+                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "BudgetedEffort", (double)budgetedEffort));
             if(hasActualEffort)
-                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "ActualEffort ", actualEffort));
+                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "ActualEffort", (double)actualEffort));
             if (hasRemainingEffort)
-                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "RemainingEffort ", remainingEffort));
+                commands.Add(new ModifyResourceAllocationPropertyCommand(activity, resourceAllocation, "RemainingEffort", (double)remainingEffort));
         }
 
         private void ImportProgress(ITask task, string expectedStartDateCell, string expectedCompletionDateCell, string newPercentCompleteCell, DateTime focusPeriodFinish)

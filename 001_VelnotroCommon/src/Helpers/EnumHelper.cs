@@ -391,7 +391,7 @@ namespace Velnotro.Common.Helpers
 
                 foreach (char item in acronym)
                 {
-                    splitPositions.Add(splitList.IndexOf(new string(new char[] { item })));
+                    splitPositions.Add(splitList.FindIndex(s => string.Equals(s, new string(new char[] { item }), StringComparison.OrdinalIgnoreCase)));
                 }
 
                 int position = splitPositions[0];

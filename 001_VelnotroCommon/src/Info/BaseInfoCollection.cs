@@ -240,7 +240,7 @@ namespace Velnotro.Common.Info
                 tInfo = this.List[j].GetType();
                 properties = tInfo.GetProperties() ;
                 
-                for(int i = 0; i < rows[j].ItemArray.Length - 1; i ++)
+                for(int i = 0; i < rows[j].ItemArray.Length; i ++)
                 {
                     PropertyInfo property = properties[i];
                     if(rows[j].ItemArray[i] == DBNull.Value)

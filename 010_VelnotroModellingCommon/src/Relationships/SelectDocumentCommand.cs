@@ -6,7 +6,6 @@ namespace Velnotro.Modelling.Common.Relationships
     {
         private readonly object sender;
         private readonly IDocument document;
-        private readonly string xml;
 
         public SelectDocumentCommand(object sender, IDocument document)
         {

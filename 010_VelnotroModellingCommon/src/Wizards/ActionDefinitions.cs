@@ -54,14 +54,14 @@ namespace Velnotro.Modelling.Common.Wizards
                             Name = "Source",
                             Label = "Wbs Node to Copy",
                             Type = ActionPropertyType.WbsPath,
-                            Location =  "@parent"
+                            Location =  "@wbsNode"
                         },
                         new ActionProperty 
                         {
                             Name = "Destination",
                             Label = "Destination Wbs Node",
                             Type = ActionPropertyType.WbsPath ,
-                            Location =  "@wbsNode"
+                            Location =  "@parent"
                         },
                     }
                 },

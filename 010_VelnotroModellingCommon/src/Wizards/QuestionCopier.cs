@@ -78,6 +78,14 @@ namespace Velnotro.Modelling.Common.Wizards
                 Rule ruleClone = new Rule(rule.QuestionId, rule.Answer);
                 clone.Rules.Add(ruleClone);
             }
+
+            foreach (Lookup lookup in question.Lookups)
+            {
+                Lookup lookupClone = new Lookup(lookup.Name, lookup.DefaultValue);
+                lookup.Inputs.ForEach(input => lookupClone.Inputs.Add(new Input(input.QuestionId)));
+                lookup.Outputs.ForEach(output => lookupClone.Outputs.Add(new Output(output.Inputs, output.Value)));
+                clone.Lookups.Add(lookupClone);
+            }
         
         
             foreach (Response response in question.Responses)

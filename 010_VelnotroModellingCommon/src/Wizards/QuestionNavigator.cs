@@ -238,7 +238,7 @@ namespace Velnotro.Modelling.Common.Wizards {
 
 		private string FindOutput(Lookup lookup, string inputs) {
 			foreach (Output output in lookup.Outputs)
-				if (output.Inputs.Equals(inputs, StringComparison.OrdinalIgnoreCase))
+				if (Regex.IsMatch(inputs, "^" + Regex.Escape(output.Inputs).Replace(@"\*", "[^,]*") + "$", RegexOptions.IgnoreCase))
 					return output.Value;
 			return lookup.DefaultValue;
 		}

@@ -379,7 +379,7 @@ namespace Velnotro.Windows.Forms.Blocks
 			| System.Windows.Forms.AnchorStyles.Right)));
 			this.txtName.Location = new System.Drawing.Point(79, 7);
 			this.txtName.Name = "txtName";
-			this.txtName.ReadOnly = true;
+			this.txtName.ReadOnly = false;
 			this.txtName.Size = new System.Drawing.Size(377, 20);
 			this.txtName.TabIndex = 24;
 			this.txtName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtName_KeyDown);

@@ -155,7 +155,7 @@ public class DependencyListView : ListView {
 
         DependencyListViewItem item = (DependencyListViewItem)SelectedItems[0];
 
-        editor.Execute(new RemoveDependencyFromActivityCommand(activity, item.Dependency.Information));
+        editor.Execute(new RemoveDependencyFromActivityCommand(item.Dependency.Activity, item.Dependency.Information));
     }
 
     #region Management functions
@@ -264,8 +264,9 @@ public class DependencyListView : ListView {
             ModifyDependencyPropertyCommand command = change as ModifyDependencyPropertyCommand;
 
             // we always want to update unbound mode, but bound mode only when the dependency is mine (if not, don't need to waste the time)
-            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity)
-                dependencyToDependencyListViewItemMap[command.Dependency].Refresh();
+            DependencyListViewItem item;
+            if((command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity) && dependencyToDependencyListViewItemMap != null && dependencyToDependencyListViewItemMap.TryGetValue(command.Dependency, out item))
+                item.Refresh();
         }
     }
 
@@ -288,14 +289,16 @@ public class DependencyListView : ListView {
             ModifyDependencyPropertyCommand command = reverse as ModifyDependencyPropertyCommand;
 
             // we always want to update unbound mode, but bound mode only when the dependency is mine (if not, don't need to waste the time)
-            if(command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity)
-                dependencyToDependencyListViewItemMap[command.Dependency].Refresh();
+            DependencyListViewItem item;
+            if((command.Dependency.Activity == activity || mode != DependencyListViewMode.BoundToActivity) && dependencyToDependencyListViewItemMap != null && dependencyToDependencyListViewItemMap.TryGetValue(command.Dependency, out item))
+                item.Refresh();
         }
     }
     #endregion
 
     #region List view event handlers
     private void DependencyListView_DoubleClick(object sender, EventArgs e) {
+        if(readOnly) return;
         if(mode == DependencyListViewMode.Selector) return; //This listview doesnt make sense ti has this possibility (all of the items have to be selected, opening the dialog will do unsecurely non usefull)
         Edit();
     }

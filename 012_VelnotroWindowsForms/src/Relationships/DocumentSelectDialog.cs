@@ -135,12 +135,12 @@ namespace Velnotro.Windows.Forms.Relationships
 			if (reverse is RemoveDocumentFromModelCommand)
 			{
 				RemoveDocumentFromModelCommand command = reverse as RemoveDocumentFromModelCommand;
-				RemoveDocument(command.Document);
+				AddDocument(command.Document);
 			}
 			if (reverse is AddDocumentToModelCommand)
 			{
 				AddDocumentToModelCommand command = reverse as AddDocumentToModelCommand;
-				AddDocument(command.Document);
+				RemoveDocument(command.Document);
 			}
 			if (reverse is ModifyDocumentPropertyCommand)
 			{

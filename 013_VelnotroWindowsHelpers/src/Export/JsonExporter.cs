@@ -16,6 +16,7 @@ using Velnotro.Modelling.Common.Sequencing;
 using Velnotro.Modelling.Common.Wbs;
 using Velnotro.Integration.Common.Planning;
 using System.Text.RegularExpressions;
+using System.Web;
 using Velnotro.Modelling.Common.Calendars;
 using Velnotro.Modelling.Common.Resourcing;
 
@@ -44,7 +45,7 @@ namespace Velnotro.Windows.Helpers.Export
             foreach (var calendar in editor.Project.Model.Calendars)
             {
                 var calendarJson = new StringBuilder();
-                calendarJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"parent_id\": \"{2}\" }}", calendar.Id, calendar.ToString(), calendar.Parent.Id);
+                calendarJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"parent_id\": \"{2}\" }}", calendar.Id, HttpUtility.JavaScriptStringEncode(calendar.ToString()), calendar.Parent.Id);
                 calendars.Add(calendarJson.ToString());
             }
 
@@ -52,7 +53,7 @@ namespace Velnotro.Windows.Helpers.Export
             foreach (var resource in editor.Project.Model.ResponsibleEntities)
             {
                 var resourceJson = new StringBuilder();
-                resourceJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"calendar_id\": \"{2}\" }}", resource.Id, resource.ToString(), resource.Calendar == null ? "" : resource.Calendar.Id.ToString());
+                resourceJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"calendar_id\": \"{2}\" }}", resource.Id, HttpUtility.JavaScriptStringEncode(resource.ToString()), resource.Calendar == null ? "" : resource.Calendar.Id.ToString());
                 resources.Add(resourceJson.ToString());
             }
 
@@ -68,7 +69,7 @@ namespace Velnotro.Windows.Helpers.Export
                     var labelParts = node.Label.Split(new[] { WbsTree.LabelSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     var label = labelParts.Length == 0 ? 0 : int.Parse(labelParts.Last());
                     var wbsJson = new StringBuilder();
-                    wbsJson.AppendFormat("{{ \"id\": \"{0}\", \"parent_id\": \"{1}\", \"name\": \"{2}\", \"code\": \"{3}\", \"label\": \"{4}\", \"position\": {5}}}", id, parentId == Guid.Empty ? "" : parentId.ToString(), node.Value.Name, node.Code, node.Label, label);
+                    wbsJson.AppendFormat("{{ \"id\": \"{0}\", \"parent_id\": \"{1}\", \"name\": \"{2}\", \"code\": \"{3}\", \"label\": \"{4}\", \"position\": {5}}}", id, parentId == Guid.Empty ? "" : parentId.ToString(), HttpUtility.JavaScriptStringEncode(node.Value.Name), node.Code, node.Label, label);
                     wbsNodes.Add(wbsJson.ToString());
                 }
             }
@@ -134,7 +135,7 @@ namespace Velnotro.Windows.Helpers.Export
                 var position = activity.WbsNode.Parent.Children.IndexOf(activity.WbsNode);
                 var taskJson = new StringBuilder();
 
-                taskJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"type\": \"{2}\", \"actual_start\": \"{3:yyyy-MM-dd}\", \"actual_finish\": \"{4:yyyy-MM-dd}\", \"wbs_location_id\": \"{5}\", \"sequence\": {6}, \"wbs_label\": \"{7}\", \"primary_resource_id\": \"{8}\", \"description\": \"{9}\", \"external_id\": \"{10}\", \"baseline_id\": \"{11}\", \"progress_id\": \"{11}\", \"reported_id\": \"{11}\", \"target_type\": \"{12}\", \"target_date\": \"{13:yyyy-MM-dd}\", \"position\": {14} }}", activity.Id, activity.Name, activity.Type, DateTime.MinValue, DateTime.MinValue, wbsId, seq, activity.WbsNode.Label, activity.Responsibility.Id, activity.Description, activity.ExternalId, actualId, constraintType, constraintDate, position);
+                taskJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"type\": \"{2}\", \"actual_start\": \"{3:yyyy-MM-dd}\", \"actual_finish\": \"{4:yyyy-MM-dd}\", \"wbs_location_id\": \"{5}\", \"sequence\": {6}, \"wbs_label\": \"{7}\", \"primary_resource_id\": \"{8}\", \"description\": \"{9}\", \"external_id\": \"{10}\", \"baseline_id\": \"{11}\", \"progress_id\": \"{11}\", \"reported_id\": \"{11}\", \"target_type\": \"{12}\", \"target_date\": \"{13:yyyy-MM-dd}\", \"position\": {14} }}", activity.Id, HttpUtility.JavaScriptStringEncode(activity.Name), activity.Type, DateTime.MinValue, DateTime.MinValue, wbsId, seq, activity.WbsNode.Label, activity.Responsibility.Id, HttpUtility.JavaScriptStringEncode(activity.Description), activity.ExternalId, actualId, constraintType, constraintDate, position);
                 tasks.Add(taskJson.ToString());
             }
 
@@ -144,7 +145,7 @@ namespace Velnotro.Windows.Helpers.Export
                 if (milestone.Classification != ClassificationType.Synchronizing)
                 {
                     var milestoneJson = new StringBuilder();
-                    milestoneJson.AppendFormat("{{ \"id\": \"{0}\",  \"name\": \"{1}\", \"duration\": {2}}}", milestone.Id, milestone.Name, milestone.Duration);
+                    milestoneJson.AppendFormat("{{ \"id\": \"{0}\",  \"name\": \"{1}\", \"duration\": {2}}}", milestone.Id, HttpUtility.JavaScriptStringEncode(milestone.Name), milestone.Duration);
                     milestones.Add(milestoneJson.ToString());
                 }
             }
@@ -175,7 +176,7 @@ namespace Velnotro.Windows.Helpers.Export
 
             var plans = new List<string>();
             var projectJson = new StringBuilder();
-            projectJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"start\": \"{2:yyyy-MM-dd}\", \"baseline_on\": \"{3:yyyy-MM-dd}\"}}", editor.Project.Id, editor.Project.Name, editor.Project.Start, editor.Project.Start);
+            projectJson.AppendFormat("{{ \"id\": \"{0}\", \"name\": \"{1}\", \"start\": \"{2:yyyy-MM-dd}\", \"baseline_on\": \"{3:yyyy-MM-dd}\"}}", editor.Project.Id, HttpUtility.JavaScriptStringEncode(editor.Project.Name), editor.Project.Start, editor.Project.Start);
             plans.Add(projectJson.ToString());
 
             json.AppendFormat("{{ \"plans\": [{0}], \"calendars\": [{1}], \"resources\": [{2}], \"wbs\": [{3}], \"tasks\": [{4}], \"links\": [{5}], \"loops\": [{6}], \"periods\": [{7}], \"assignments\": [{8}], \"schedules\": [{9}] , \"allocations\": [{10}] }}", string.Join(", ", plans), string.Join(", ", calendars), string.Join(", ", resources), string.Join(", ", wbsNodes), string.Join(", ", tasks), string.Join(", ", links), string.Join(", ", milestones), string.Join(", ", periods), string.Join(", ", assignments), string.Join(", ", actuals), string.Join(", ", allocations));

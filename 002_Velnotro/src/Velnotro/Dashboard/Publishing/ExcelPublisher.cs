@@ -73,7 +73,7 @@ namespace Velnotro.Dashboard.Publishing
 			range = WriteProperty(range, "Project Reporting Date", project.Report);
 			range = WriteProperty(range, "Current Focus Period Start", project.ModelManager.ActiveWorkPlan.FocusPeriod.Start);
 			range = WriteProperty(range, "Current Focus Period End", project.ModelManager.ActiveWorkPlan.FocusPeriod.Finish);
-			range = WriteProperty(range, "Current Look-Ahead Period Start", project.ModelManager.ActiveWorkPlan.FocusPeriod.Start.AddDays(1));
+			range = WriteProperty(range, "Current Look-Ahead Period Start", project.ModelManager.ActiveWorkPlan.FocusPeriod.Finish.AddDays(1));
 			range = WriteProperty(range, "Current Look-Ahead Period End", project.ModelManager.ActiveWorkPlan.Period.Finish);
 		}
 
@@ -322,7 +322,8 @@ namespace Velnotro.Dashboard.Publishing
 				case TaskListColumn.NewConstraints:
 					return task.GetTotalChangeInConstraints(project.ModelManager);
 				case TaskListColumn.NewReasons:
-                    return task.ReasonsForFailure == null ? 0 : task.ReasonsForFailure.Count;
+					ITask previousTask = task.PreviousTask(project.ModelManager);
+                    return (task.ReasonsForFailure == null ? 0 : task.ReasonsForFailure.Count) - (previousTask == null || previousTask.ReasonsForFailure == null ? 0 : previousTask.ReasonsForFailure.Count);
                 case TaskListColumn.NewNotes:
 					return task.GetChangeInNotes(project.ModelManager);
 				case TaskListColumn.TimeConstraintType:
