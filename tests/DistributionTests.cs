@@ -106,9 +106,10 @@ namespace Velnotro.Tests
         [Fact]
         public void DashboardHoldsTheWorkPlansFigures()
         {
+            string template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dashboard Template.xlsx");
             model.Editor.Execute(new AddResponsibleEntityToModelCommand(model.Project.Model, "Civil", "", "", 0));
 
-            new DashboardPublisher(model.Project).Publish(folder, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dashboard Template.xlsx"));
+            new DashboardPublisher(model.Project).Publish(folder, template);
 
             using (var package = new ExcelPackage(new FileInfo(Path.Combine(folder, "Dashboard_18 Jan 2026.xlsx"))))
             {
@@ -123,7 +124,7 @@ namespace Velnotro.Tests
             var manager = new ProcessManager(model.Editor);
             manager.UpdateReason(model.Project.ModelManager.ActiveWorkPlan.ActiveTasks.Single(t => t.Name == "Report"), null, "Access", "Waited", "Chase");
             manager.AddNewActiveWorkplan();
-            new DashboardPublisher(model.Project).Publish(folder, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Dashboard Template.xlsx"));
+            new DashboardPublisher(model.Project).Publish(folder, template);
             using (var package = new ExcelPackage(new FileInfo(Directory.GetFiles(folder, "Dashboard_*.xlsx").Single(file => !file.EndsWith("18 Jan 2026.xlsx")))))
             {
                 var sheet = package.Workbook.Worksheets["Workplan"];

@@ -211,7 +211,8 @@ namespace Velnotro.Tests
         public void JsonExportHoldsTheActivitiesAndTheirLink()
         {
             var model = SmallModel(new ProjectEditor());
-            model.Editor.Execute(new ModifyActivityPropertyCommand(model.Project.Model.WbsTree.FindActivity(@"Design\Survey"), "Description", "Site \"A\"\\north\nday 1"));
+            const string description = "Site \"A\"\\north\nday 1";
+            model.Editor.Execute(new ModifyActivityPropertyCommand(model.Project.Model.WbsTree.FindActivity(@"Design\Survey"), "Description", description));
             var file = Path.Combine(folder, "Plan.json");
             using (var exporter = new JsonExporter(file))
             {
@@ -221,7 +222,7 @@ namespace Velnotro.Tests
             var json = XElement.Load(JsonReaderWriterFactory.CreateJsonReader(File.ReadAllBytes(file), XmlDictionaryReaderQuotas.Max));
             var tasks = json.Element("tasks").Elements().ToDictionary(task => task.Element("id").Value, task => task.Element("name").Value);
             var link = json.Element("links").Elements().Single();
-            Assert.Contains(json.Element("tasks").Elements(), task => task.Element("description").Value == "Site \"A\"\\north\nday 1");
+            Assert.Contains(json.Element("tasks").Elements(), task => task.Element("description").Value == description);
             Assert.Equal(new[] { "Drawings", "Survey" }, tasks.Values.OrderBy(name => name));
             Assert.Equal("Survey", tasks[link.Element("predecessor_id").Value]);
             Assert.Equal("Drawings", tasks[link.Element("successor_id").Value]);
